@@ -1,0 +1,133 @@
+using Android.App;
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+using Syravo.Auxiliary;
+using Syravo.Facade;
+using Syravo.Intro;
+using Syravo.Monetization;
+using System;
+
+namespace Syravo
+{
+    public class Startup
+    {
+        private readonly Context _context;
+
+        public LaunchMode Mode { get; set; } = LaunchMode.ChangeLog;
+
+        public Startup(Context context)
+        {
+            _context = context;
+        }
+
+        public bool HasSoftKeys(Context context)
+        {
+            var display = (context.GetSystemService(Context.WindowService)).JavaCast<IWindowManager>().DefaultDisplay;
+
+            var outMetrics = new Android.Util.DisplayMetrics();
+            display.GetRealMetrics(outMetrics);
+
+            var realHeight = outMetrics.HeightPixels;
+            var realWidth = outMetrics.WidthPixels;
+
+
+            var outMetrics2 = new Android.Util.DisplayMetrics();
+            display.GetMetrics(outMetrics2);
+
+            var h = outMetrics2.HeightPixels;
+            var w = outMetrics2.WidthPixels;
+
+
+            return (realWidth > w || realHeight > h);
+        }
+
+        public bool IsFirstLaunch()
+        {
+            return AppSettings.RetriveInt(SettingKeys.UserType) == (int)UserType.New;
+        }
+
+        public void OnPrestart(Action OnFinished)
+        {
+            var preStart = new PreStartup();
+            preStart.CheckWallCreated(OnFinished);
+
+            AppSettings.SaveBool(SettingKeys.WallpaperHistory, true);
+        }
+
+        public void StartApp()
+        {
+            CheckLaunchMode();
+            CheckPremium();
+
+            switch (Mode)
+            {
+                case LaunchMode.Intro:
+
+                    IntroHelper.IntroCompleted += IntroHelper_IntroCompleted;
+                    IntroHelper.OnPrestart = OnPrestart;
+
+                    GiveCoins();
+
+                    var intent = new Intent(_context, typeof(IntroActivity));
+                    intent.PutExtra("IntroType", IntroHelper.IntroType.Complete.ToString());
+                    _context.StartActivity(intent);
+
+                    break;
+
+                case LaunchMode.MainApp:
+
+                    _context.StartActivity(new Intent(_context, typeof(HomeActivity)));
+
+                    break;
+
+                case LaunchMode.ChangeLog:
+
+                    IntroHelper.IntroCompleted += IntroHelper_IntroCompleted;
+                    IntroHelper.OnPrestart = OnPrestart;
+
+                    GiveCoins();
+
+                    var intent2 = new Intent(_context, typeof(IntroActivity));
+                    intent2.PutExtra("IntroType", IntroHelper.IntroType.ChangeLog.ToString());
+                    _context.StartActivity(intent2);
+
+                    break;
+
+                default:
+                    break;
+            }
+        }
+
+        void GiveCoins()
+        {
+            CoinHelper.AddCoins(100);
+        }
+
+
+        void CheckPremium()
+        {
+
+        }
+
+        static bool IsFirstLaunchForCurrentVersion()
+        {
+            return (AppSettings.RetriveInt(SettingKeys.ApplicationVersion) != (int)VersionInfo.CurrentVersion.Version) && AppSettings.RetriveInt(SettingKeys.UserType) == (int)UserType.Start;
+        }
+
+        void CheckLaunchMode()
+        {
+            if (IsFirstLaunch())
+                Mode = LaunchMode.Intro;
+            else if (IsFirstLaunchForCurrentVersion())
+                Mode = LaunchMode.ChangeLog;
+            else
+                Mode = LaunchMode.MainApp;
+        }
+
+        private void IntroHelper_IntroCompleted(object sender, EventArgs e)
+        {
+            _context.StartActivity(new Intent(Application.Context, typeof(HomeActivity)));
+        }
+    }
+}

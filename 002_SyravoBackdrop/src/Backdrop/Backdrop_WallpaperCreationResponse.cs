@@ -1,0 +1,11 @@
+namespace Syravo.Backdrop
+{
+    public class WallpaperCreationResponse
+    {
+        public bool[] UsedColors { get; set; }
+        public WallpaperCreationResponse(bool[] usedColors)
+        {
+            UsedColors = usedColors;
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using SkiaSharp;
+using Syravo.Core;
+
+namespace Syravo.Backdrop
+{
+	public class CleanGradients : WallpaperCreator, IWallpaperCreator
+	{
+		public CleanGradients(WallpaperOptions options) : base(options)
+		{
+			ContructPaints();
+			Create();
+		}
+
+		public void Create()
+		{
+
+
+			using (var surface = SKSurface.Create(SurfaceInfo))
+			{
+				var canvas = surface.Canvas;
+				SKColor[] colors;
+				SKPoint p1, p2, center;
+				SKPaint sKPaint;
+				canvas.Clear();
+
+				switch (Type)
+				{
+					case 1:
+						colors = new SKColor[] { PaintOne.Color, PaintTwo.Color };
+						sKPaint = new SKPaint
+						{
+							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
+							IsStroke = false,
+							IsDither = true,
+							Shader = SKShader.CreateLinearGradient(new SKPoint(0, 0),
+								new SKPoint(Width, Height),
+								colors, null, SKShaderTileMode.Clamp)
+						};
+						canvas.DrawPaint(sKPaint);
+						SaveUsedState(PaintTypes.PaintThree, false);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 2:
+						colors = new SKColor[] { PaintOne.Color, PaintTwo.Color, PaintThree.Color };
+						sKPaint = new SKPaint
+						{
+							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
+							IsStroke = false,
+							IsDither = true,
+							Shader = SKShader.CreateLinearGradient(new SKPoint(0, 0),
+																new SKPoint(Width, Height),
+																colors, null,
+																SKShaderTileMode.Clamp)
+						};
+						canvas.DrawPaint(sKPaint);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 3:
+						colors = new SKColor[] { PaintOne.Color, PaintTwo.Color };
+						sKPaint = new SKPaint
+						{
+							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
+							IsStroke = false,
+							IsDither = true,
+							Shader = SKShader.CreateLinearGradient(new SKPoint(Width, 0),
+								new SKPoint(0, Height),
+								colors, null, SKShaderTileMode.Clamp)
+						};
+						canvas.DrawPaint(sKPaint);
+						SaveUsedState(PaintTypes.PaintThree, false);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 4:
+						colors = new SKColor[] {PaintOne.Color, PaintTwo.Color, PaintThree.Color};
+						sKPaint = new SKPaint
+						{
+							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
+							IsStroke = false,
+							IsDither = true,
+							Shader = SKShader.CreateLinearGradient(new SKPoint(Width, 0),
+								new SKPoint(0, Height),
+								colors,
+								null, SKShaderTileMode.Clamp)
+						};
+						canvas.DrawPaint(sKPaint);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 5:
+						colors = new SKColor[] { PaintOne.Color, PaintTwo.Color, PaintThree.Color };
+						center = RandomValues.RanPoint(Width, Height);
+						sKPaint = new SKPaint
+						{
+							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
+							IsStroke = false,
+							IsDither = true,
+							Shader = SKShader.CreateRadialGradient(center,
+								Height,
+								colors, null, SKShaderTileMode.Clamp)
+						};
+						canvas.DrawPaint(sKPaint);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 6:
+						colors = new SKColor[] {PaintOne.Color, PaintTwo.Color};
+						center = RandomValues.RanPoint(Width, Height);
+						sKPaint = new SKPaint
+						{
+							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
+							IsStroke = false,
+							IsDither = true,
+							Shader = SKShader.CreateRadialGradient(center,
+								Height / 2,
+								colors, null, SKShaderTileMode.Clamp)
+						};
+						canvas.DrawPaint(sKPaint);
+						SaveUsedState(PaintTypes.PaintThree, false);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 7:
+						colors = new SKColor[] { PaintOne.Color, PaintTwo.Color };
+						p1 = new SKPoint(Width / 2, Width / 2);
+						p2 = new SKPoint(Width / 2, Width / 4);
+						var shader =
+							SKShader.CreateTwoPointConicalGradient(p1, Width / 2, p2, Width / 4, colors, null,
+								SKShaderTileMode.Clamp);
+						var paint = new SKPaint { IsDither = true, Shader = shader };
+						canvas.DrawPaint(paint);
+						SaveUsedState(PaintTypes.PaintThree, false);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+				}
+
+				SaveWallpaper(surface.Snapshot().Encode(), SaveName);
+			}
+		}
+
+	}
+}

@@ -1,0 +1,85 @@
+using Android.App;
+using SkiaSharp;
+using Syravo.Core;
+using System;
+using System.IO;
+using static Syravo.Core.AppConstants;
+
+namespace Syravo.Backdrop
+{
+    public class NatureHills : WallpaperCreator, IWallpaperCreator
+    {
+        public NatureHills(WallpaperOptions options) :base(options)
+        {
+            ContructPaints();
+            Create();
+        }
+
+        public void Create()
+        {
+            using (var surface = SKSurface.Create(SurfaceInfo))
+            {
+                var canvas = surface.Canvas;
+                canvas.Clear();
+
+                var colors = new[] {PaintOne.Color, PaintTwo.Color, PaintThree.Color, PaintFour.Color };
+
+                var assets = Android.App.Application.Context.Assets;
+                var s = "";
+                var sgfFileName = "";
+                switch (Type)
+                {
+                    case 1:
+                        sgfFileName = "nat_1.txt";
+                        break;
+                    case 2:
+                        sgfFileName = "nat_2.txt";
+                        break;
+                    case 3:
+                        sgfFileName = "nat_3.txt";
+                        break;
+                    case 4:
+                        sgfFileName = "nat_4.txt";
+                        break;
+                    case 5:
+                        sgfFileName = "nature/scenery/nat_5.txt";
+                        break;
+                    case 6:
+                        sgfFileName = "nature/scenery/nat_6.txt";
+                        break;
+                    case 7:
+                        sgfFileName = "nature/scenery/nat_7.txt";
+                        break;
+				}
+                using (var sr = new StreamReader(assets.Open(sgfFileName)))
+                    s = sr.ReadToEnd();
+
+                var (commands, options, colorInList) = new SgfConverter().Deserizlize(s);
+
+                var background = new BackgroundLayer(canvas, Width, Height, colors)
+                {
+                    BackgroundCommand = commands
+                };
+                background.Draw();
+
+                foreach (var option in options)
+                {
+                    using (var drawLayer = new DrawLayer(canvas, Width, Height, option, colors))
+                    {
+                        drawLayer.Draw();
+                    }
+                }
+
+                if (colorInList != null)
+                {
+
+                    SetUnusedColors(colorInList);
+                }
+
+                SKData data = surface.Snapshot().Encode();
+
+                SaveWallpaper(data, SaveName);
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Syravo.Backdrop
+{
+	public class TypeHelper
+	{
+		public static string TypeName(object type){
+			return type.ToString();
+		}
+	}
+}

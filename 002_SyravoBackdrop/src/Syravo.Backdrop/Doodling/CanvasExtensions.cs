@@ -1,0 +1,38 @@
+using SkiaSharp;
+
+namespace Syravo.Backdrop
+{
+    // ReSharper disable once InconsistentNaming
+    public static class CanvasExtensions
+    {
+        public static void DrawCircle(this SKCanvas self, SKPoint center, float radius, SKPaint paint)
+        {
+            self.DrawCircle(center.X, center.Y, radius, paint);
+        }
+
+        public static void PlaceMarker(this SKCanvas self, SKPoint position, float size = 10f, SKColor color = new SKColor())
+        {
+            var paint = new SKPaint {Color = color};
+            self.DrawCircle(position,size,paint);
+            paint.Dispose();
+        }
+        public static void PlaceMarker(this SKCanvas self, float x,float y, float size = 10f, SKColor color = new SKColor())
+        {
+            var paint = new SKPaint { Color = color };
+            self.DrawCircle(x,y, size, paint);
+            paint.Dispose();
+        }
+
+        public static void DrawRect(this SKCanvas self, string data, SKPaint paint)
+        {
+            var split = data.Split(' ');
+            var x = (float) System.Convert.ToDouble(split[0]);
+            var y = (float)System.Convert.ToDouble(split[1]);
+            var width = (float) System.Convert.ToDouble(split[2]);
+            var height = (float) System.Convert.ToDouble(split[3]);
+            var rect = new SKRect(x,y,x+width,y+height);
+            self.DrawRect(rect, paint);
+        }
+
+    }
+}

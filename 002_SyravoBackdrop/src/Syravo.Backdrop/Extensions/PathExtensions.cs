@@ -1,0 +1,95 @@
+using System;
+using SkiaSharp;
+
+namespace Syravo.Backdrop
+{
+    // ReSharper disable once InconsistentNaming
+    public static class PathExtensions
+    {
+        public static void MultiCurveTo(this SKPath self, SKPoint[] controlPoints, bool close = true)
+        {
+            if (controlPoints == null) return;
+            int length = controlPoints.Length;
+
+            for (int i = 0; i < controlPoints.Length - 1; i++)
+            {
+                SKPoint _start = new SKPoint((controlPoints[i].X + controlPoints[i + 1].X) / 2, (controlPoints[i].Y + controlPoints[i + 1].Y) / 2);
+                self.QuadTo(controlPoints[i], _start);
+            }
+            self.LineTo(controlPoints[length - 1]);
+            
+
+            //If it's a closed shape then link the final node to the first
+            if (close)
+            {
+                self.Close();
+            }
+        }
+        
+        public static void CreatePolygon(this SKPath self, string data)
+        {
+            self.Reset();
+            var split = data.Split(' ');
+
+            for (int i = 0; i < split.Length; i++)
+            {
+                var d = split[i].Split(',');
+                var point = new SKPoint((float)Convert.ToDouble(d[0]), (float)Convert.ToDouble(d[1]));
+
+                if (i == 0)
+                    self.MoveTo(point);
+                else
+                    self.LineTo(point);
+            }
+
+            self.Close();
+        }
+
+        public static void CreateCircle(this SKPath self, string data)
+        {
+            self.Reset();
+            var split = data.Split(',');
+            var point = new SKPoint(float.Parse(split[0]), float.Parse(split[1]));
+            var radius = float.Parse(split[2]);
+            self.AddCircle(point.X,point.Y,radius);
+            self.Close();
+        }
+
+        public static void CreateRect(this SKPath self, string data)
+        {
+            self.Reset();
+            var split = data.Split(',');
+
+            var x = float.Parse(split[0]);
+            var y = float.Parse(split[1]);
+            var width = float.Parse(split[2]);
+            var height = float.Parse(split[3]);
+
+            float r = x + width;
+            float b = y + height;
+
+
+            var rect = new SKRect(x, y, r, b);
+
+            self.AddRect(rect);
+            self.Close();
+        }
+
+        public static void CreatePolyline(this SKPath self, string data)
+        {
+            self.Reset();
+            var split = data.Split(' ');
+
+            for (int i = 0; i < split.Length; i++)
+            {
+                var d = split[i].Split(',');
+                var point = new SKPoint((float)Convert.ToDouble(d[0]), (float)Convert.ToDouble(d[1]));
+
+                if (i == 0)
+                    self.MoveTo(point);
+                else
+                    self.LineTo(point);
+            }
+        }
+    }
+}

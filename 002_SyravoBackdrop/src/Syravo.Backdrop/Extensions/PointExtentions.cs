@@ -1,0 +1,36 @@
+using System;
+using SkiaSharp;
+
+namespace Syravo.Backdrop
+{
+    public class PointExtentions
+    {
+        public static SKPoint FindAPointBewtwen(ref SKPoint x0, ref SKPoint x1, float distance)
+	    {
+		    var totalDistance = Math.Sqrt(Math.Pow((x1.X - x0.X),2) + Math.Pow((x1.Y - x0.Y),2));
+		    var ratio = distance / totalDistance;
+
+		    var _x = (1 - ratio) * x0.X + ratio * x1.X;
+		    var _y = (1 - ratio) * x0.Y + ratio * x1.Y;
+
+		    return new SKPoint((float) _x,(float) _y);
+        }
+
+        public static SKPoint FindMidPoint(SKPoint p1, SKPoint p2)
+	    {
+		    return new SKPoint( (p1.X + p2.X) / 2f, (p1.Y + p2.Y) / 2f);
+		}
+
+        public static SKPoint FindInPolarCordinate(SKPoint point, float distance, float angle)
+        {
+	        //Find W's X and Y in Polar Cordinate
+	        //X = P.X + Cos(angle) * distance
+	        //Y = P.Y + Sin(angle) * distance
+	        double x = point.X + Math.Cos(angle) * distance;
+	        float y = point.Y + (float) Math.Sin(angle) * distance;
+
+	        return new SKPoint((float) x, y);
+        }
+
+    }
+}

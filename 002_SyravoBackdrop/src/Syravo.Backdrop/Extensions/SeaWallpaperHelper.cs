@@ -1,0 +1,225 @@
+using System;
+using SkiaSharp;
+using Syravo.Backdrop.Components;
+
+namespace Syravo.Backdrop
+{
+
+    public class SeaWallpaperHelper : CreatorExtensions
+    {
+        private readonly SKCanvas myCanvas;
+        private readonly float _width;
+        private readonly float _height;
+        private readonly float _unit;
+        public SeaWallpaperHelper(SKCanvas canvas, float width, float height)
+        {
+            _width = width;
+            _height = height;
+            myCanvas = canvas;
+            _unit = _height / _width;
+        }
+
+        public static void ChangeFishColors(Fish fish)
+        {
+	        fish.FinColor = Syravo.Backdrop.ColorCreator.CreateColor();
+	        fish.BodyColor = Syravo.Backdrop.ColorCreator.CreateColor();
+	        fish.TextureColor = Syravo.Backdrop.ColorCreator.CreateColor();
+        }
+
+        public float DrawSky(SKColor color, byte alphaRise = 20, byte alphaStart = 40, int totalRipple = 10)
+        {
+	        float skyLine = _height / 2;
+	        int skew = 0;
+
+            var sky = new Sky(myCanvas, alphaStart, alphaRise)
+            {
+                SkyLine = skyLine,
+                Skewer = skew,
+                SkyRippleCount = totalRipple,
+                SkyRippleStart = new SKPoint(0, skyLine),
+                SkyRippleEnd = new SKPoint(_width, skyLine - skew),
+                Color = color
+            };
+
+            sky.Draw();
+            sky.Dispose();
+            return skyLine;
+        }
+        
+        public void DrawBushes(SKColor col)
+        {
+	        var p = new SKPaint {IsAntialias = true, Color = col};
+	        Bush bush = new Bush(myCanvas);
+	        bush.BushPaint = p;
+
+	        var bRect = new SKPoint(0,_height);
+	        bool swichter = false; //false = maxSpacing;
+	        
+	        while (true)
+	        {
+		        var wd = swichter ? RandomValues.RandInt(20, 40) : RandomValues.RandInt(50, 90);
+		        bush.StartPosition = bRect;
+		        bush.Width = wd;
+		        bush.Draw();
+		        
+		        if (bRect.X > _width)
+			        break;
+		        bRect.X += wd;
+		        swichter = !swichter;
+	        }
+	        
+	        
+	        bRect = new SKPoint(0, _height);
+	        p.Color = AdjustColorBrightness(p.Color, 10, true).WithAlpha(90);
+	        
+	        while (true)
+	        {
+		        var cd = swichter ? RandomValues.RandInt(5, 10) : RandomValues.RandInt(20,30);
+		        myCanvas.DrawCircle(bRect,cd,p);
+		        
+		        if (bRect.X > _width)
+			        break;
+		        bRect.X += cd;
+		        swichter = !swichter;
+	        }
+		}
+
+        public void DrawClouds()
+        {
+    		var cloud = new Cloud(myCanvas, _width, 0);
+            cloud.Type = CloudType.Heavy;
+            cloud.Alpha = Util.ConvertFloatToAlpha(RandomValues.RandFloat(0.1f, 0.3f));
+            cloud.Draw();
+            cloud.Dispose();
+        }
+
+        public void DrawFish(Fish fish, Fishes fisheType, int minSize, int maxSize)
+        {
+	        ChangeFishColors(fish);
+
+	        fish.Size = _unit * RandomValues.RandInt(minSize, maxSize);
+	        var leftBorder = fish.Size;
+	        var rightBorder = _width - fish.Size;
+	        var topBorder = _height * 0.6f + fish.Size;
+	        var downBorder = _height - fish.Size;
+
+	        fish.StartPosition = RandomValues.RanPoint(leftBorder, rightBorder, topBorder, downBorder);
+	        fish.Type = fisheType;
+	        fish.Draw();
+
+        }
+
+        public void DrawHill(SKColor col, float hillWidth, SKPoint hillPos, Hill hill, int shadeAmmount)
+        {
+	        hill.Width = hillWidth;
+			hill.Height = hillWidth * 0.4f;
+			hill.StartPosition = hillPos;
+			hill.Color = AdjustColorBrightness(col, shadeAmmount, true);
+			hill.Draw();
+        }
+
+        public void DrawShip(float transportSize, SeaTransportType type, SKPoint pos, SKColor color = new SKColor() ,SKColor color2 = new SKColor())
+        {
+			SeaTransport transport = new SeaTransport(myCanvas);
+			transport.Type = type;
+			transport.Size = transportSize;
+			transport.StartPosition = pos;
+            transport.Color = color;
+			transport.SecondColor = color2;
+			transport.Draw();
+        }
+
+        public void DrawWallpaper1(SeaWallpaperHelper helper,Sea sea,Fish fish, SKColor col)
+        {
+
+            float hillWidth = _unit * 210;
+
+            SKPoint hillPoint = new SKPoint(_width / 2,_height);
+
+            DrawSoil(col);
+            
+            Hill hill = new Hill(myCanvas);
+            hill.IsSharpTop = false;
+
+            helper.DrawHill(col, hillWidth, hillPoint, hill, 20);
+
+			helper.DrawFish(fish, Fishes.Clay, 24, 42);
+			helper.DrawFish(fish, Fishes.Tang, 24, 42);
+
+            sea.ReDraw(0.2f);
+
+            hillPoint.X +=  hillWidth * 0.6f;
+
+
+            hillWidth = _unit * 132;
+
+            helper.DrawHill(col, hillWidth, hillPoint, hill, 10);
+
+            helper.DrawFish(fish, Fishes.Clay, 42, 72);
+            helper.DrawFish(fish, Fishes.Tang, 42, 72);
+            helper.DrawFish(fish, Fishes.JellyFish, 42, 60);
+
+            
+            sea.ReDraw(0.4f);
+            helper.DrawFish(fish, Fishes.Tang, 42, 72);
+            helper.DrawFish(fish, Fishes.JellyFish, 42, 60);
+
+            sea.ReDraw(0.7f);
+        }
+
+        public void DrawSoil(SKColor color)
+        {
+			SKPaint pa = new SKPaint();
+            pa.Color = color.WithAlpha(Util.ConvertFloatToAlpha(0.35f));
+            pa.IsAntialias = true;
+
+
+
+            float soilHeight = this._unit * 60f;
+
+            var p1 = new SKPoint(0,_height-soilHeight * 0.6f);
+
+
+
+            var soilPath2 = new SKPath();
+            soilPath2.MoveTo(p1);
+			soilPath2.QuadTo(new SKPoint(_width * 0.5f,_height - soilHeight),new SKPoint(_width,_height));
+			soilPath2.LineTo(0, _height);
+
+			myCanvas.DrawPath(soilPath2, pa);
+
+			pa.Color = color.WithAlpha(Util.ConvertFloatToAlpha(0.9f));
+
+			var soilPath = new SKPath();
+            soilPath.MoveTo(p1);
+
+            SKPoint[] soilPoss = new[] {
+	            new SKPoint(_width * 0.2f,_height - soilHeight * 0.25f),
+	            new SKPoint(_width * 0.4f,_height - soilHeight * 0.55f),
+				new SKPoint(_width * 0.6f,_height - soilHeight * 0.35f),
+				new SKPoint(_width * 0.8f,_height - soilHeight * 0.65f),
+				new SKPoint(_width ,_height - soilHeight * 0.25f),
+			};
+
+			soilPath.MultiCurveTo(soilPoss,false);
+			
+            soilPath.LineTo(_width,_height);
+            soilPath.LineTo(0, _height);
+
+            myCanvas.DrawPath(soilPath, pa);
+        }
+        
+        public Sea CreateSea(SKColor waterColor,float skyLine,float size = 50, float widthMultiplyer = 2.4f)
+        {
+	        Sea sea = new Sea(myCanvas, _width, _height)
+	        {
+		        WaterColor = waterColor,
+		        View = SeaView.Splited,
+		        SkyLine = skyLine,
+		        Size = size,
+				WidthMultiplyer = widthMultiplyer
+			};
+	        return sea;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Syravo.Backdrop
+{
+    public enum ShapeType
+    {
+        Path,
+
+        Polygon,
+
+        Rect,
+
+        Circle
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using Android.App;
+using SkiaSharp;
+using Syravo.Core;
+
+namespace Syravo.Backdrop
+{
+	public class CityOthers : WallpaperCreator, IWallpaperCreator
+	{
+		public CityOthers(
+			WallpaperOptions options
+		) : base(options)
+		{
+			ContructPaints();
+			Create();
+		}
+
+		public void Create()
+		{
+			using (SKSurface surface = SKSurface.Create(SurfaceInfo))
+			{
+				SKCanvas canvas = surface.Canvas;
+				canvas.Clear();
+				SKColor[] colors = new[] {PaintOne.Color, PaintTwo.Color, PaintThree.Color, PaintFour.Color};
+
+				var manager = Application.Context.Assets;
+				string parsingString = "";
+				var fileText = "";
+				switch (Type)
+				{
+					case 1:
+						fileText = "city_others_1.txt";
+						break;
+					case 2:
+						fileText = "city_others_2.txt";
+						break;
+					case 3:
+						fileText = "city_others_3.txt";
+						break;
+					case 4:
+						fileText = "city_others_4.txt";
+						break;
+					case 5:
+						fileText = "city/other/city_others_5.txt";
+						break;
+					case 6:
+						fileText = "city/other/city_others_6.txt";
+						break;
+					case 7:
+						fileText = "city/other/city_others_7.txt";
+						break;
+				}
+
+				using (var reader = new StreamReader(manager.Open(fileText)))
+				{
+					parsingString = reader.ReadToEnd();
+				}
+
+				var (backgroundCommand, layerOptions, unUsedColors) =
+					new SgfConverter().Deserizlize(parsingString);
+
+				var backgroundLayer = new BackgroundLayer(
+					canvas,
+					Width,
+					Height,
+					colors
+				)
+				{
+					BackgroundCommand = backgroundCommand,
+				};
+				backgroundLayer.Draw();
+
+				foreach (var option in layerOptions)
+				{
+					using (var drawLayer = new DrawLayer(
+						canvas,
+						Width,
+						Height,
+						option,
+						colors
+					))
+					{
+						drawLayer.Draw();
+					}
+				}
+
+				if (unUsedColors != null)
+				{
+					SetUnusedColors(unUsedColors);
+				}
+
+				var wallpaper = surface.Snapshot().Encode();
+				SaveWallpaper(wallpaper, SaveName);
+			}
+		}
+	}
+}

@@ -1,0 +1,294 @@
+using System;
+using Android.Util;
+using SkiaSharp;
+using Syravo.Backdrop.WallpaperCreators.Lowpoly;
+
+namespace Syravo.Backdrop
+{
+	public class LowpolyGradients : WallpaperCreator, IWallpaperCreator
+	{
+		public LowpolyGradients(
+			WallpaperOptions options
+		) : base(options)
+		{
+			ContructPaints();
+			Create();
+		}
+
+		public void Create()
+		{
+			using (SKSurface surface = SKSurface.Create(SurfaceInfo))
+			{
+				SKCanvas canvas = surface.Canvas;
+				canvas.Clear();
+				var backgroundType = GetBackgroundType();
+
+				Android.Util.Log.Debug("Backgorundtype", backgroundType.ToString());
+
+				var paint = new SKPaint()
+				{
+					Color = SKColors.Black,
+					IsStroke = false,
+					IsDither = true,
+				};
+
+				switch (backgroundType)
+				{
+					case 1:
+						paint.Shader = SKShader.CreateLinearGradient(
+							start: new SKPoint(0, 0),
+							end: new SKPoint(Width, Height),
+							colors: new[]
+							{
+								PaintOne.Color, PaintTwo.Color
+							},
+							positions: null,
+							mode: SKShaderTileMode.Clamp
+						);
+						SaveUsedState(PaintTypes.PaintThree, false);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 2:
+						paint.Shader = SKShader.CreateLinearGradient(
+							start: new SKPoint(Width, 0),
+							end: new SKPoint(0, Height),
+							colors: new[]
+							{
+								PaintOne.Color, PaintTwo.Color
+							},
+							positions: null,
+							mode: SKShaderTileMode.Clamp
+						);
+						SaveUsedState(PaintTypes.PaintThree, false);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 3:
+						paint.Shader = SKShader.CreateLinearGradient(
+							start: new SKPoint(Width, 0),
+							end: new SKPoint(0, Height),
+							colors: new[]
+							{
+								PaintOne.Color, PaintTwo.Color, PaintThree.Color
+							},
+							positions: null,
+							mode: SKShaderTileMode.Clamp
+						);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 4:
+						paint.Shader = SKShader.CreateLinearGradient(
+							start: new SKPoint(0, 0),
+							end: new SKPoint(Width, Height),
+							colors: new[]
+							{
+								PaintOne.Color, PaintTwo.Color, PaintThree.Color
+							},
+							positions: null,
+							mode: SKShaderTileMode.Clamp
+						);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 5:
+						paint.Shader = SKShader.CreateRadialGradient(
+							center: RandomValues.RanPoint(Width, Height),
+							radius: Height,
+							colors: new[]
+							{
+								PaintOne.Color, PaintTwo.Color, PaintThree.Color
+							},
+							positions: null,
+							mode: SKShaderTileMode.Clamp
+						);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+					case 6:
+						paint.Shader = SKShader.CreateRadialGradient(
+							center: RandomValues.RanPoint(Width, Height),
+							radius: Height / 2,
+							colors: new[]
+							{
+								PaintOne.Color, PaintTwo.Color
+							},
+							positions: null,
+							mode: SKShaderTileMode.Clamp
+						);
+						SaveUsedState(PaintTypes.PaintThree, false);
+						SaveUsedState(PaintTypes.PaintFour, false);
+						break;
+				}
+
+				if (paint == null)
+				{
+					throw new NullReferenceException("Paint must not be null.");
+				}
+				
+				switch (Type)
+				{
+					case 1:
+						LowpolyHelper.CreateBasic(
+							paint,
+							canvas,
+							out var triPath,
+							out var triPaint
+						);
+						var triangledMinBound = 12;
+						var triangledMaxBoundDifferentiation = 6;
+
+						LowpolyHelper.MakeTriangled(
+							canvas,
+							paint,
+							triPath,
+							triPaint,
+							triangledMinBound,
+							triangledMaxBoundDifferentiation,
+							out var cCount,
+							out var sCount,
+							Width,
+							Height
+						);
+
+						break;
+					case 2:
+						LowpolyHelper.CreateBasic(
+							paint,
+							canvas,
+							out var triPath1,
+							out var triPaint1
+						);
+						var triangledMinBound1 = 8;
+						var triangledMaxBoundDifferentiation1 = 4;
+
+						LowpolyHelper.MakeTriangled(
+							canvas,
+							paint,
+							triPath1,
+							triPaint1,
+							triangledMinBound1,
+							triangledMaxBoundDifferentiation1,
+							out var cCount1,
+							out var sCount1,
+							Width,
+							Height
+						);
+
+						break;
+					case 3:
+						LowpolyHelper.CreateBasic(
+							paint,
+							canvas,
+							out var triPath2,
+							out var triPaint2
+						);
+						var triangledMinBound2 = 20;
+						var triangledMaxBoundDifferentiation2 = 10;
+
+						LowpolyHelper.MakeTriangled(
+							canvas,
+							paint,
+							triPath2,
+							triPaint2,
+							triangledMinBound2,
+							triangledMaxBoundDifferentiation2,
+							out var cCount2,
+							out var sCount2,
+							Width,
+							Height
+						);
+
+						break;
+					case 4:
+						LowpolyHelper.CreateBasic(
+							paint,
+							canvas,
+							out var sqPath,
+							out var sqPaint
+						);
+						var squareMinBound = 12;
+						var squareMaxBoundDifferentiation = 6;
+
+						LowpolyHelper.MakeSquared(
+							canvas,
+							sqPath,
+							sqPaint,
+							squareMinBound,
+							squareMaxBoundDifferentiation,
+							out var cCount3,
+							out var sCount3,
+							Width,
+							Height
+						);
+
+						break;
+					case 5:
+						LowpolyHelper.CreateBasic(
+							paint,
+							canvas,
+							out var sqPath1,
+							out var sqPaint1
+						);
+						var squareMinBound1 = 8;
+						var squareMaxBoundDifferentiation1 = 4;
+
+						LowpolyHelper.MakeSquared(
+							canvas,
+							sqPath1,
+							sqPaint1,
+							squareMinBound1,
+							squareMaxBoundDifferentiation1,
+							out var cCount4,
+							out var sCount4,
+							Width,
+							Height
+						);
+
+						break;
+					case 6:
+						LowpolyHelper.CreateBasic(
+							paint,
+							canvas,
+							out var sqPath2,
+							out var sqPaint2
+						);
+						var squareMinBound2 = 20;
+						var squareMaxBoundDifferentiation2 = 10;
+
+						LowpolyHelper.MakeSquared(
+							canvas,
+							sqPath2,
+							sqPaint2,
+							squareMinBound2,
+							squareMaxBoundDifferentiation2,
+							out var cCount5,
+							out var sCount5,
+							Width,
+							Height
+						);
+
+						break;
+				}
+				
+				var wallpaper = surface.Snapshot().Encode();
+				SaveWallpaper(wallpaper, SaveName);
+			}
+		}
+
+		private int GetBackgroundType()
+		{
+			var backType = -1;
+			var cache = new WallpaperCacher(TypeHelper.TypeName(this));
+
+			if (Options.SameDesign)
+			{
+				backType = int.Parse(cache.GetCache()[0]);
+			}
+			else
+			{
+				backType = RandomValues.RandInt(1, 7);
+				var chacheSave = new[] {backType.ToString()};
+				cache.KeepCache(chacheSave);
+			}
+
+			return backType;
+		}
+	}
+}

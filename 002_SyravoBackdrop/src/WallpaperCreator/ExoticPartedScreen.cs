@@ -1,0 +1,566 @@
+using SkiaSharp;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Syravo.Backdrop
+{
+    public class ExoticPartedScreen : WallpaperCreator, IWallpaperCreator
+    {
+        public ExoticPartedScreen(WallpaperOptions options) : base(options)
+        {
+            ContructPaints();
+            Create();
+        }
+
+        public void Create()
+        {
+            using (var surface = SKSurface.Create(SurfaceInfo))
+            {
+                var skCanvas = surface.Canvas;
+                skCanvas.Clear();
+                float starPoint = Switcher() ? Width / (3.0f * Scale) : Width / (4.0f * Scale);
+                float backWidthStart = Height - Height / Scale;
+                SKRect backRect = new SKRect(0, backWidthStart, Width, Height);
+                float circleRad = starPoint;
+
+                if (Switcher())
+                {
+                    int numberOfLittleCircle = RandomValues.RandInt(6, 11);
+                    for (int i = 0; i < numberOfLittleCircle; i++)
+                    {
+                        SKPaint circlePaint = Switcher() ? Paints.SolidBrushFill : RePaintWithAlpha(Paints.SolidBrushFill, 100, 140);
+                        var position = RandomValues.RanPosition(Width / 4, Width - Width / 4, Height / 5, Height / 2);
+
+                        float actualCircleRad = Switcher() ? circleRad / 10 : circleRad / 12;
+
+                        skCanvas.DrawCircle(position.X, position.Y, actualCircleRad, circlePaint);
+                    }
+                }
+
+                switch (Type)
+                {
+                    case 1:
+                        SKPaint backgroundPaint = CreateSolidBackground();
+                        skCanvas.DrawPaint(backgroundPaint);
+                        DrawTwoCirlce(skCanvas, backWidthStart, backRect);
+                        break;
+                    case 2:
+                        SKPaint backgroundPaint2 = CreateGradientBackground();
+                        skCanvas.DrawPaint(backgroundPaint2);
+                        DrawTwoCirlce(skCanvas, backWidthStart, backRect);
+                        break;
+                    case 3:
+                        SKPaint backgroundPaint3 = CreateSolidBackground();
+                        skCanvas.DrawPaint(backgroundPaint3);
+                        DrawStackedCircles(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 100, 220));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 4:
+                        SKPaint backgroundPaint4 = CreateGradientBackground();
+                        skCanvas.DrawPaint(backgroundPaint4);
+                        DrawStackedCircles(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 100, 220));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 5:
+                        SKPaint backgroundPaint5 = CreateSolidBackground();
+                        skCanvas.DrawPaint(backgroundPaint5);
+                        DrawStackedCircleSkewed(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 6:
+                        SKPaint backgroundPaint6 = CreateGradientBackground();
+                        skCanvas.DrawPaint(backgroundPaint6);
+                        DrawStackedCircleSkewed(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 7:
+                        SKPaint backgroundPaint7 = CreateSolidBackground();
+                        skCanvas.DrawPaint(backgroundPaint7);
+                        StackedCircleProjection(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 8:
+                        SKPaint backgroundPaint8 = CreateGradientBackground();
+                        skCanvas.DrawPaint(backgroundPaint8);
+                        StackedCircleProjection(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 9:
+                        SKPaint backgroundPaint9 = CreateSolidBackground();
+                        skCanvas.DrawPaint(backgroundPaint9);
+                        StackedCircleEye(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 10:
+                        SKPaint backgroundPaint10 = CreateGradientBackground();
+                        skCanvas.DrawPaint(backgroundPaint10);
+                        StackedCircleEye(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 11:
+                        SKPaint backgroundPaint11 = CreateSolidBackground();
+                        skCanvas.DrawPaint(backgroundPaint11);
+                        SpiralCircle1(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 70, 150));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 12:
+                        SKPaint backgroundPaint12 = CreateGradientBackground();
+                        skCanvas.DrawPaint(backgroundPaint12);
+                        SpiralCircle1(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 70, 150));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 13:
+                        SKPaint backgroundPaint13 = CreateSolidBackground();
+                        skCanvas.DrawPaint(backgroundPaint13);
+                        DrawSpiralCircle2(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 60, 160));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                    case 14:
+                        SKPaint backgroundPaint14 = CreateGradientBackground();
+                        skCanvas.DrawPaint(backgroundPaint14);
+                        DrawSpiralCircle2(skCanvas, starPoint, backWidthStart);
+                        skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 60, 160));
+                        PaintNotUsed(PaintTypes.PaintFour);
+                        break;
+                }
+
+                if (Switcher())
+                {
+                    int numberOfLittleCircle = RandomValues.RandInt(2, 5);
+                    for (int i = 0; i < numberOfLittleCircle; i++)
+                    {
+                        SKPaint circlePaint = Switcher() ? Paints.SolidBrushFill : RePaintWithAlpha(Paints.SolidBrushFill, 100, 140);
+                        var position = RandomValues.RanPosition(Width / 4, Width - Width / 4, Height / 5, Height / 2);
+
+                        float actualCircleRad = Switcher() ? circleRad / 9 : circleRad / 11;
+
+                        skCanvas.DrawCircle(position.X, position.Y, actualCircleRad, circlePaint);
+                    }
+                }
+
+                SaveWallpaper(surface.Snapshot().Encode(), SaveName);
+            }
+        }
+
+        private void DrawSpiralCircle2(SKCanvas myCanvas, float circleRad, float starPoint)
+        {
+
+            List<SKPaint> circlePaints = new List<SKPaint>();
+            int colorCommand = 0;
+            int numberOfCircles = Switcher() ? 4 : 6;
+            float returnRaid = circleRad / numberOfCircles;
+            int midpoint = Width / 2;
+
+            float startCirlceRad = circleRad;
+
+
+
+            byte alphaChannel = colorCommand != 0 ? RandomValues.RndByte(100, 150) : (byte)255;
+
+            myCanvas.Save();
+
+            var cliprct = new SKRegion();
+            cliprct.SetRect(new SKRectI(0, 0, Width, (int)starPoint));
+            myCanvas.ClipRegion(cliprct, SKClipOperation.Intersect);
+            SKColor chooserColor = new SKColor(RandomValues.RndByte(),
+               RandomValues.RndByte(),
+                RandomValues.RndByte(), alphaChannel);
+
+            byte redChannel = 0;
+            byte greenChannel = 0;
+            byte blueChannel = 0;
+
+            int colorChoose = RandomValues.RandInt(1, 6);
+            switch (colorChoose)
+            {
+                case 1:
+                    redChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 2:
+                    greenChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 3:
+                    blueChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 4:
+                    greenChannel = RandomValues.RndByte(25, 40);
+                    blueChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 5:
+                    redChannel = RandomValues.RndByte(5, 10);
+                    greenChannel = RandomValues.RndByte(5, 10);
+                    blueChannel = RandomValues.RndByte(5, 10);
+                    break;
+            }
+
+            for (int i = 0; i < numberOfCircles; i++)
+            {
+                SKPaint colorPaint = new SKPaint()
+                {
+                    Color = new SKColor((byte)(chooserColor.Red - redChannel), (byte)(chooserColor.Red - greenChannel), (byte)(chooserColor.Red - blueChannel)),
+                    IsAntialias = true,
+                    IsStroke = false,
+                };
+                circlePaints.Add(colorPaint);
+
+                float actualCircleRad = startCirlceRad - circleRad;
+                myCanvas.DrawCircle(midpoint - actualCircleRad, starPoint, circleRad, colorPaint);
+                circleRad -= returnRaid;
+
+                redChannel += redChannel;
+                greenChannel += greenChannel;
+                blueChannel += blueChannel;
+
+            }
+            myCanvas.Restore();
+
+            myCanvas.Save();
+            midpoint = Width / 2;
+            circleRad = startCirlceRad;
+            myCanvas.Translate(0, starPoint);
+            var cliprect = new SKRegion();
+            cliprect.SetRect(new SKRectI(0, (int)starPoint, Width, Height));
+            myCanvas.ClipRegion(cliprect, SKClipOperation.Intersect);
+            int midCounter = numberOfCircles - 1;
+            for (int i = 0; i < numberOfCircles; i++)
+            {
+                SKPaint colorPaint = circlePaints[midCounter];
+                midCounter--;
+
+                float actualCircleRad = startCirlceRad - circleRad;
+                myCanvas.DrawCircle(midpoint + actualCircleRad, 0, circleRad, colorPaint);
+                circleRad -= returnRaid;
+            }
+
+            myCanvas.Restore();
+        }
+
+        private void SpiralCircle1(SKCanvas myCanvas, float circleRad, float starPoint)
+        {
+            List<SKPaint> colorPaints = new List<SKPaint>();
+            bool colorCommand = Switcher();
+            int numberOfCircles = Switcher() ? 4 : 6;
+            float decreaseValue = circleRad / numberOfCircles;
+
+            int midpoint = Width / 2;
+
+            float startCirlceRad = circleRad;
+            myCanvas.Save();
+            var cliprct = new SKRegion();
+            cliprct.SetRect(new SKRectI(0, 0, Width, (int)starPoint));
+            myCanvas.ClipRegion(cliprct, SKClipOperation.Intersect);
+            for (int i = 0; i < numberOfCircles; i++)
+            {
+                byte alphaChannel = colorCommand ? RandomValues.RndByte(100, 150) : (byte)255;
+                SKPaint colorPaint = new SKPaint()
+                {
+                    Color = new SKColor(RandomValues.RndByte(),
+                    RandomValues.RndByte(),
+                    RandomValues.RndByte(), alphaChannel),
+                    IsAntialias = true,
+                    IsStroke = false,
+                };
+                colorPaints.Add(colorPaint);
+
+                float actualCircleRad = startCirlceRad - circleRad;
+                myCanvas.DrawCircle(midpoint - actualCircleRad, starPoint, circleRad, colorPaint);
+                circleRad -= decreaseValue;
+
+
+            }
+            myCanvas.Restore();
+
+            myCanvas.Save();
+            midpoint = Width / 2;
+            circleRad = startCirlceRad;
+            myCanvas.Translate(0, starPoint);
+            var cliprect = new SKRegion();
+            cliprect.SetRect(new SKRectI(0, (int)starPoint, Width, Height));
+            myCanvas.ClipRegion(cliprect, SKClipOperation.Intersect);
+            int midCounter = numberOfCircles - 1;
+            for (int i = 0; i < numberOfCircles; i++)
+            {
+                SKPaint colorPaint = colorPaints[midCounter];
+                midCounter--;
+
+                float actualCircleRad = startCirlceRad - circleRad;
+                myCanvas.DrawCircle(midpoint + actualCircleRad, 0, circleRad, colorPaint);
+                circleRad -= decreaseValue;
+            }
+
+            myCanvas.Restore();
+        }
+
+        private void StackedCircleEye(SKCanvas myCanvas, float circleRad, float starPoint)
+        {
+            int numberOfCircles = Switcher() ? 4 : 6;
+            int returnRaid = (int)circleRad / numberOfCircles;
+            int midpoint = Width / 2;
+
+            float startCirlceRad = circleRad;
+
+            byte redChannel = 0;
+            byte greenChannel = 0;
+            byte blueChannel = 0;
+
+            int colorChoose = RandomValues.RandInt(1, 6);
+            switch (colorChoose)
+            {
+                case 1:
+                    redChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 2:
+                    greenChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 3:
+                    blueChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 4:
+                    greenChannel = RandomValues.RndByte(25, 40);
+                    blueChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 5:
+                    redChannel = RandomValues.RndByte(5, 10);
+                    greenChannel = RandomValues.RndByte(5, 10);
+                    blueChannel = RandomValues.RndByte(5, 10);
+                    break;
+            }
+
+
+            for (int i = 0; i < numberOfCircles; i++)
+            {
+                SKPaint colorPaint;
+
+                byte alphaChannel = RandomValues.RndByte(100, 198);
+
+                if (Switcher())
+                {
+                    colorPaint = new SKPaint()
+                    {
+                        Color = new SKColor(RandomValues.RndByte(),
+                         RandomValues.RndByte(),
+                          RandomValues.RndByte(), alphaChannel),
+                        IsAntialias = true,
+                        IsStroke = false,
+
+                    };
+                }
+                else
+                {
+                    SKColor chooserColor = ColorCreator.CreateColor();
+
+                    colorPaint = new SKPaint()
+                    {
+                        Color = new SKColor((byte)(chooserColor.Red - redChannel),
+                        (byte)(chooserColor.Red - greenChannel),
+                        (byte)(chooserColor.Red - blueChannel), alphaChannel),
+                        IsAntialias = true,
+                        IsStroke = false,
+
+                    };
+                }
+
+                float actualCircleRad = startCirlceRad - circleRad;
+                myCanvas.DrawCircle(midpoint - actualCircleRad, starPoint, circleRad, colorPaint);
+                circleRad -= returnRaid;
+
+                redChannel += redChannel;
+                greenChannel += greenChannel;
+                blueChannel += blueChannel;
+            }
+        }
+
+        private void StackedCircleProjection(SKCanvas myCanvas, float circleRad, float starPoint)
+        {
+            int numberOfCircles = Switcher() ? 4 : 8;
+            int returnRaid = (int)circleRad / numberOfCircles;
+            int midpoint = Width / 2;
+
+            byte redChannel = 0;
+            byte greenChannel = 0;
+            byte blueChannel = 0;
+
+            int colorChoose = RandomValues.RandInt(1, 6);
+            switch (colorChoose)
+            {
+                case 1:
+                    redChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 2:
+                    greenChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 3:
+                    blueChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 4:
+                    greenChannel = RandomValues.RndByte(25, 40);
+                    blueChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 5:
+                    redChannel = RandomValues.RndByte(5, 10);
+                    greenChannel = RandomValues.RndByte(5, 10);
+                    blueChannel = RandomValues.RndByte(5, 10);
+                    break;
+            }
+
+            for (int i = 0; i < numberOfCircles; i++)
+            {
+                SKPaint colorPaint;
+
+                byte alphaChannel = RandomValues.RndByte(100, 198);
+
+                if (Switcher())
+                {
+                    colorPaint = new SKPaint()
+                    {
+                        Color = new SKColor(RandomValues.RndByte(),
+                         RandomValues.RndByte(),
+                          RandomValues.RndByte(), alphaChannel),
+                        IsAntialias = true,
+                        IsStroke = false,
+
+                    };
+                }
+                else
+                {
+                    SKColor chooserColor = ColorCreator.CreateColor();
+
+                    colorPaint = new SKPaint()
+                    {
+                        Color = new SKColor((byte)(chooserColor.Red - redChannel),
+                        (byte)(chooserColor.Red - greenChannel),
+                        (byte)(chooserColor.Red - blueChannel), alphaChannel),
+                        IsAntialias = true,
+                        IsStroke = false,
+
+                    };
+                }
+
+
+                midpoint = i == 0 ? midpoint : midpoint - (2 * returnRaid);
+
+                myCanvas.DrawCircle(midpoint, starPoint, circleRad, colorPaint);
+                circleRad -= returnRaid;
+
+                redChannel += redChannel;
+                greenChannel += greenChannel;
+                blueChannel += blueChannel;
+            }
+        }
+
+        private void DrawStackedCircleSkewed(SKCanvas myCanvas, float circleRad, float starPoint)
+        {
+            int numberOfCircles = Switcher() ? 4 : 8;
+            int returnRaid = (int)circleRad / numberOfCircles;
+
+            for (int i = 0; i < numberOfCircles; i++)
+            {
+                var randomPaint = new SKPaint()
+                {
+                    Color = new SKColor(RandomValues.RndByte(),
+                    RandomValues.RndByte(),
+                    RandomValues.RndByte(),
+                    RandomValues.RndByte(100, 198)),
+                    IsAntialias = true,
+                    IsStroke = false,
+                };
+                float skew = Switcher() ? 0 : RandomValues.RandInt(numberOfCircles, numberOfCircles + numberOfCircles / 2);
+                myCanvas.DrawCircle(Width / 2 - skew, starPoint, circleRad, randomPaint);
+                circleRad -= returnRaid;
+            }
+        }
+
+        private void DrawStackedCircles(SKCanvas myCanvas, float circleRad, float starPoint)
+        {
+            int numberOfCircles = Switcher() ? 4 : 8;
+            int returnRaid = (int)circleRad / numberOfCircles;
+            byte redChannel = 0;
+            byte greenChannel = 0;
+            byte blueChannel = 0;
+
+            int colorChoose = RandomValues.RandInt(1, 6);
+            switch (colorChoose)
+            {
+                case 1:
+                    redChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 2:
+                    greenChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 3:
+                    blueChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 4:
+                    greenChannel = RandomValues.RndByte(25, 40);
+                    blueChannel = RandomValues.RndByte(25, 40);
+                    break;
+                case 5:
+                    redChannel = RandomValues.RndByte(5, 10);
+                    greenChannel = RandomValues.RndByte(5, 10);
+                    blueChannel = RandomValues.RndByte(5, 10);
+                    break;
+            }
+
+            for (int i = 0; i < numberOfCircles; i++)
+            {
+                SKPaint colorPaint;
+                if (!Switcher())
+                {
+                    colorPaint = new SKPaint()
+                    {
+                        Color = new SKColor(RandomValues.RndByte(),
+                    RandomValues.RndByte(),
+                    RandomValues.RndByte(),
+                    RandomValues.RndByte(100, 198)),
+                        IsAntialias = true,
+                        IsStroke = false,
+                    };
+                }
+                else
+                {
+                    SKColor chooserColor = PaintTwo.Color;
+                    colorPaint = new SKPaint()
+                    {
+                        Color = new SKColor((byte)(chooserColor.Red - redChannel),
+                        (byte)(chooserColor.Red - greenChannel),
+                        (byte)(chooserColor.Red - blueChannel)),
+                        IsAntialias = true,
+                        IsStroke = false,
+                    };
+                }
+
+
+                myCanvas.DrawCircle(Width / 2, starPoint, circleRad, colorPaint);
+                circleRad -= returnRaid;
+
+                redChannel += redChannel;
+                greenChannel += greenChannel;
+                blueChannel += blueChannel;
+
+            }
+        }
+
+        private void DrawTwoCirlce(SKCanvas myCanvas, float starPoint, SKRect rect)
+        {
+            float circleRad = Switcher() ? Width / (3.7f * Scale) : Width / (4.0f * Scale);
+
+            myCanvas.DrawCircle(Width / 2, starPoint, circleRad, PaintThree);
+            PaintThree.Color = AdjustColorBrightness(PaintThree.Color, 10, true);
+            myCanvas.DrawCircle(Width / 2, starPoint, circleRad, RePaintWithStroke(PaintThree, (int)(circleRad / 2f)));
+
+            myCanvas.DrawRect(rect, RePaintWithAlpha(PaintFour, 100, 220));
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Syravo.Controls
+{
+	public partial class Resource
+	{
+		public partial class Styleable
+		{
+			private Styleable()
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,97 @@
+using System;
+using Android.Animation;
+using Android.Content;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+using Android.Transitions;
+using Android.Util;
+using Android.Views;
+using Syravo.Controls;
+
+namespace Syravo.Preview
+{
+    public class ChangeCorners : Transition
+    {
+        const string PropnameElevation = "com.syravo.stupisscreens:ChangeCorners:cornerRadius";
+
+        string[] transitionProperties = new[]
+        {
+            PropnameElevation,
+        };
+
+        const float initialElevation = 48;
+        const float finalElevation = 1;
+
+        public ChangeCorners(float initial, float final)
+        {
+        }
+
+        public ChangeCorners(IntPtr pointer, JniHandleOwnership transfer) : base(pointer, transfer)
+        {
+        }
+
+        public ChangeCorners(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+
+        }
+
+        public override string[] GetTransitionProperties()
+        {
+            return transitionProperties;
+        }
+
+        public override void CaptureStartValues(TransitionValues transitionValues)
+        {
+            if (!(transitionValues.View is Viewer))
+            {
+                return;
+            }
+            transitionValues.Values.Add(PropnameElevation, initialElevation);
+        }
+
+        public override void CaptureEndValues(TransitionValues transitionValues)
+        {
+            if (!(transitionValues.View is Viewer))
+            {
+                return;
+            }
+            transitionValues.Values.Add(PropnameElevation, finalElevation);
+        }
+
+        public override Animator CreateAnimator(ViewGroup sceneRoot, TransitionValues startValues, TransitionValues endValues)
+        {
+
+            if (!(endValues.View is Viewer viewer))
+            {
+                return null;
+            }
+            if (viewer.CornerRadius != 1)
+            {
+                return AnimateOut(endValues);
+            }
+
+            return AnimateIn(endValues);
+        }
+
+        private static ObjectAnimator AnimateOut(TransitionValues endValues)
+        {
+            var animator = ObjectAnimator.OfFloat(
+                (GradientDrawable)endValues.View.Background,
+                "cornerRadius",
+                initialElevation, finalElevation);
+            animator.AnimationEnd += (s, e) => { ((Viewer)endValues.View).CornerRadius = 1; };
+            return animator;
+        }
+
+        private static ObjectAnimator AnimateIn(TransitionValues endValues)
+        {
+            var animator = ObjectAnimator.OfFloat(
+                (GradientDrawable)endValues.View.Background,
+                "cornerRadius",
+                finalElevation, initialElevation);
+
+            animator.AnimationEnd += (s, e) => { ((Viewer)endValues.View).CornerRadius = 48; };
+            return animator;
+        }
+    }
+}
