@@ -416,7 +416,7 @@ namespace Syravo.Editor
             {
                 OnTransitionEnded = () =>
                 {
-                    _fabNextButton.CirclularRevealEffectSynced( ViewExtensions.RevealType.Hide, 0, (s, e) =>
+                    _fabNextButton.CirclularRevealEffectSynced( ViewExtensions.RevealType.Expand, 0, (s, e) =>
                     {
                         editorContentAnimationRunning = false;
                     });
@@ -509,7 +509,7 @@ namespace Syravo.Editor
         private void ShowEditorContents()
         {
             Singleton.EditorNavigation.IsEditorContentHidden = false;
-            _fabNextButton.CirclularRevealEffectSynced(ViewExtensions.RevealType.Show, 0, (s, e) =>
+            _fabNextButton.CirclularRevealEffectSynced(ViewExtensions.RevealType.Collapse, 0, (s, e) =>
             {
                 
                 var transitionSet = EditorContentHideRevealTransition(false);

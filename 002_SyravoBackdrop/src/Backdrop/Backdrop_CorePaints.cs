@@ -24,13 +24,13 @@ namespace Syravo.Backdrop
 
         private void NewColorCreated(string ownerName, SKColor color)
         {
-            ColorPreferences.SaveColor(ownerName, color.ToString());
+            _colorPreferences.SaveColor(ownerName, color.ToString());
         }
 
 
         public SKColor GetColorFromStore(string ownerName)
         {
-            SKColor rs = ColorPreferences.RetriveColor(ownerName);
+            SKColor rs = _colorPreferences.RetriveColor(ownerName);
             Colors.Add(ownerName, rs.ToString());
             return rs;
         }

@@ -1,6 +1,5 @@
 using System;
 using SkiaSharp;
-using Syravo.Backdrop.Utilities;
 
 namespace Syravo.Backdrop
 {

@@ -18,7 +18,7 @@ namespace Syravo.Controls
 		private const int ClickDelay = 10;
 
 		public bool TurnOffRootClickAction;
-		public enum ClickAction { Preview, other};
+		public enum ClickAction { SetPreview, other};
 		public bool RoundAllCorners;
 		ClickAction _interactionMode;
 		public ClickAction InterActionMode
@@ -88,7 +88,7 @@ namespace Syravo.Controls
 		private void Init()
 		{
 			ClipToOutline = true;
-			if (InterActionMode == ClickAction.Preview)
+			if (InterActionMode == ClickAction.SetPreview)
 			{
 				Clickable = true;
 				var foreground = Context.GetDrawable(Resource.Drawable.round_ripple);

@@ -63,7 +63,7 @@ namespace Syravo.Core
 			int maxHistoryCount = VariableInstances.HistoryLimit;
 			byte[] imgByte = RetriveFile("StupWallpaper.png");
 			int backupCount = AppSettings.RetriveInt("HistoryCount");
-			if(backupCount > maxHistoryCount){
+			if(backupCount >= maxHistoryCount){
 				int dif = backupCount-maxHistoryCount;
 				string olderFilename = string.Format("{0}_{1}","Stup_Bk",dif);
 				RemoveFile(olderFilename);

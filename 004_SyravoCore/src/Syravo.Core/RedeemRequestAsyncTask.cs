@@ -40,7 +40,7 @@ namespace Syravo.Core
 		{
 			string key = @params[0];
 			URLConnection connection = null;
-			string url = "https://coupons.example/api/coupon/redeemcoupon?key=" + key;
+			string url = Auxiliary.AppSettings.RetriveString("CouponServer", "https://coupons.example") + "/api/coupon/redeemcoupon?key=" + key;
 			string result = "";
 			try
 			{

@@ -135,52 +135,52 @@ namespace Syravo.Editor
                     this.colorFrag = colorFrag;
 
                     break;
-                case EditorTool.Color_config:
+                case EditorTool.ColorConfig:
                     frag = new ColorConfigFragment();
                     break;
-                case EditorTool.Layer:
+                case EditorTool.Exotic:
                     {
                         frag = new CategoryToolsFragment();
                         args.PutInt("EditorCategory", 0);
 
                         break;
                     }
-                case EditorTool.Pattern:
+                case EditorTool.Material:
                     {
                         frag = new CategoryToolsFragment();
                         args.PutInt("EditorCategory", 1);
 
                         break;
                     }
-                case EditorTool.Sticker:
+                case EditorTool.Habijabi:
                     {
                         frag = new CategoryToolsFragment();
                         args.PutInt("EditorCategory", 4);
 
                         break;
                     }
-                case EditorTool.Retouch:
+                case EditorTool.Clean:
                     {
                         frag = new CategoryToolsFragment();
                         args.PutInt("EditorCategory", 5);
 
                         break;
                     }
-                case EditorTool.Filter:
+                case EditorTool.Nature:
                     {
                         frag = new CategoryToolsFragment();
                         args.PutInt("EditorCategory", 2);
 
                         break;
                     }
-                case EditorTool.Adjust:
+                case EditorTool.Cities:
                     {
                         frag = new CategoryToolsFragment();
                         args.PutInt("EditorCategory", 3);
 
                         break;
                     }
-                case EditorTool.ColorEdit:
+                case EditorTool.Lowpoly:
                     {
                         args.PutInt("EditorCategory", 6);
 

@@ -26,7 +26,6 @@ using Android.Runtime;
 using Java.Lang;
 using Task = System.Threading.Tasks.Task;
 using Stream = System.IO.Stream;
-using Android.Support.V4.View;
 using Syravo.Auxiliary;
 
 namespace Syravo.Preview

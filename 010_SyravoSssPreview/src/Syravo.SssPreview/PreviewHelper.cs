@@ -4,6 +4,7 @@ using Android.Graphics;
 using Android.Views;
 using Syravo.Controls;
 using Object = Java.Lang.Object;
+using Resource = Syravo.Core.Resource;
 
 namespace Syravo.Preview
 {

@@ -104,7 +104,7 @@ namespace Syravo.Backdrop
                         this.PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 6:
-                        generatedWallpaperCanvas.DrawRect(new SKRect(0, 0, this.Width, this.Height), this.EffectFactory.MakeEffect());
+                        generatedWallpaperCanvas.DrawRect(new SKRect(0, 0, this.Width, this.Height), EffectFactory.MakeEffect());
 
                         lastPaint = RandomValues.RandInt(3, 8) % 2 == 0 ? this.PaintTwo : MaterialPaints.CreatePaintShade(this.PaintTwo.Color, 10);
                         generatedWallpaperCanvas.DrawPath(triangleTopOnLeftSide, shadow);
@@ -129,7 +129,7 @@ namespace Syravo.Backdrop
                         this.PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 8:
-                        generatedWallpaperCanvas.DrawRect(new SKRect(0, 0, this.Width, this.Height), this.EffectFactory.MakeEffect());
+                        generatedWallpaperCanvas.DrawRect(new SKRect(0, 0, this.Width, this.Height), EffectFactory.MakeEffect());
 
                         lastPaint = RandomValues.RandInt(3, 8) % 2 == 0 ? this.PaintTwo : MaterialPaints.CreatePaintShade(this.PaintTwo.Color, 20);
                         generatedWallpaperCanvas.DrawPath(triangleTopOnLeftSide, shadow);
@@ -141,7 +141,7 @@ namespace Syravo.Backdrop
 
                         generatedWallpaperCanvas.Save();
                         generatedWallpaperCanvas.ClipPath(triangleBottomOnRightSide, SKClipOperation.Intersect, true);
-                        generatedWallpaperCanvas.DrawPath(triangleBottomOnRightSide, this.EffectFactory.MakeEffect());
+                        generatedWallpaperCanvas.DrawPath(triangleBottomOnRightSide, EffectFactory.MakeEffect());
                         generatedWallpaperCanvas.Restore();
 
                         this.PaintNotUsed(PaintTypes.PaintThree);

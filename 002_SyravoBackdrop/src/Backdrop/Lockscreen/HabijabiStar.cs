@@ -35,13 +35,13 @@ namespace Syravo.Backdrop
                             float r = this.unit * this.ScaleUp(RandomValues.RandInt(10, 60));
                             var position = RandomValues.RanPosition(this.Width, this.Height);
                             var star = new SKPath();
-                            this.GeometryFactory.CreateStar(r, position, star);
+                            GeometryFactory.CreateStar(r, position, star);
                             generatedWallpaperCanvas.DrawPath(star, paint);
 
                             if (this.Switcher())
                             {
                                 r -= r / 4f;
-                                this.GeometryFactory.CreateStar(r, position, star);
+                                GeometryFactory.CreateStar(r, position, star);
                                 generatedWallpaperCanvas.DrawPath(star, this.Switcher() ? paint : MaterialPaints.CreatePaintShade(paint.Color, (byte)RandomValues.RandInt(40, 60)));
                             }
                         }
@@ -60,7 +60,7 @@ namespace Syravo.Backdrop
                             for (int x = 0; x < stars; x++)
                             {
                                 var star = new SKPath();
-                                this.GeometryFactory.CreateStar(triad, position, star);
+                                GeometryFactory.CreateStar(triad, position, star);
                                 generatedWallpaperCanvas.DrawPath(star, paint);
                                 triad -= proportion;
                             }
@@ -90,7 +90,7 @@ namespace Syravo.Backdrop
                             for (int x = 0; x < stars; x++)
                             {
                                 var star = new SKPath();
-                                this.GeometryFactory.CreateStar(triad, position, star);
+                                GeometryFactory.CreateStar(triad, position, star);
                                 generatedWallpaperCanvas.DrawPath(star, paint);
                                 triad -= proportion;
                             }
@@ -120,7 +120,7 @@ namespace Syravo.Backdrop
                             for (int x = 0; x < stars; x++)
                             {
                                 var star = new SKPath();
-                                this.GeometryFactory.CreateStar(triad, position, star);
+                                GeometryFactory.CreateStar(triad, position, star);
                                 generatedWallpaperCanvas.DrawPath(star, this.Switcher() ? paint : MaterialPaints.CreatePaintShade(paint.Color, RandomValues.RndByte(40, 80)));
                                 triad -= proportion;
                             }
@@ -134,7 +134,7 @@ namespace Syravo.Backdrop
                             float r = this.unit * this.ScaleUp(RandomValues.RandInt(3, 11));
                             var position = RandomValues.RanPosition(this.Width, this.Height);
                             var star = new SKPath();
-                            this.GeometryFactory.CreateStar(r, position, star);
+                            GeometryFactory.CreateStar(r, position, star);
                             generatedWallpaperCanvas.DrawPath(star, this.RePaintWithAlpha(this.Switcher() ? Paints.SolidBrushFill : this.PaintThree, 50, 200));
                         }
 

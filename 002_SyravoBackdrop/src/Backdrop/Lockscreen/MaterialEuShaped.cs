@@ -177,7 +177,7 @@ namespace Syravo.Backdrop
                         clipCircle.AddCircle(Points.CenterPoint(this.Width, this.Height).X, Points.CenterPoint(this.Width, this.Height).Y, (this.Width / 2) - changeValue);
                         generatedWallpaperCanvas.Save();
                         generatedWallpaperCanvas.ClipPath(clipCircle, SKClipOperation.Intersect, true);
-                        generatedWallpaperCanvas.DrawPath(clipCircle, this.EffectFactory.MakeEffect());
+                        generatedWallpaperCanvas.DrawPath(clipCircle, EffectFactory.MakeEffect());
                         generatedWallpaperCanvas.Restore();
 
                         this.PaintNotUsed(PaintTypes.PaintThree);

@@ -1,6 +1,5 @@
 using SkiaSharp;
 
-using Syravo.Backdrop.Interfaces;
 
 using System.Runtime.InteropServices;
 

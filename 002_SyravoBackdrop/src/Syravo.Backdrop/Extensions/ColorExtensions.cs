@@ -47,7 +47,7 @@ namespace Syravo.Backdrop
 			};
 		}
 
-		public SKColor AdjustColorBrightness(SKColor color, float shadeAmount, bool isDark)
+		public SKColor AdjustColorBrightness(SKColor color, float shadeAmount, bool isDark = false)
 		{
 			color.ToHsl(out float hue, out float saturation, out float luminosity);
 			float val = isDark ? luminosity - shadeAmount : luminosity + shadeAmount;
@@ -56,7 +56,7 @@ namespace Syravo.Backdrop
 			return c;
 		}
 
-		public SKColor AdjustColorBrightness(SKColor color, int percent, bool isDark)
+		public SKColor AdjustColorBrightness(SKColor color, int percent, bool isDark = false)
 		{
 			color.ToHsl(out float hue, out float saturation, out float luminosity);
 			

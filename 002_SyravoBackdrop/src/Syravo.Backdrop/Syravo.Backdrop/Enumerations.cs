@@ -6,7 +6,9 @@ namespace Syravo.Backdrop
 
         Light,
 
-        Dark
+        Dark,
+
+        Mixed
     }
 
     public enum ColorMode
@@ -15,7 +17,7 @@ namespace Syravo.Backdrop
 
         Harmonic,
 
-        Random
+        FullyRandom
     }
 
     public enum ColorScheme
@@ -160,7 +162,9 @@ namespace Syravo.Backdrop.Components
 
         FishingBoatBig,
 
-        DivingBoat
+        DivingBoat,
+
+        CruiseShip
     }
 
     public enum SeaView

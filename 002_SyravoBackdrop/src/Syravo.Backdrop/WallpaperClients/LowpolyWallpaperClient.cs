@@ -10,7 +10,7 @@ namespace Syravo.Backdrop
 			WallpaperCreationResponse response = null;
 			try
 			{
-				var subCategory = LowpolyTypes.Gradients;
+				var subCategory = (LowpolyTypes) options.Category;
 
 				switch (subCategory)
 				{

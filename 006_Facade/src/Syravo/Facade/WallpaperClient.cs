@@ -9,13 +9,17 @@ using Android.Graphics;
 using System.Collections.Generic;
 using Syravo.Core.Models;
 using Syravo.Monetization;
+using PaintTypes = Syravo.Core.PaintTypes;
 
 namespace Syravo.Facade
 {
     public enum CreateType
     {
         CreateNew,
-        RefreshColors
+        RefreshColors,
+        Home,
+        Editor,
+        Sample
     }
 
     public partial class WallpaperClient

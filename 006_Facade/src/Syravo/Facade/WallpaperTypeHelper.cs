@@ -35,12 +35,12 @@ namespace Syravo.Facade
             Categories = Util.GetEnumAsList<WallpaperType>();
         }
 
-        public static bool IsPremium(WallpaperType type)
+        public static bool IsPremium(this WallpaperType type)
         {
             return _premiumCategpries.Contains(type);
         }
 
-        public static bool IsSiblingEnable(WallpaperType type)
+        public static bool IsSiblingEnable(this WallpaperType type)
         {
             return _siblingEnabled.Contains(type);
         }

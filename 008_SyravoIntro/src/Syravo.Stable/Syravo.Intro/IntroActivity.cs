@@ -41,14 +41,14 @@ namespace Syravo.Intro
         void CheckIntroType()
         {
             Enum.TryParse(this.Intent.GetStringExtra("IntroType"), out _introtype);
-            _launchMainApp = _introtype == IntroHelper.IntroType.First;
+            _launchMainApp = _introtype == IntroHelper.IntroType.Complete;
         }
         void OnSkipClicked(object sender, EventArgs e)
         {
             if (_launchMainApp)
             {
                 StartMainApp();
-                if (_introtype == IntroHelper.IntroType.First)
+                if (_introtype == IntroHelper.IntroType.Complete)
                     AppSettings.SaveInt("UserType", 1); 
 
                 AppSettings.SaveInt("ApplicationVersion", (int)VersionInfo.CurrentVersion.Version); 

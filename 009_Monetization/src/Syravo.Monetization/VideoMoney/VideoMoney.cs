@@ -109,6 +109,7 @@ namespace Syravo.Monetization
             OnCanceledWithoutAd?.Invoke();
             adLoadFailed = true;
 			LoadRequested = false;
+			AdLoadFailed?.Invoke(this, null);
 		}
 
 		public void OnRewardedVideoAdLeftApplication()

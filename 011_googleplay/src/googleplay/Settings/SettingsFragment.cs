@@ -43,7 +43,7 @@ namespace Syravo.Settings {
         }
 
         private void Historylimit_PreferenceChange(object sender, Preference.PreferenceChangeEventArgs e) {
-            VariableInstances.HistoryLimit = int.Parse(e.NewValue as string);
+            VariableInstances.HistoryLimit = int.Parse(e.NewValue.ToString());
             activity.ShouldSyncHistory = true;
         }
 

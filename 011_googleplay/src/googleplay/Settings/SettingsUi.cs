@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Widget;
 using Syravo.Auxiliary;
 using Syravo.Settings;
-using Android.Support.V4.View;
 using System;
 using Syravo.Core;
 

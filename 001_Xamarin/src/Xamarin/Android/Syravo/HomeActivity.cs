@@ -223,7 +223,7 @@ namespace Syravo
 
             resumeTransition = true;
 
-            var RefreshStatus = data.GetBooleanExtra("IsEditor", false);
+            var RefreshStatus = data?.GetBooleanExtra("IsEditor", false) == true;
 
             if (!RefreshManager.IsRefreshNeeded || !RefreshStatus)
             {
@@ -468,7 +468,7 @@ namespace Syravo
             if (!WallpaperTypeHelper.IsPremium(type))
                 return;
 
-            var popup = VideoMoney.CreateInstance(this);
+            VideoMoney.CreateInstance(this);
         }
     }
 }

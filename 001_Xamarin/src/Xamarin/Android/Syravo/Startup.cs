@@ -64,7 +64,7 @@ namespace Syravo
             {
                 case LaunchMode.Intro:
 
-                    IntroHelper.IntroCompleted += IntroHelper_IntroCompleted;
+                    IntroHelper.IntroCompleted = IntroHelper_IntroCompleted;
                     IntroHelper.OnPrestart = OnPrestart;
 
                     GiveCoins();
@@ -83,7 +83,7 @@ namespace Syravo
 
                 case LaunchMode.ChangeLog:
 
-                    IntroHelper.IntroCompleted += IntroHelper_IntroCompleted;
+                    IntroHelper.IntroCompleted = IntroHelper_IntroCompleted;
                     IntroHelper.OnPrestart = OnPrestart;
 
                     GiveCoins();

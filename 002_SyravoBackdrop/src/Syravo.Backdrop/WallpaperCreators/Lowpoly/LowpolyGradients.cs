@@ -42,7 +42,7 @@ namespace Syravo.Backdrop
 							{
 								PaintOne.Color, PaintTwo.Color
 							},
-							positions: null,
+							colorPos: null,
 							mode: SKShaderTileMode.Clamp
 						);
 						SaveUsedState(PaintTypes.PaintThree, false);
@@ -56,7 +56,7 @@ namespace Syravo.Backdrop
 							{
 								PaintOne.Color, PaintTwo.Color
 							},
-							positions: null,
+							colorPos: null,
 							mode: SKShaderTileMode.Clamp
 						);
 						SaveUsedState(PaintTypes.PaintThree, false);
@@ -70,7 +70,7 @@ namespace Syravo.Backdrop
 							{
 								PaintOne.Color, PaintTwo.Color, PaintThree.Color
 							},
-							positions: null,
+							colorPos: null,
 							mode: SKShaderTileMode.Clamp
 						);
 						SaveUsedState(PaintTypes.PaintFour, false);
@@ -83,7 +83,7 @@ namespace Syravo.Backdrop
 							{
 								PaintOne.Color, PaintTwo.Color, PaintThree.Color
 							},
-							positions: null,
+							colorPos: null,
 							mode: SKShaderTileMode.Clamp
 						);
 						SaveUsedState(PaintTypes.PaintFour, false);
@@ -96,7 +96,7 @@ namespace Syravo.Backdrop
 							{
 								PaintOne.Color, PaintTwo.Color, PaintThree.Color
 							},
-							positions: null,
+							colorPos: null,
 							mode: SKShaderTileMode.Clamp
 						);
 						SaveUsedState(PaintTypes.PaintFour, false);
@@ -109,7 +109,7 @@ namespace Syravo.Backdrop
 							{
 								PaintOne.Color, PaintTwo.Color
 							},
-							positions: null,
+							colorPos: null,
 							mode: SKShaderTileMode.Clamp
 						);
 						SaveUsedState(PaintTypes.PaintThree, false);

@@ -118,7 +118,7 @@ namespace Syravo.Editor.Fragments.Editor
         public override void OnStart()
         {
             base.OnStart();
-            Singleton.EditorNavigation.ChangeTitle(EditorTool.ColorMode, "Color mode");
+            Singleton.EditorNavigation.ChangeTitle(EditorTool.ColorConfig, "Color mode");
             Singleton.EditorNavigation.Color.Visibility = ViewStates.Invisible;
         }
 

@@ -68,13 +68,13 @@ namespace Syravo.Editor.Fragments.Editor
 
         private void _editColorConfigsBtn_Click(object sender, EventArgs e)
         {
-            Singleton.EditorNavigation.Navigate(EditorTool.ColorConfigs);
+            Singleton.EditorNavigation.Navigate(EditorTool.ColorConfig);
         }
 
         public override void OnStart()
         {
             base.OnStart();
-            Singleton.EditorNavigation.ChangeTitle(EditorTool.ColorMode);
+            Singleton.EditorNavigation.ChangeTitle(EditorTool.Color);
             Singleton.EditorNavigation.Color.Visibility = ViewStates.Invisible;
         }
 

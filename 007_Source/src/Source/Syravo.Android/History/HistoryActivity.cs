@@ -190,7 +190,7 @@ namespace Syravo.History
                 return;
             }
 
-            if (hasHistory && hasHistory)
+            if (hasHistory && hasCurrentlySet)
             {
                 UpdatePreviewImage(true);
             }

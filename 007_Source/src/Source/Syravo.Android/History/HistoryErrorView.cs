@@ -29,7 +29,8 @@ namespace Syravo.History
 
         public HistoryErrorView(LayoutInflater inflater, ViewGroup viewGroup, Type type)
         {
-            view = inflater.Inflate(Resource.Layout.history_norecent, viewGroup);
+            view = inflater.Inflate(Resource.Layout.history_norecent, viewGroup, false);
+            viewGroup.AddView(view);
             view.Id = Id;
 
             var titleView = view.FindViewById<TextView>(Resource.Id.error_title);

@@ -10,12 +10,13 @@ using Syravo.Backdrop;
 using Syravo.Auxiliary;
 using Syravo.Monetization;
 using Toolbar = Android.Support.V7.Widget.Toolbar;
+using Switch = Android.Widget.Switch;
 using Syravo.Facade;
 
 namespace Syravo.Test.Backdrops
 {
 	[Activity(
-		Label = "@string/app_name",
+		Label = "@string/app_name", MainLauncher = true,
 		Theme = "@style/AppTheme.Editor")]
 	public class WallpaperActivity : AppCompatActivity
 	{

@@ -1,0 +1,9 @@
+namespace Syravo.Auxiliary
+{
+    public enum LaunchMode
+    {
+        Intro,
+        MainApp,
+        ChangeLog
+    }
+}

@@ -1,0 +1,50 @@
+// Stand-in for Android's AsyncTask<Params, Progress, Result>: OnPreExecute on the caller, RunInBackground on the
+// thread pool, OnPostExecute posted back to the UI queue (a background exception is rethrown there).
+using System;
+using System.Runtime.ExceptionServices;
+
+namespace Android.OS
+{
+    public abstract partial class AsyncTask<TParams, TProgress, TResult> : AsyncTask
+    {
+        protected abstract TResult RunInBackground(params TParams[] @params);
+
+        protected virtual void OnPreExecute()
+        {
+        }
+
+        protected virtual void OnPostExecute(TResult result)
+        {
+        }
+
+        public AsyncTask<TParams, TProgress, TResult> Execute(params TParams[] @params)
+        {
+            return ExecuteOnExecutor(ThreadPoolExecutor, @params);
+        }
+
+        public AsyncTask<TParams, TProgress, TResult> ExecuteOnExecutor(Java.Util.Concurrent.IExecutor exec, params TParams[] @params)
+        {
+            OnPreExecute();
+            var looper = Looper.MainLooper;
+            looper.BackgroundStarted();
+            exec.Execute(new Java.Lang.Runnable(() =>
+            {
+                try
+                {
+                    TResult result = RunInBackground(@params);
+                    looper.Post(() => OnPostExecute(result), 0);
+                }
+                catch (Exception e)
+                {
+                    var info = ExceptionDispatchInfo.Capture(e);
+                    looper.Post(info.Throw, 0);
+                }
+                finally
+                {
+                    looper.BackgroundEnded();
+                }
+            }));
+            return this;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Support library's Fade transition.
+namespace Android.Support.Transitions
+{
+    public partial class Fade : Transition
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Android's TransitionSet ordering constants (Xamarin's TransitionOrdering enum).
+namespace Android.Transitions
+{
+    public enum TransitionOrdering
+    {
+        Together = 0,
+        Sequential = 1,
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for Java's Reader: text read from a .NET TextReader.
+namespace Java.IO
+{
+    public abstract partial class Reader : Java.Lang.Object
+    {
+        internal System.IO.TextReader TextReader;
+
+        protected override void Dispose(bool disposing)
+        {
+            TextReader?.Dispose();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Java's Runnable interface.
+namespace Java.Lang
+{
+    public partial interface IRunnable
+    {
+        void Run();
+    }
+}

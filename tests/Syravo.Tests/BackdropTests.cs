@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Android;
+using SkiaSharp;
+using Syravo.Auxiliary;
+using Syravo.Backdrop;
+using Xunit;
+
+namespace Syravo.Tests
+{
+    // Syravo.Backdrop (issue 3): every wallpaper category draws, in the palette that CorePaints makes.
+    public class BackdropTests
+    {
+        readonly string _data = Path.Combine(Path.GetTempPath(), "syravo-backdrop-" + Guid.NewGuid().ToString("N"));
+        readonly Device _device;
+
+        public BackdropTests()
+        {
+            _device = new Device("Syravo.Backdrop", _data);
+        }
+
+        string Personal(string name) => Path.Combine(_data, "Documents", name);
+
+        static readonly Dictionary<WallpaperType, (IWallpaperClient Client, Type Styles, List<SubCategoryCount> Designs)> Categories =
+            new Dictionary<WallpaperType, (IWallpaperClient, Type, List<SubCategoryCount>)>
+            {
+                [WallpaperType.Exotic] = (new ExoticWallpaperClient(), typeof(ExoticTypes), WallpaperAnalytics.ExoticSubcategories),
+                [WallpaperType.Material] = (new MaterialWallpaperClient(), typeof(MaterialTypes), WallpaperAnalytics.MaterialSubcategories),
+                [WallpaperType.Nature] = (new NatureWallpaperClient(), typeof(NatureTypes), WallpaperAnalytics.NatureSubcategories),
+                [WallpaperType.Cities] = (new CitiesWallpaperClient(), typeof(CitiesTypes), WallpaperAnalytics.CitiesSubcategories),
+                [WallpaperType.Habijabi] = (new HabijabiWallpaperClient(), typeof(HabijabiTypes), WallpaperAnalytics.HabijabiSubcategories),
+                [WallpaperType.Clean] = (new CleanWallpaperClient(), typeof(CleanTypes), WallpaperAnalytics.CleanSubcategories),
+                [WallpaperType.Lowpoly] = (new LowpolyWallpaperClient(), typeof(LowpolyTypes), WallpaperAnalytics.LowpolySubcategories),
+            };
+
+        static WallpaperOptions Options(int style, int design, ColorOptions colors) => new WallpaperOptions
+        {
+            Category = style,
+            SubCategory = design,
+            ColorOptions = colors,
+            CorePaints = new CorePaints(colors),
+            WallpaperBound = new WallpaperBound { Width = 360, Height = 640 }
+        };
+
+        static bool Near(SKColor a, SKColor b) =>
+            Math.Abs(a.Red - b.Red) + Math.Abs(a.Green - b.Green) + Math.Abs(a.Blue - b.Blue) <= 6;
+
+        [Theory]
+        [InlineData(WallpaperType.Exotic)]
+        [InlineData(WallpaperType.Material)]
+        [InlineData(WallpaperType.Nature)]
+        [InlineData(WallpaperType.Cities)]
+        [InlineData(WallpaperType.Habijabi)]
+        [InlineData(WallpaperType.Clean)]
+        [InlineData(WallpaperType.Lowpoly)]
+        public void EveryStyleAndDesignOfACategoryDrawsItsWallpaperInThePalette(WallpaperType type)
+        {
+            var (client, styles, designs) = Categories[type];
+            Assert.Equal(Enum.GetNames(styles).OrderBy(n => n), designs.Select(d => d.Name).OrderBy(n => n));
+            foreach (var style in designs)
+            {
+                for (int design = 1; design <= style.Total; design++)
+                {
+                    string what = $"{type} {style.Name} {design}";
+                    File.Delete(Personal("StupWallpaper.png"));
+                    var options = Options((int)Enum.Parse(styles, style.Name), design, new ColorOptions { Mode = ColorMode.Preset });
+                    var palette = options.CorePaints.Colorstore;
+
+                    var response = client.Create(options);
+
+                    Assert.True(response != null, what + " failed");
+                    Assert.Equal(4, response.UsedColors.Length);
+                    using (var image = SKBitmap.Decode(Personal("StupWallpaper.png")))
+                    {
+                        Assert.Equal((360, 640), (image.Width, image.Height));
+                        var pixels = image.Pixels;
+                        Assert.True(pixels.All(p => p.Alpha == 255), what + " left the canvas uncovered");
+                        if (type == WallpaperType.Nature || type == WallpaperType.Cities)
+                        {
+                            // The layer art is missing: a placeholder that is the background in colour one only.
+                            Assert.Equal(new[] { true, false, false, false }, response.UsedColors);
+                            Assert.True(pixels.All(p => p == palette[0]), what + " is not its background");
+                        }
+                        else
+                        {
+                            var used = Enumerable.Range(0, 4).Where(i => response.UsedColors[i]).Select(i => palette[i]).ToList();
+                            Assert.True(used.Any(c => pixels.Any(p => Near(p, c))), what + " shows none of its palette colours");
+                        }
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void APaletteIsAPresetOrFullyRandomByColourModeAndIsSavedForTheEditor()
+        {
+            string defs;
+            using (var reader = new StreamReader(Android.App.Application.Context.Assets.Open("color_defs.txt")))
+                defs = reader.ReadToEnd();
+            var presets = defs.Split(';').Select(e => string.Join(",", e.Split(',').Select(c => SKColor.Parse(c.Trim())))).ToList();
+
+            var preset = new CorePaints(new ColorOptions { Mode = ColorMode.Preset }).Colorstore;
+            Assert.Contains(string.Join(",", preset), presets);
+            Assert.Equal(preset.Select(c => c.ToString()), new[] { "PaintOne", "PaintTwo", "PaintThree", "PaintFour" }.Select(k => AppSettings.RetriveString(k, "")));
+            Assert.All(preset, c => Assert.Matches("^#[0-9a-f]{8}$", c.ToString()));
+
+            var random = Enumerable.Range(0, 10).Select(_ => new CorePaints(new ColorOptions { Mode = ColorMode.FullyRandom }).Colorstore).ToList();
+            Assert.All(random.SelectMany(p => p), c => Assert.Equal(255, c.Alpha));
+            Assert.Contains(random, p => !presets.Contains(string.Join(",", p)));
+        }
+
+        [Theory]
+        [InlineData(Luminosity.Bright)]
+        [InlineData(Luminosity.Light)]
+        [InlineData(Luminosity.Dark)]
+        [InlineData(Luminosity.Mixed)]
+        public void AHarmonicPaletteStaysAroundOneHueAtItsLuminosity(Luminosity luminosity)
+        {
+            for (int round = 0; round < 20; round++)
+            {
+                var palette = new CorePaints(new ColorOptions { Mode = ColorMode.Harmonic, HarmonicColorLuminosity = luminosity }).Colorstore;
+
+                var hsv = palette.Select(c => { c.ToHsv(out float h, out float s, out float v); return (h, s, v); }).ToList();
+                float first = hsv[0].h;
+                Assert.All(hsv, c => Assert.InRange(Math.Abs(((c.h - first) % 360 + 540) % 360 - 180), 0, 64));
+                Assert.All(hsv, c => Assert.True(
+                    luminosity == Luminosity.Bright ? Bright(c) : luminosity == Luminosity.Light ? Light(c) : luminosity == Luminosity.Dark ? Dark(c) : Bright(c) || Light(c) || Dark(c),
+                    $"{luminosity}: s={c.s} v={c.v}"));
+            }
+
+            static bool Bright((float h, float s, float v) c) => c.s >= 63 && c.v >= 78;
+            static bool Light((float h, float s, float v) c) => c.s <= 52 && c.v >= 83;
+            static bool Dark((float h, float s, float v) c) => c.s >= 38 && c.v <= 47;
+        }
+
+        [Fact]
+        public void SavedColoursAreReusedWhenUseSaved()
+        {
+            var made = new CorePaints(new ColorOptions { Mode = ColorMode.FullyRandom }).Colorstore;
+            AppSettings.SaveString("PaintOne", "#ff123456"); // as the Editor saves an edited colour
+
+            var options = Options((int)NatureTypes.Hills, 1, new ColorOptions { UseSaved = true, Mode = ColorMode.FullyRandom });
+            var response = new NatureWallpaperClient().Create(options);
+
+            Assert.Equal(new[] { SKColor.Parse("#ff123456"), made[1], made[2], made[3] }, options.CorePaints.Colorstore);
+            Assert.NotNull(response);
+            using (var image = SKBitmap.Decode(Personal("StupWallpaper.png")))
+                Assert.True(image.Pixels.All(p => p == SKColor.Parse("#ff123456")));
+        }
+
+        [Fact]
+        public void AFailedCreationAnswersNullAndLogsTheError()
+        {
+            var options = new WallpaperOptions { Category = (int)ExoticTypes.Glasses, SubCategory = 1, WallpaperBound = new WallpaperBound { Width = 360, Height = 640 } };
+
+            var response = new ExoticWallpaperClient().Create(options);
+
+            Assert.Null(response);
+            Assert.False(File.Exists(Personal("StupWallpaper.png")));
+            Assert.Contains("Color options cannot be null", File.ReadAllText(Personal("Log.txt")));
+        }
+    }
+}
