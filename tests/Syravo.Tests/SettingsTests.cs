@@ -198,32 +198,5 @@ namespace Syravo.Tests
             using (var image = SkiaSharp.SKImage.FromBitmap(bitmap))
                 return image.Encode(SkiaSharp.SKEncodedImageFormat.Png, 100).ToArray();
         }
-
-        // stubs/CouponServer on a free loopback port with its own coupons file; the app's setting points at it.
-        sealed class CouponServer : IDisposable
-        {
-            readonly Process _process;
-
-            public CouponServer(string couponsFile)
-            {
-                var free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                var port = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
-                var dll = Path.Combine(AppContext.BaseDirectory, "CouponServer.dll");
-                _process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --port {port} --coupons \"{couponsFile}\"")
-                {
-                    RedirectStandardOutput = true
-                });
-                _process.StandardOutput.ReadLine();
-                AppSettings.SaveString("CouponServer", $"http://127.0.0.1:{port}");
-            }
-
-            public void Dispose()
-            {
-                _process.Kill();
-                _process.WaitForExit();
-            }
-        }
     }
 }

@@ -28,6 +28,7 @@ namespace Android.Support.V4.App
 
         internal override void PerformAdd(FragmentActivity activity, ViewGroup container, bool returning)
         {
+            Activity = activity;
             Dialog = new Dialog(activity);
             Dialog.Dismissed = () => _manager.RemoveNow(this, false);
             SetupDialog(Dialog, 0);

@@ -46,7 +46,7 @@ namespace Android.Support.V7.Widget
 
         internal override ViewGroup.LayoutParams GenerateLayoutParams(int width, int height)
         {
-            return new LayoutParams(width, height);
+            return _layout?.GenerateLayoutParams(width, height) ?? new LayoutParams(width, height);
         }
 
         internal void Populate()

@@ -51,7 +51,8 @@ namespace Android.Views
         public int Width => Size(true);
         public int Height => Size(false);
 
-        private int Size(bool width)
+        // clamp = false: the size a wrap_content group measures its children at (no asking the group back).
+        internal int Size(bool width, bool clamp = true)
         {
             int? fixedSize = width ? FixedWidth : FixedHeight;
             if (fixedSize.HasValue)
@@ -64,7 +65,7 @@ namespace Android.Views
                 return spec;
             if (spec == ViewGroup.LayoutParams.MatchParent)
                 return width ? parent.Width : parent.Height;
-            return Math.Min(WrapSize(width), width ? parent.Width : parent.Height);
+            return clamp ? Math.Min(WrapSize(width), width ? parent.Width : parent.Height) : WrapSize(width);
         }
 
         // The size of wrap_content.

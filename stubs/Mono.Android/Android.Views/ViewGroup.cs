@@ -77,7 +77,7 @@ namespace Android.Views
         internal override int WrapSize(bool width)
         {
             var sizes = Children.Where(c => c.LayoutParameters == null || (width ? c.LayoutParameters.Width : c.LayoutParameters.Height) != LayoutParams.MatchParent)
-                .Select(c => width ? c.Width : c.Height).ToList();
+                .Select(c => c.Size(width, false)).ToList();
             return sizes.Count == 0 ? base.WrapSize(width) : sizes.Max();
         }
 

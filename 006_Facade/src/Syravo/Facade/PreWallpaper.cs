@@ -70,7 +70,7 @@ namespace Syravo.Facade
             string lovePrefName = $"{wallpaprType}LoveCategory";
             string loveDesignPrefName = $"{wallpaprType}LoveDesign";
             bool category = AppSettings.RetriveBool(lovePrefName);
-            bool sameDesign = (create == CreateType.RefreshColors) || AppSettings.RetriveBool(loveDesignPrefName);
+            bool sameDesign = ((create == CreateType.RefreshColors) || AppSettings.RetriveBool(loveDesignPrefName)) && AppSettings.RetriveInt($"{wallpaprType}SubCategory") > 0;
             string categoryPrefName = $"{wallpaprType}Category";
             string subcategoryPrefName = $"{wallpaprType}SubCategory";
             int categoryPref;
