@@ -1,8 +1,5 @@
 // Stand-in for Android's AsyncTask as Xamarin binds it without type arguments: DoInBackground on the thread
 // pool, OnPostExecute posted back to the UI queue (a background exception is rethrown there).
-using System;
-using System.Runtime.ExceptionServices;
-
 namespace Android.OS
 {
     public abstract partial class AsyncTask
@@ -18,25 +15,11 @@ namespace Android.OS
 
         public AsyncTask Execute(params Java.Lang.Object[] @params)
         {
-            var looper = Looper.MainLooper;
-            looper.BackgroundStarted();
-            ThreadPoolExecutor.Execute(new Java.Lang.Runnable(() =>
+            Run(ThreadPoolExecutor, () =>
             {
-                try
-                {
-                    Java.Lang.Object result = DoInBackground(@params);
-                    looper.Post(() => OnPostExecute(result), 0);
-                }
-                catch (Exception e)
-                {
-                    var info = ExceptionDispatchInfo.Capture(e);
-                    looper.Post(info.Throw, 0);
-                }
-                finally
-                {
-                    looper.BackgroundEnded();
-                }
-            }));
+                Java.Lang.Object result = DoInBackground(@params);
+                return () => OnPostExecute(result);
+            });
             return this;
         }
     }

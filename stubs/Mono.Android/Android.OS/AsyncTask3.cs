@@ -1,8 +1,5 @@
 // Stand-in for Android's AsyncTask<Params, Progress, Result>: OnPreExecute on the caller, RunInBackground on the
 // thread pool, OnPostExecute posted back to the UI queue (a background exception is rethrown there).
-using System;
-using System.Runtime.ExceptionServices;
-
 namespace Android.OS
 {
     public abstract partial class AsyncTask<TParams, TProgress, TResult> : AsyncTask
@@ -25,25 +22,11 @@ namespace Android.OS
         public AsyncTask<TParams, TProgress, TResult> ExecuteOnExecutor(Java.Util.Concurrent.IExecutor exec, params TParams[] @params)
         {
             OnPreExecute();
-            var looper = Looper.MainLooper;
-            looper.BackgroundStarted();
-            exec.Execute(new Java.Lang.Runnable(() =>
+            Run(exec, () =>
             {
-                try
-                {
-                    TResult result = RunInBackground(@params);
-                    looper.Post(() => OnPostExecute(result), 0);
-                }
-                catch (Exception e)
-                {
-                    var info = ExceptionDispatchInfo.Capture(e);
-                    looper.Post(info.Throw, 0);
-                }
-                finally
-                {
-                    looper.BackgroundEnded();
-                }
-            }));
+                TResult result = RunInBackground(@params);
+                return () => OnPostExecute(result);
+            });
             return this;
         }
     }
