@@ -133,9 +133,43 @@ namespace Syravo.Tests
                 Assert.Equal(created.Pixels, wallpaper.Pixels);
             Assert.Equal(1, AppSettings.RetriveInt(SettingKeys.SetCount));
 
+            Assert.DoesNotContain("interstitial:", device.Screen());
+
             device.Menu("action_setWalpaper");
 
             Assert.Equal(0, AppSettings.RetriveInt(SettingKeys.SetCount));
+            Assert.Contains("interstitial: ", device.Screen());
+        }
+
+        [Fact]
+        public void TheEditorsColourTutorialHoldsTheToolsAndClosesEachStepOnWhatItHighlights()
+        {
+            var device = AtHome();
+            device.Menu("action_editWallpaper");
+            for (int i = 0; i < 3; i++)
+                device.Tap("showcase_ok_button");
+            device.Tap("editor_tools_color");
+            var before = File.ReadAllBytes(Personal("StupWallpaper.png"));
+
+            device.Tap("editor_tools_next");
+            Assert.Equal(before, File.ReadAllBytes(Personal("StupWallpaper.png")));
+
+            foreach (var (title, target) in new[] { ("Save Current Colors", "keep_colors"), ("Open color editor", "color_edit_button"),
+                ("Select a color", "colors_rv"), ("Pick a color", "editor_color_picker"), ("Refresh colors", "editor_tools_next") })
+            {
+                Assert.Contains("\"" + title + "\"", device.Screen());
+                if (target == "colors_rv")
+                    device.Tap(target, 1);
+                else
+                    device.Tap(target);
+            }
+
+            Assert.True(HowToStatus.ColorHowToShown);
+            Assert.Null(device.Find("showcase_title_text"));
+            Assert.NotEqual(before, File.ReadAllBytes(Personal("StupWallpaper.png")));
+            for (int i = 0; i < 3; i++)
+                device.Back();
+            Assert.IsType<HomeActivity>(device.CurrentActivity);
         }
 
         [Fact]

@@ -1,4 +1,4 @@
-// Stand-in for Google Mobile Ads' InterstitialAd: it is loaded on the UI thread after MobileAds.LoadMillis unless MobileAds.LoadError is set; Show opens and closes the ad.
+// Stand-in for Google Mobile Ads' InterstitialAd: it is loaded on the UI thread after MobileAds.LoadMillis unless MobileAds.LoadError is set; Show opens the ad (a line on the screen for 3.5 s, as a long toast) and closes it.
 using Android.Content;
 using Android.OS;
 
@@ -27,6 +27,7 @@ namespace Android.Gms.Ads
             if (!IsLoaded)
                 return;
             IsLoaded = false;
+            Android.Device.Current.ShowTransient("interstitial: " + AdUnitId, 3500, this);
             new Handler(Looper.MainLooper).Post(() => AdListener?.OnAdClosed());
         }
     }

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Xml.Linq;
 using Android.Content;
 using Android.Util;
+using Android.Widget;
 
 namespace Android.Views
 {
@@ -105,6 +106,8 @@ namespace Android.Views
                 int px = (int)Context.Resources.Table.Dimension(margin, Context.Resources.DisplayMetrics);
                 m.SetMargins(px, px, px, px);
             }
+            if (lp is LinearLayout.LayoutParams linear && attrs.Android("layout_gravity") is string gravity)
+                linear.Gravity = gravity.Split('|').Select(g => Enum.Parse<GravityFlags>(g.Replace("_", ""), true)).Aggregate((a, b) => a | b);
             return lp;
         }
 

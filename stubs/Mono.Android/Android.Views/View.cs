@@ -199,6 +199,10 @@ namespace Android.Views
             {
                 x += v.TranslationX;
                 y += v.TranslationY;
+                // in a column, a child with layout_gravity end or right sits at the column's end
+                if (v.Parent is Android.Widget.LinearLayout { Orientation: Android.Widget.Orientation.Vertical } column
+                    && v.LayoutParameters is Android.Widget.LinearLayout.LayoutParams { Gravity: GravityFlags.End or GravityFlags.Right })
+                    x += column.Width - v.Width;
             }
             location[0] = (int)x;
             location[1] = (int)y;

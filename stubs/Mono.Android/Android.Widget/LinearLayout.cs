@@ -45,6 +45,8 @@ namespace Android.Widget
             public LayoutParams(int width, int height) : base(width, height)
             {
             }
+
+            public GravityFlags Gravity { get; set; }
         }
     }
 }

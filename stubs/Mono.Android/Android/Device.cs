@@ -318,6 +318,8 @@ namespace Android
             OnUiThread(() =>
             {
                 CurrentActivity?.OnUserInteraction();
+                if (OverTakesTouch(view))
+                    return;
                 float x = view.Width / 2f, y = view.Height / 2f;
                 var down = new MotionEvent(MotionEventActions.Down, x, y);
                 // a parent that intercepts the touch (OnInterceptTouchEvent) takes it from the view
@@ -328,6 +330,64 @@ namespace Android
                 target.DispatchTouchEvent(down);
                 target.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, x, y));
             });
+        }
+
+        // A view drawn over the tapped one that covers its centre gets the touch first, top-most first; the first that
+        // takes the press (Down) also gets the release.
+        private static bool OverTakesTouch(View view)
+        {
+            var location = new int[2];
+            view.GetLocationInWindow(location);
+            float centreX = location[0] + view.Width / 2f, centreY = location[1] + view.Height / 2f;
+            foreach (var over in Over(view).ToList())
+            {
+                over.GetLocationInWindow(location);
+                float x = centreX - location[0], y = centreY - location[1];
+                if (x < 0 || y < 0 || x >= over.Width || y >= over.Height || !over.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down, x, y)))
+                    continue;
+                over.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, x, y));
+                return true;
+            }
+            return false;
+        }
+
+        // The views over the tapped one, top-most first (the root's first): those added after its branch to an ancestor
+        // that stacks its children, that fill it (the only place the stand-in knows), with theirs.
+        private static IEnumerable<View> Over(View view)
+        {
+            var branches = new List<View>();
+            for (var v = view; v.Parent is ViewGroup; v = (View)v.Parent)
+                branches.Insert(0, v);
+            foreach (var branch in branches.Where(b => Stacks((View)b.Parent)))
+            {
+                var siblings = ((ViewGroup)branch.Parent).Children;
+                foreach (var sibling in siblings.Skip(siblings.IndexOf(branch) + 1).Reverse().Where(Fills))
+                    foreach (var over in TopFirst(sibling))
+                        yield return over;
+            }
+        }
+
+        // A LinearLayout or a list places its children one after another (where, the stand-in does not know): none lies over another.
+        private static bool Stacks(View group)
+        {
+            return !(group is LinearLayout || group is Android.Support.V7.Widget.RecyclerView || group is AdapterView);
+        }
+
+        private static bool Fills(View view)
+        {
+            var lp = view.LayoutParameters;
+            return lp != null && lp.Width == ViewGroup.LayoutParams.MatchParent && lp.Height == ViewGroup.LayoutParams.MatchParent;
+        }
+
+        private static IEnumerable<View> TopFirst(View view)
+        {
+            if (view.Visibility != ViewStates.Visible)
+                yield break;
+            if (view is ViewGroup group && Stacks(group))
+                foreach (var child in Enumerable.Reverse(group.Children))
+                    foreach (var over in TopFirst(child))
+                        yield return over;
+            yield return view;
         }
 
         // A user action runs as a message of the UI queue (so `await` in handlers resumes there), then until idle.
@@ -343,7 +403,7 @@ namespace Android
             OnUiThread(() =>
             {
                 CurrentActivity?.OnUserInteraction();
-                if (view.Enabled)
+                if (!OverTakesTouch(view) && view.Enabled)
                     view.PerformLongClick();
             });
         }
