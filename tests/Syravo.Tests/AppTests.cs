@@ -5,6 +5,7 @@ using Android;
 using SkiaSharp;
 using Syravo.Auxiliary;
 using Syravo.Controls;
+using Syravo.Core;
 using Syravo.Intro;
 using Syravo.Monetization;
 using Xunit;
@@ -170,6 +171,23 @@ namespace Syravo.Tests
             for (int i = 0; i < 3; i++)
                 device.Back();
             Assert.IsType<HomeActivity>(device.CurrentActivity);
+        }
+
+        [Fact]
+        public void HomeDrawsTheNextWallpaperAtTheWidthThatSettingsChanged()
+        {
+            var device = AtHome();
+
+            foreach (var width in new[] { new DisplayInfo().GetWidth() + 100, new DisplayInfo().GetWidth() })
+            {
+                device.Menu("action_settings");
+                device.Tap("WideWallpaper");
+                device.Back();
+
+                Assert.IsType<HomeActivity>(device.CurrentActivity);
+                using (var wallpaper = SKBitmap.Decode(Personal("StupWallpaper.png")))
+                    Assert.Equal(width, wallpaper.Width);
+            }
         }
 
         [Fact]

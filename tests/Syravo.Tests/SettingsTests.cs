@@ -35,6 +35,7 @@ namespace Syravo.Tests
         public void Dispose()
         {
             VideoMoney.Instance = null;
+            RefreshManager.IsCreateNeeded = false;
         }
 
         string Documents => Path.Combine(_data, "Documents");

@@ -240,6 +240,14 @@ namespace Syravo
             base.OnResume();
 
             ShowTutorial();
+
+            if (RefreshManager.IsCreateNeeded)
+            {
+                RefreshManager.IsCreateNeeded = false;
+                var size = DimensionInfo.GetDimension();
+                _wallpaperClient.WallpaperBound = new WallpaperBound { Height = size.Height, Width = size.Width };
+                OnFabClicked(_fabButton, EventArgs.Empty);
+            }
         }
 
 
