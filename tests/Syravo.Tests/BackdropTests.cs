@@ -151,6 +151,58 @@ namespace Syravo.Tests
         }
 
         [Fact]
+        public void PartedCirclesStackedInColourTwoKeepItsHue()
+        {
+            // Design 3 stacks circles that shade colour two, stepping one or more of its channels down.
+            var two = SKColor.Parse("#ff30bf5f");
+            foreach (var (key, color) in new[] { ("PaintOne", "#ff102030"), ("PaintTwo", two.ToString()), ("PaintThree", "#ffa0a0a0"), ("PaintFour", "#ff404040") })
+                AppSettings.SaveString(key, color);
+
+            bool shaded = false;
+            for (int round = 0; round < 20 && !shaded; round++)
+            {
+                new ExoticWallpaperClient().Create(Options((int)ExoticTypes.PartedCircles, 3, new ColorOptions { UseSaved = true }));
+                using (var image = SKBitmap.Decode(Personal("StupWallpaper.png")))
+                    shaded = image.Pixels.Count(p => (p.Red == two.Red ? 1 : 0) + (p.Green == two.Green ? 1 : 0) + (p.Blue == two.Blue ? 1 : 0) == 2) > 50;
+            }
+
+            Assert.True(shaded, "no circle keeps two of colour two's channels");
+        }
+
+        [Fact]
+        public void ALayerReadsDotDecimalsInAnyCultureAndDrawsItsPaletteColours()
+        {
+            // A layer as Cities and Nature read it: a white-based tetradic square, then an analogous palette
+            // of three around colour one (red): a circle in red itself, then its two neighbours.
+            string sgf = "-3;x,T,F,1,0,-3]10.5,10.5,40,40]Rect]1.0"
+                + "|x,A,F,3,12,1]100.5,30.5,15.5]Circle]1.0"
+                + "|x,A,,1]10.5,100.5 50.5,100.5 50.5,150.5 10.5,150.5]Polygon]1.0"
+                + "|x,A,,2]100.5,100.5,40,40]Rect]1.0"
+                + "|1]1.0]1.0]200.0]200.0]0,0]0]0";
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                using (var bitmap = new SKBitmap(200, 200))
+                using (var canvas = new SKCanvas(bitmap))
+                {
+                    var (_, layers, _) = new SgfConverter().Deserizlize(sgf);
+                    using (var layer = new DrawLayer(canvas, 200, 200, layers[0], new[] { SKColors.Red, SKColors.Green, SKColors.Blue, SKColors.Black }))
+                        layer.Draw();
+
+                    Assert.Equal(SKColors.White, bitmap.GetPixel(30, 30));
+                    Assert.Equal(SKColors.Red, bitmap.GetPixel(100, 30));
+                    Assert.Equal(SKColor.FromHsl(330, 100, 50), bitmap.GetPixel(30, 125));
+                    Assert.Equal(SKColor.FromHsl(30, 100, 50), bitmap.GetPixel(120, 120));
+                }
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void AFailedCreationAnswersNullAndLogsTheError()
         {
             var options = new WallpaperOptions { Category = (int)ExoticTypes.Glasses, SubCategory = 1, WallpaperBound = new WallpaperBound { Width = 360, Height = 640 } };

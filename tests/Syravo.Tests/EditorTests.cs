@@ -83,6 +83,10 @@ namespace Syravo.Tests
                 Assert.NotEqual(before, Image());
                 Assert.Equal(design, (AppSettings.RetriveInt("ExoticCategory"), AppSettings.RetriveInt("ExoticSubCategory")));
             }
+
+            // a tap on the cell's switch itself turns it off again
+            _device.Tap("ksd_cell", 1);
+            Assert.False(AppSettings.RetriveBool("ExoticLoveDesign"));
         }
 
         [Fact]

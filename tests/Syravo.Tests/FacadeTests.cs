@@ -114,6 +114,8 @@ namespace Syravo.Tests
             _device.RunUntilIdle();
 
             AppSettings.SaveBool(SettingKeys.WallpaperHistory, false);
+            // a set that fails (an image that can't be read) leaves the next one possible
+            await Assert.ThrowsAnyAsync<Exception>(() => client.SetWallpaperAsync(null, "Missing.png", false));
             Assert.True(await client.SetWallpaperAsync(null, "StupWallpaper.png", false));
 
             AssertSamePixels(Personal("StupWallpaper.png"), _device.WallpaperFile);

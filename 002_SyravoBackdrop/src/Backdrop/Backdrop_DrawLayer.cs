@@ -2,6 +2,7 @@ using SkiaSharp;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace Syravo.Backdrop
 {
@@ -96,12 +97,12 @@ namespace Syravo.Backdrop
             float w = SizeLetterParse("W");
             if (!String.IsNullOrEmpty(_options.HeightCommand))
             {
-                float height = w * float.Parse(_options.HeightCommand);
+                float height = w * float.Parse(_options.HeightCommand, CultureInfo.InvariantCulture);
                 _options.Height = height;
             }
             if (!String.IsNullOrEmpty(_options.WidthCommand))
             {
-                float width = w * float.Parse(_options.WidthCommand);
+                float width = w * float.Parse(_options.WidthCommand, CultureInfo.InvariantCulture);
                 _options.Width = width;
             }
         }
@@ -177,7 +178,7 @@ namespace Syravo.Backdrop
                     if (colorInfo[2] == "F")
                     {
                         int index = int.Parse(colorInfo[3]);
-                        TriadicTemporaryColorStoreCreate(PalatteGenarator.Tetradic(ParseColor(colorInfo[3])));
+                        TriadicTemporaryColorStoreCreate(PalatteGenarator.Tetradic(ParseColor(colorInfo[5])));
                         return TriadicTemporaryColorStore[0];
                     }
                     color = TriadicTemporaryColorStore[int.Parse(colorInfo[3])];

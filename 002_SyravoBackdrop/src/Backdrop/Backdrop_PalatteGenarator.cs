@@ -10,10 +10,11 @@ namespace Syravo.Backdrop
             float part = 360f / slices;
             var colors = new SKColor[results];
             colors[0] = baseColor;
-            hue = (hue - part * (results / 2) + 720) % 360;
+            hue = (hue - part * (results / 2 + 1) + 720) % 360;
             for (int i = 1; i < results; i++)
             {
-                hue = (hue + part) % 360;
+                // the neighbours on both sides of the base, stepping over the base itself
+                hue = (hue + part * (i == results / 2 + 1 ? 2 : 1)) % 360;
                 colors[i] = SKColor.FromHsl(hue, saturation, luminosity);
             }
             return colors;

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace Syravo.Backdrop
 {
@@ -52,10 +53,10 @@ namespace Syravo.Backdrop
                 dm.Color = color;
                 dm.Data = strings[1];
                 dm.ShapeType = (ShapeType)Enum.Parse(typeof(ShapeType), strings[2]);
-                dm.Opacity = float.Parse(strings[3]);
+                dm.Opacity = float.Parse(strings[3], CultureInfo.InvariantCulture);
                 if (strings.Length > 4)
                 {
-                    dm.ReDraw = new ReDraw(true, strings[4], float.Parse(strings[5]));
+                    dm.ReDraw = new ReDraw(true, strings[4], float.Parse(strings[5], CultureInfo.InvariantCulture));
                 }
 
                 drawCommands[i] = dm;
@@ -63,9 +64,9 @@ namespace Syravo.Backdrop
             var Fan = split7[split7.Length - 1].Replace("\r\n", string.Empty).Split(']');
             var q = Fan[5].Split(',');
 
-            float _originalWidth = float.Parse(Fan[3]);
-            float _originalHeight = float.Parse(Fan[4]);
-            SkiaSharp.SKPoint startPosition = new SkiaSharp.SKPoint(float.Parse(q[0]), float.Parse(q[1]));
+            float _originalWidth = float.Parse(Fan[3], CultureInfo.InvariantCulture);
+            float _originalHeight = float.Parse(Fan[4], CultureInfo.InvariantCulture);
+            SkiaSharp.SKPoint startPosition = new SkiaSharp.SKPoint(float.Parse(q[0], CultureInfo.InvariantCulture), float.Parse(q[1], CultureInfo.InvariantCulture));
             LayerOptions.Alignment alignX = (LayerOptions.Alignment)int.Parse(Fan[6]);
             LayerOptions.Alignment alignY = (LayerOptions.Alignment)int.Parse(Fan[7]);
             LayerOptions lo = new LayerOptions

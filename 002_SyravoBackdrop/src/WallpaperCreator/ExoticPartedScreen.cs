@@ -209,7 +209,7 @@ namespace Syravo.Backdrop
             {
                 SKPaint colorPaint = new SKPaint()
                 {
-                    Color = new SKColor((byte)(chooserColor.Red - redChannel), (byte)(chooserColor.Red - greenChannel), (byte)(chooserColor.Red - blueChannel)),
+                    Color = new SKColor((byte)(chooserColor.Red - redChannel), (byte)(chooserColor.Green - greenChannel), (byte)(chooserColor.Blue - blueChannel)),
                     IsAntialias = true,
                     IsStroke = false,
                 };
@@ -364,8 +364,8 @@ namespace Syravo.Backdrop
                     colorPaint = new SKPaint()
                     {
                         Color = new SKColor((byte)(chooserColor.Red - redChannel),
-                        (byte)(chooserColor.Red - greenChannel),
-                        (byte)(chooserColor.Red - blueChannel), alphaChannel),
+                        (byte)(chooserColor.Green - greenChannel),
+                        (byte)(chooserColor.Blue - blueChannel), alphaChannel),
                         IsAntialias = true,
                         IsStroke = false,
 
@@ -440,8 +440,8 @@ namespace Syravo.Backdrop
                     colorPaint = new SKPaint()
                     {
                         Color = new SKColor((byte)(chooserColor.Red - redChannel),
-                        (byte)(chooserColor.Red - greenChannel),
-                        (byte)(chooserColor.Red - blueChannel), alphaChannel),
+                        (byte)(chooserColor.Green - greenChannel),
+                        (byte)(chooserColor.Blue - blueChannel), alphaChannel),
                         IsAntialias = true,
                         IsStroke = false,
 
@@ -534,8 +534,8 @@ namespace Syravo.Backdrop
                     colorPaint = new SKPaint()
                     {
                         Color = new SKColor((byte)(chooserColor.Red - redChannel),
-                        (byte)(chooserColor.Red - greenChannel),
-                        (byte)(chooserColor.Red - blueChannel)),
+                        (byte)(chooserColor.Green - greenChannel),
+                        (byte)(chooserColor.Blue - blueChannel)),
                         IsAntialias = true,
                         IsStroke = false,
                     };

@@ -19,7 +19,8 @@ namespace Syravo.Controls
 		{
 			TypedArray ta = context.Theme.ObtainStyledAttributes(attrs, Resource.Styleable.ToggleCell, 0, 0);
 			AddView(new TextView(context) { Text = ta.GetString(Resource.Styleable.ToggleCell_cellTitle) });
-			_switch = new Switch(context);
+			// a tap on the switch goes to the cell, which saves the setting and raises Toggled
+			_switch = new Switch(context) { Clickable = false };
 			AddView(_switch);
 			var key = ta.GetString(Resource.Styleable.ToggleCell_settingsKey);
 			ta.Recycle();

@@ -32,9 +32,9 @@ namespace Syravo.Core
 				Body = logCount,
 				Subject = subject
 			};
-			sender.Send();
 			Java.IO.File file = new FileLogger().GetLogFile();
 			sender.PrepareFile(file);
+			sender.Send();
 			Logger.ExceptionLogProcceseed();
 		}		
     }

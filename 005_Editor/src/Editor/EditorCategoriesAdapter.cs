@@ -37,6 +37,10 @@ namespace Syravo.Editor
             {
                 view.ProIcon.Visibility = ViewStates.Visible;
             }
+            else
+            {
+                view.ProIcon.Visibility = ViewStates.Gone;
+            }
             view.Textview.Text = currentItem.ToString();
             view.ItemView.Selected = (position == SelectedIndex);
         }

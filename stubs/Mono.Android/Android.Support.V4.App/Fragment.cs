@@ -1,5 +1,5 @@
 // Stand-in for the Support library's Fragment: added to its activity by a FragmentManager, it goes through
-// OnCreate, OnCreateView (its view goes into the container), OnStart, OnResume; removed: OnPause, OnStop, OnDestroy.
+// OnCreate, OnCreateView (its view goes into the container), OnStart, OnResume; removed: OnPause, OnStop, OnDestroyView, OnDestroy.
 // Its enter/reenter transition (a Support transition) runs when it is added.
 using Android.Content;
 using Android.Content.Res;
@@ -52,6 +52,10 @@ namespace Android.Support.V4.App
         {
         }
 
+        public virtual void OnDestroyView()
+        {
+        }
+
         public virtual void OnDestroy()
         {
         }
@@ -85,7 +89,10 @@ namespace Android.Support.V4.App
             OnPause();
             OnStop();
             if (View != null)
+            {
                 container?.RemoveView(View);
+                OnDestroyView();
+            }
             View = null;
             if (!keep)
                 OnDestroy();

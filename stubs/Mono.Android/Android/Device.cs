@@ -327,7 +327,9 @@ namespace Android
                 for (var p = view.Parent as ViewGroup; p != null; p = p.Parent as ViewGroup)
                     parents.Insert(0, p);
                 var target = parents.FirstOrDefault(p => p.OnInterceptTouchEvent(down)) ?? view;
-                target.DispatchTouchEvent(down);
+                // a view that does not take the press hands it on to its parent
+                while (!target.DispatchTouchEvent(down) && target.Parent is View parent)
+                    target = parent;
                 target.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, x, y));
             });
         }

@@ -26,10 +26,10 @@ namespace Syravo.Backdrop
         public static void DrawRect(this SKCanvas self, string data, SKPaint paint)
         {
             var split = data.Split(' ');
-            var x = (float) System.Convert.ToDouble(split[0]);
-            var y = (float)System.Convert.ToDouble(split[1]);
-            var width = (float) System.Convert.ToDouble(split[2]);
-            var height = (float) System.Convert.ToDouble(split[3]);
+            var x = (float) System.Convert.ToDouble(split[0], System.Globalization.CultureInfo.InvariantCulture);
+            var y = (float)System.Convert.ToDouble(split[1], System.Globalization.CultureInfo.InvariantCulture);
+            var width = (float) System.Convert.ToDouble(split[2], System.Globalization.CultureInfo.InvariantCulture);
+            var height = (float) System.Convert.ToDouble(split[3], System.Globalization.CultureInfo.InvariantCulture);
             var rect = new SKRect(x,y,x+width,y+height);
             self.DrawRect(rect, paint);
         }

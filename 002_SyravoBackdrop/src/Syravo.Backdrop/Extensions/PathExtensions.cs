@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using SkiaSharp;
 
 namespace Syravo.Backdrop
@@ -34,7 +35,7 @@ namespace Syravo.Backdrop
             for (int i = 0; i < split.Length; i++)
             {
                 var d = split[i].Split(',');
-                var point = new SKPoint((float)Convert.ToDouble(d[0]), (float)Convert.ToDouble(d[1]));
+                var point = new SKPoint((float)Convert.ToDouble(d[0], CultureInfo.InvariantCulture), (float)Convert.ToDouble(d[1], CultureInfo.InvariantCulture));
 
                 if (i == 0)
                     self.MoveTo(point);
@@ -49,8 +50,8 @@ namespace Syravo.Backdrop
         {
             self.Reset();
             var split = data.Split(',');
-            var point = new SKPoint(float.Parse(split[0]), float.Parse(split[1]));
-            var radius = float.Parse(split[2]);
+            var point = new SKPoint(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture));
+            var radius = float.Parse(split[2], CultureInfo.InvariantCulture);
             self.AddCircle(point.X,point.Y,radius);
             self.Close();
         }
@@ -60,10 +61,10 @@ namespace Syravo.Backdrop
             self.Reset();
             var split = data.Split(',');
 
-            var x = float.Parse(split[0]);
-            var y = float.Parse(split[1]);
-            var width = float.Parse(split[2]);
-            var height = float.Parse(split[3]);
+            var x = float.Parse(split[0], CultureInfo.InvariantCulture);
+            var y = float.Parse(split[1], CultureInfo.InvariantCulture);
+            var width = float.Parse(split[2], CultureInfo.InvariantCulture);
+            var height = float.Parse(split[3], CultureInfo.InvariantCulture);
 
             float r = x + width;
             float b = y + height;
@@ -83,7 +84,7 @@ namespace Syravo.Backdrop
             for (int i = 0; i < split.Length; i++)
             {
                 var d = split[i].Split(',');
-                var point = new SKPoint((float)Convert.ToDouble(d[0]), (float)Convert.ToDouble(d[1]));
+                var point = new SKPoint((float)Convert.ToDouble(d[0], CultureInfo.InvariantCulture), (float)Convert.ToDouble(d[1], CultureInfo.InvariantCulture));
 
                 if (i == 0)
                     self.MoveTo(point);

@@ -119,13 +119,18 @@ namespace Syravo.Facade
 
             RefreshManager.IsHistoryRefreshNeeded = true;
 
-            new WallpaperOffice().SetWallpaper(fileName);
-            if (loadingEnabled)
+            try
             {
-                await UiHelper.ShowLoadingScreens(context, 1000);
+                new WallpaperOffice().SetWallpaper(fileName);
+                if (loadingEnabled)
+                {
+                    await UiHelper.ShowLoadingScreens(context, 1000);
+                }
             }
-
-            _settingWallpaper = false;
+            finally
+            {
+                _settingWallpaper = false;
+            }
 
             if (!UpgradeHelper.HasUpgraded)
             {

@@ -84,6 +84,12 @@ namespace Syravo.Editor.Fragments.Editor
             Singleton.EditorNavigation.Color.Visibility = ViewStates.Visible;
         }
 
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            EditorActivity.WallpaperClient.UIColorChanged -= WallpaperClient_UIColorChanged;
+        }
+
         #endregion public methods
 
         #region private methods

@@ -662,7 +662,7 @@ namespace Syravo.Showcase
             Console.WriteLine("Touch passed to parent and is handled is.");
             if (!PassEvent)
             {
-                return true;
+                return base.OnTouchEvent(e);
             }
             float x = e.GetX();
             float y = e.GetY();
@@ -676,7 +676,7 @@ namespace Syravo.Showcase
                 CloseOnTargetTap();
                 return false;
             }
-            return true;
+            return base.OnTouchEvent(e);
         }
     }
 }
