@@ -51,10 +51,10 @@ namespace Syravo.History
 
             var scrollRange = appBarLayout.TotalScrollRange;
 
-            float i= (-appBarLayout.GetY()) / scrollRange;
+            float progress= (-appBarLayout.GetY()) / scrollRange;
 
-            var x = _view[X] + (int)(i * (_target[X] - _view[X]));
-            var y = _view[Y] + (int)(i * (_target[Y] - _view[Y]));
+            var x = _view[X] + (int)(progress * (_target[X] - _view[X]));
+            var y = _view[Y] + (int)(progress * (_target[Y] - _view[Y]));
 
             childView.SetX(x);
             childView.SetY(y);

@@ -51,10 +51,10 @@ namespace Syravo.History
 
             var scrollRange = appBarLayout.TotalScrollRange;
 
-            float i= (-appBarLayout.GetY()) / scrollRange;
+            float progress= (-appBarLayout.GetY()) / scrollRange;
 
-            var x = _view[X] + (int)(i * (_target[X] - _view[X]));
-            var y = _view[Y] + (int)(i * (_target[Y] - _view[Y]));
+            var x = _view[X] + (int)(progress * (_target[X] - _view[X]));
+            var y = _view[Y] + (int)(progress * (_target[Y] - _view[Y]));
 
             childView.SetX(x);
             childView.SetY(y);
@@ -69,13 +69,13 @@ namespace Syravo.History
                 return;
             }
 
-            var height = AppSettings.RetriveInt(SettingKeys.RootViewHeight);
-            var screenHeight = (int)(0.35f * height);
+            var screenHeight = AppSettings.RetriveInt(SettingKeys.RootViewHeight);
+            var previewHeight = (int)(0.35f * screenHeight);
             
-            var dimen = (int) parent.Resources.GetDimension(Resource.Dimension.recentOverlapTop);
+            var overlapTop = (int) parent.Resources.GetDimension(Resource.Dimension.recentOverlapTop);
             var margin = (int) parent.Resources.GetDimension(Resource.Dimension.recentTitleMargin);
 
-            var finalHeight = screenHeight - dimen + margin;
+            var finalHeight = previewHeight - overlapTop + margin;
 
             _view = new int[4];
             _target = new int[4];
