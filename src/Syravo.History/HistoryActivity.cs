@@ -48,7 +48,7 @@ namespace Syravo.History
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_history);
 
-            var returnTransition = this.Window.ExitTransition;
+            var exitTransition = this.Window.ExitTransition;
             var enter = this.Window.EnterTransition;
 
             DoWithDelay();
@@ -153,11 +153,11 @@ namespace Syravo.History
             var width = AppSettings.RetriveInt(SettingKeys.RootViewWidth);
             const float imageToScreenRatio = 1.75f;
 
-            var height = (width - space) / 2;
-            var factoryImageHeight = (int) (height * imageToScreenRatio);
+            var imageWidth = (width - space) / 2;
+            var imageHeight = (int) (imageWidth * imageToScreenRatio);
 
-            _recyclerView.AddItemDecoration(new RecentViewDecorator(space, items.Count, factoryImageHeight));
-            _adapter = new RecentImagesAdapter(items, height, factoryImageHeight);
+            _recyclerView.AddItemDecoration(new RecentViewDecorator(space, items.Count, imageHeight));
+            _adapter = new RecentImagesAdapter(items, imageWidth, imageHeight);
             _recyclerView.SetAdapter(_adapter);
 
             _recentsHost.ClipToOutline = true;
@@ -181,8 +181,8 @@ namespace Syravo.History
             if (recents != null)
                 hasHistory = true;
 
-            var fh = new FileHelper();
-            hasCurrentlySet = fh.CheckFile("StupRecentlySetWallpaper");
+            var fileHelper = new FileHelper();
+            hasCurrentlySet = fileHelper.CheckFile("StupRecentlySetWallpaper");
 
             if (!hasHistory)
             {
@@ -298,7 +298,7 @@ namespace Syravo.History
         {
             public RecentImageSectionTransition(int duration)
             {
-                SetOrdering(0);
+                SetOrdering(OrderingTogether);
 
                 SetDuration(duration);
 

@@ -34,9 +34,9 @@ namespace Syravo.History
 
         private List<RecentFile> _recents;
 
-        public RecentImagesAdapter(List<RecentFile> bitmaps, int width , int height)
+        public RecentImagesAdapter(List<RecentFile> recents, int width , int height)
         {
-            _recents = bitmaps;
+            _recents = recents;
             _width = width;
             _height = height;
         }
@@ -111,8 +111,8 @@ namespace Syravo.History
             imView.AnimateFake(fakeShadow, 150, 0, null, (s, args) =>
             {
 
-                var ac = (HistoryActivity) imView.Context;
-                PreviewHelper.OpenPreview(new PreviewHelper.RequestOptions() {Activity = ac, Viewer = imView ,SharedTransitionDuration = 400 , RequstingActivity = 3});
+                var activity = (HistoryActivity) imView.Context;
+                PreviewHelper.OpenPreview(new PreviewHelper.RequestOptions() {Activity = activity, Viewer = imView ,SharedTransitionDuration = 400 , RequstingActivity = 3});
             });
         }
     }
