@@ -33,8 +33,8 @@ namespace Syravo.Settings {
             FindPreference(GetString(Resource.String.feedback_key))
                 .PreferenceClick += Feedback_PreferenceClick;
 
-            var slideSlide = new SlideAndFadeSupport(GravityFlags.Bottom);
-            this.EnterTransition = slideSlide;
+            var slideAndFade = new SlideAndFadeSupport(GravityFlags.Bottom);
+            this.EnterTransition = slideAndFade;
         
         }
 

@@ -34,11 +34,11 @@ namespace Syravo.Settings
 
 		public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
 		{
-			var holder1 = holder as FeaturesView;
+			var featuresView = holder as FeaturesView;
 			var feature = _features[position];
 
-			holder1.Title.Text = feature.Title;
-			holder1.Des.Text = feature.Des;
+			featuresView.Title.Text = feature.Title;
+			featuresView.Des.Text = feature.Des;
 		}
 
 		public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
