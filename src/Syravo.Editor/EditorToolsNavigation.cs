@@ -3,6 +3,7 @@ using Android.Support.Transitions;
 using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
+using Syravo.Backdrop;
 using Syravo.Core;
 using Syravo.Editor.Fragments.Editor;
 using Fragment = Android.Support.V4.App.Fragment;
@@ -141,48 +142,48 @@ namespace Syravo.Editor
                 case EditorTool.Exotic:
                     {
                         frag = new CategoryToolsFragment();
-                        args.PutInt("EditorCategory", 0);
+                        args.PutInt(CategoryToolsFragment.EditorCategory, (int)WallpaperType.Exotic);
 
                         break;
                     }
                 case EditorTool.Material:
                     {
                         frag = new CategoryToolsFragment();
-                        args.PutInt("EditorCategory", 1);
+                        args.PutInt(CategoryToolsFragment.EditorCategory, (int)WallpaperType.Material);
 
                         break;
                     }
                 case EditorTool.Habijabi:
                     {
                         frag = new CategoryToolsFragment();
-                        args.PutInt("EditorCategory", 4);
+                        args.PutInt(CategoryToolsFragment.EditorCategory, (int)WallpaperType.Habijabi);
 
                         break;
                     }
                 case EditorTool.Clean:
                     {
                         frag = new CategoryToolsFragment();
-                        args.PutInt("EditorCategory", 5);
+                        args.PutInt(CategoryToolsFragment.EditorCategory, (int)WallpaperType.Clean);
 
                         break;
                     }
                 case EditorTool.Nature:
                     {
                         frag = new CategoryToolsFragment();
-                        args.PutInt("EditorCategory", 2);
+                        args.PutInt(CategoryToolsFragment.EditorCategory, (int)WallpaperType.Nature);
 
                         break;
                     }
                 case EditorTool.Cities:
                     {
                         frag = new CategoryToolsFragment();
-                        args.PutInt("EditorCategory", 3);
+                        args.PutInt(CategoryToolsFragment.EditorCategory, (int)WallpaperType.Cities);
 
                         break;
                     }
                 case EditorTool.Lowpoly:
                     {
-                        args.PutInt("EditorCategory", 6);
+                        args.PutInt(CategoryToolsFragment.EditorCategory, (int)WallpaperType.Lowpoly);
 
                         frag = new CategoryToolsFragment();
 
@@ -229,10 +230,9 @@ namespace Syravo.Editor
 
         private void ChangeFrameContent(Android.Support.V4.App.Fragment fragment, string tag)
         {
-            var tg = tag;
             manager.BeginTransaction()
                 .Replace(Resource.Id.editor_tools_frame, fragment, tag)
-                .AddToBackStack(tg)
+                .AddToBackStack(tag)
                 .Commit();
         }
 
