@@ -206,7 +206,7 @@ namespace Syravo.Editor
 
             var share_enter = new PreviewImageSharedTransition(this, null);
 
-            var changeCorners = new ChangeCorners(Intent.GetIntExtra("CornerValue", -1), 0);
+            var changeCorners = new ChangeCorners(Intent.GetIntExtra(EditorTransitionHelper.CornerValueName, -1), 0);
 
             share_enter.AddTransition(changeCorners);
 
@@ -220,7 +220,7 @@ namespace Syravo.Editor
 
             var re_enter = new Android.Transitions.Slide(GravityFlags.Bottom);
             re_enter.SetInterpolator(Android.Views.Animations.AnimationUtils.LoadInterpolator(this, Android.Resource.Interpolator.FastOutLinearIn));
-            re_enter.SetDuration(350);
+            re_enter.SetDuration(duration);
 
             re_enter.ExcludeTarget(Android.Resource.Id.StatusBarBackground, true);
             re_enter.ExcludeTarget(Android.Resource.Id.NavigationBarBackground, true);
@@ -487,7 +487,7 @@ namespace Syravo.Editor
             PreviewHelper.OpenPreview(new PreviewHelper.RequestOptions()
             {
                 Activity = this,
-                RequstingActivity = 2,
+                RequstingActivity = PreviewHelper.OpenFromEditor,
                 Viewer = _preview,
                 SharedTransitionDuration = 200,
              
@@ -577,7 +577,7 @@ namespace Syravo.Editor
 
             
 
-            var monumentShowCase = new EditorShowcase(this, new View[]
+            var editorShowcase = new EditorShowcase(this, new View[]
             {
                 Singleton.EditorNavigation.NextButton,
                 Singleton.EditorNavigation.Color,
@@ -589,7 +589,7 @@ namespace Syravo.Editor
                 OnShowCaseComplete = ExitTutorialmode
             };
 
-            monumentShowCase.StartNormalShowcase();
+            editorShowcase.StartNormalShowcase();
         }
 
         public void ExitTutorialmode()
@@ -701,7 +701,7 @@ namespace Syravo.Editor
                 var color = Color.ParseColor("#5c6bc0");
                 color.A = showcaseAlpha;
 
-                var fabShowCase = new ShowcaseView(_context, _controls[1], 0)
+                var colorShowCase = new ShowcaseView(_context, _controls[1], 0)
                 {
                     Title = "Change colors",
                     Description = "Tap here to change wallpaper colors",
@@ -709,13 +709,13 @@ namespace Syravo.Editor
                     ContentTransition = true,
                     RevealDuration = 500
                 };
-                fabShowCase.Show();
-                fabShowCase.Dismissed += FabShowCase_Dismissed;
+                colorShowCase.Show();
+                colorShowCase.Dismissed += ColorShowCase_Dismissed;
 
             }
             #endregion
 
-            private void FabShowCase_Dismissed(object sender, EventArgs e)
+            private void ColorShowCase_Dismissed(object sender, EventArgs e)
             {
                 var color = Color.ParseColor("#5c6bc0");
                 color.A = showcaseAlpha;
