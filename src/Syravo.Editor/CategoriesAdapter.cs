@@ -22,8 +22,8 @@ namespace Syravo.Editor
 
         public int SelectedIndex
         {
-            get => Auxiliary.AppSettings.RetriveInt("SelectedCategory");
-            set => Auxiliary.AppSettings.SaveInt("SelectedCategory", value);
+            get => Auxiliary.AppSettings.RetriveInt(Auxiliary.SettingKeys.SelectedCategory);
+            set => Auxiliary.AppSettings.SaveInt(Auxiliary.SettingKeys.SelectedCategory, value);
         }
 
         public event EventHandler<CategoryClickedArgs> ItemClicked;

@@ -111,8 +111,8 @@ namespace Syravo.Editor
         {
             _forgroundDrawable = new GradientDrawable();
             _forgroundDrawable.SetCornerRadius(_normal / 2);
-            var c = new Color(_context.GetColor(Resource.Color.accent));
-            _forgroundDrawable.SetStroke(Utility.DipToPixel(_context, 2), c);
+            var accentColor = new Color(_context.GetColor(Resource.Color.accent));
+            _forgroundDrawable.SetStroke(Utility.DipToPixel(_context, 2), accentColor);
         }
 
         public class ColorView : RecyclerView.ViewHolder

@@ -25,17 +25,17 @@ namespace Syravo.Editor.Fragments.Editor
             var rootView = inflater.Inflate(Resource.Layout.editor_category_tool, container, false);
             editorCategory = (WallpaperType)Arguments.GetInt(EditorCategory, -1);
 
-            var ksdKey = $"{editorCategory}LoveDesign";
+            var keepDesignKey = $"{editorCategory}LoveDesign";
 
-            var ksdcell = rootView.FindViewById<ToggleCell>(Resource.Id.ksd_cell);
-            ksdcell.SettingsKey = ksdKey;
+            var keepDesignCell = rootView.FindViewById<ToggleCell>(Resource.Id.ksd_cell);
+            keepDesignCell.SettingsKey = keepDesignKey;
 
             if (editorCategory.IsSiblingEnable())
             {
-                var csdKey = $"{editorCategory}LoveCategory";
-                var csdcell = rootView.FindViewById<ToggleCell>(Resource.Id.cs_cell);
-                csdcell.SettingsKey = csdKey;
-                csdcell.Visibility = ViewStates.Visible;
+                var keepStyleKey = $"{editorCategory}LoveCategory";
+                var keepStyleCell = rootView.FindViewById<ToggleCell>(Resource.Id.cs_cell);
+                keepStyleCell.SettingsKey = keepStyleKey;
+                keepStyleCell.Visibility = ViewStates.Visible;
             }
 
             //Pro indicator
