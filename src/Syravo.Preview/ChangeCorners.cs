@@ -12,15 +12,15 @@ namespace Syravo.Preview
 {
     public class ChangeCorners : Transition
     {
-        const string PropnameElevation = "com.syravo.stupisscreens:ChangeCorners:cornerRadius";
+        const string PropnameCornerRadius = "com.syravo.stupisscreens:ChangeCorners:cornerRadius";
 
         string[] transitionProperties = new[]
         {
-            PropnameElevation,
+            PropnameCornerRadius,
         };
 
-        const float initialElevation = 48;
-        const float finalElevation = 1;
+        const float initialCornerRadius = 48;
+        const float finalCornerRadius = 1;
 
         public ChangeCorners(float initial, float final)
         {
@@ -46,7 +46,7 @@ namespace Syravo.Preview
             {
                 return;
             }
-            transitionValues.Values.Add(PropnameElevation, initialElevation);
+            transitionValues.Values.Add(PropnameCornerRadius, initialCornerRadius);
         }
 
         public override void CaptureEndValues(TransitionValues transitionValues)
@@ -55,7 +55,7 @@ namespace Syravo.Preview
             {
                 return;
             }
-            transitionValues.Values.Add(PropnameElevation, finalElevation);
+            transitionValues.Values.Add(PropnameCornerRadius, finalCornerRadius);
         }
 
         public override Animator CreateAnimator(ViewGroup sceneRoot, TransitionValues startValues, TransitionValues endValues)
@@ -78,7 +78,7 @@ namespace Syravo.Preview
             var animator = ObjectAnimator.OfFloat(
                 (GradientDrawable)endValues.View.Background,
                 "cornerRadius",
-                initialElevation, finalElevation);
+                initialCornerRadius, finalCornerRadius);
             animator.AnimationEnd += (s, e) => { ((Viewer)endValues.View).CornerRadius = 1; };
             return animator;
         }
@@ -88,7 +88,7 @@ namespace Syravo.Preview
             var animator = ObjectAnimator.OfFloat(
                 (GradientDrawable)endValues.View.Background,
                 "cornerRadius",
-                finalElevation, initialElevation);
+                finalCornerRadius, initialCornerRadius);
 
             animator.AnimationEnd += (s, e) => { ((Viewer)endValues.View).CornerRadius = 48; };
             return animator;

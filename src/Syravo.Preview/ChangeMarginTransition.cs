@@ -12,15 +12,15 @@ namespace Syravo.Preview
 {
     public class ChangeMargin : Transition
     {
-        const string PropnameElevation = "com.syravo.stupisscreens:ChangeMargin:marginBottom";
+        const string PropnameMarginBottom = "com.syravo.stupisscreens:ChangeMargin:marginBottom";
 
         string[] transitionProperties = new[]
         {
-            PropnameElevation,
+            PropnameMarginBottom,
         };
 
-        const int initialElevation = 0;
-        const int finalElevation = 120;
+        const int initialMarginBottom = 0;
+        const int finalMarginBottom = 120;
 
         public ChangeMargin()
         {
@@ -46,7 +46,7 @@ namespace Syravo.Preview
             {
                 return;
             }
-            transitionValues.Values.Add(PropnameElevation, initialElevation);
+            transitionValues.Values.Add(PropnameMarginBottom, initialMarginBottom);
         }
 
         public override void CaptureEndValues(TransitionValues transitionValues)
@@ -55,7 +55,7 @@ namespace Syravo.Preview
             {
                 return;
             }
-            transitionValues.Values.Add(PropnameElevation, finalElevation);
+            transitionValues.Values.Add(PropnameMarginBottom, finalMarginBottom);
         }
 
         public override Animator CreateAnimator(ViewGroup sceneRoot, TransitionValues startValues, TransitionValues endValues)
@@ -70,7 +70,7 @@ namespace Syravo.Preview
         private static Animator AnimateOut(TransitionValues endValues)
         {
             var background = (GradientDrawable)(endValues.View.Background);
-            var animator = ValueAnimator.OfInt(initialElevation, finalElevation);
+            var animator = ValueAnimator.OfInt(initialMarginBottom, finalMarginBottom);
             var viewParams = (ViewGroup.MarginLayoutParams)endValues.View.LayoutParameters;
             animator.Update += (s,e)=> {
                viewParams.BottomMargin = (int)e.Animation.AnimatedValue;
@@ -84,7 +84,7 @@ namespace Syravo.Preview
             var animator = ObjectAnimator.OfFloat(
                 (GradientDrawable)endValues.View.Background,
                 "cornerRadius",
-                finalElevation, initialElevation);
+                finalMarginBottom, initialMarginBottom);
 
             animator.AnimationEnd += (s, e) => { ((Viewer)endValues.View).CornerRadius = 0; };
             return animator;
