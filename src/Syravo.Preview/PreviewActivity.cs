@@ -36,7 +36,7 @@ namespace Syravo.Preview
           )]
     public class PreviewActivity : AppCompatActivity
     {
-        const int PermissionRequestReadContact = 0;
+        const int PermissionRequestWriteStorage = 0;
 
         private ImageButton _downloadButton;
         private bool _shouldOpenBytes = true;
@@ -61,7 +61,7 @@ namespace Syravo.Preview
 
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
         {
-            if (requestCode == PermissionRequestReadContact)
+            if (requestCode == PermissionRequestWriteStorage)
             {
                 if(grantResults.Length > 0 && grantResults[0] == Permission.Granted)
                 {
@@ -133,9 +133,9 @@ namespace Syravo.Preview
             this.ModifyUI();
         }
 
-        private static bool ShouldAnimateConrners(int tt)
+        private static bool ShouldAnimateConrners(int requestType)
         {
-           return (tt != PreviewHelper.OpenFromEditor &&  tt != PreviewHelper.OpenFromHistoryCurrent);
+           return (requestType != PreviewHelper.OpenFromEditor &&  requestType != PreviewHelper.OpenFromHistoryCurrent);
         }
 
         protected override void OnDestroy()
@@ -215,7 +215,7 @@ namespace Syravo.Preview
                 }
 
 
-                this.RequestPermissions(new string[] { Android.Manifest.Permission.WriteExternalStorage }, PreviewActivity.PermissionRequestReadContact);
+                this.RequestPermissions(new string[] { Android.Manifest.Permission.WriteExternalStorage }, PreviewActivity.PermissionRequestWriteStorage);
             }
             else
             {

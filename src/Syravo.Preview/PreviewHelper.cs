@@ -42,8 +42,8 @@ namespace Syravo.Preview
             intent.PutExtra(SharedImageAnimationDuration, requestOptions.SharedTransitionDuration);
             intent.PutExtra(RequestingActivity, requestOptions.RequstingActivity);
 
-            var image = requestOptions.Activity.GetString(Resource.String.preview_image_shared_transition);
-            var activityOption = ActivityOptions.MakeSceneTransitionAnimation(requestOptions.Activity, requestOptions.Viewer, image);
+            var transitionName = requestOptions.Activity.GetString(Resource.String.preview_image_shared_transition);
+            var activityOption = ActivityOptions.MakeSceneTransitionAnimation(requestOptions.Activity, requestOptions.Viewer, transitionName);
             requestOptions.Activity.StartActivity(intent, activityOption.ToBundle());
         }
     }
