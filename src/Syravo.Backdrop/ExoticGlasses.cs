@@ -12,96 +12,96 @@ namespace Syravo.Backdrop
 
         public void Create()
         {
-            using (var MyMemoryStream = SKSurface.Create(SurfaceInfo))
+            using (var surface = SKSurface.Create(SurfaceInfo))
             {
-                SKCanvas MyCanvas = MyMemoryStream.Canvas;
+                SKCanvas MyCanvas = surface.Canvas;
 
                 MyCanvas.Clear();
 
                 switch (Type)
                 {
                     case 1:
-                        var SolidBackgroundPaintOne = CreateSolidBackground();
+                        var SolidBackgroundPaint1 = CreateSolidBackground();
 
-                        MyCanvas.DrawPaint(SolidBackgroundPaintOne);
-                        DrawGlassesSolid(MyCanvas, SolidBackgroundPaintOne, out int SolidBackgroundPaintOneScale, out int SolidBackgroundPaintOneHalfscale, out Position SolidBackgroundPaintOneCanvasCenter);
+                        MyCanvas.DrawPaint(SolidBackgroundPaint1);
+                        DrawGlassesSolid(MyCanvas, SolidBackgroundPaint1, out int Scale1, out int Halfscale1, out Position CanvasCenter1);
                         break;
 
                     case 2:
-                        var GradientBackgroundPaintOne = CreateGradientBackground();
+                        var GradientBackgroundPaint2 = CreateGradientBackground();
 
-                        MyCanvas.DrawPaint(GradientBackgroundPaintOne);
-                        DrawGlassesSolid(MyCanvas, GradientBackgroundPaintOne, out int GradientBackgroundPaintOneScale, out int GradientBackgroundPaintOneHalfscale, out Position GradientBackgroundPaintOneCanvasCenter);
+                        MyCanvas.DrawPaint(GradientBackgroundPaint2);
+                        DrawGlassesSolid(MyCanvas, GradientBackgroundPaint2, out int Scale2, out int Halfscale2, out Position CanvasCenter2);
                         break;
 
                     case 3:
-                        var SolidBackgroundPaintOne3 = CreateSolidBackground();
+                        var SolidBackgroundPaint3 = CreateSolidBackground();
 
-                        MyCanvas.DrawPaint(SolidBackgroundPaintOne3);
-                        DrawGlassesSolid(MyCanvas, SolidBackgroundPaintOne3, out int SolidBackgroundPaintOneScale3, out int SolidBackgroundPaintOneHalfscale3, out Position SolidBackgroundPaintOneCanvasCenter3);
-                        DrawEye(MyCanvas, SolidBackgroundPaintOneScale3, SolidBackgroundPaintOneHalfscale3, SolidBackgroundPaintOneCanvasCenter3);
+                        MyCanvas.DrawPaint(SolidBackgroundPaint3);
+                        DrawGlassesSolid(MyCanvas, SolidBackgroundPaint3, out int Scale3, out int Halfscale3, out Position CanvasCenter3);
+                        DrawEye(MyCanvas, Scale3, Halfscale3, CanvasCenter3);
                         break;
 
                     case 4:
-                        var GradientBackgroundPaintOne4 = CreateGradientBackground();
+                        var GradientBackgroundPaint4 = CreateGradientBackground();
 
-                        MyCanvas.DrawPaint(GradientBackgroundPaintOne4);
-                        DrawGlassesSolid(MyCanvas, GradientBackgroundPaintOne4, out int GradientBackgroundPaintOneScale4, out int GradientBackgroundPaintOneHalfscale4, out Position GradientBackgroundPaintOneCanvasCenter4);
-                        DrawEye(MyCanvas, GradientBackgroundPaintOneScale4, GradientBackgroundPaintOneHalfscale4, GradientBackgroundPaintOneCanvasCenter4);
+                        MyCanvas.DrawPaint(GradientBackgroundPaint4);
+                        DrawGlassesSolid(MyCanvas, GradientBackgroundPaint4, out int Scale4, out int Halfscale4, out Position CanvasCenter4);
+                        DrawEye(MyCanvas, Scale4, Halfscale4, CanvasCenter4);
                         break;
 
                     case 5:
-                        var Paint8 = CreateSolidBackground();
+                        var SolidBackgroundPaint5 = CreateSolidBackground();
 
-                        MyCanvas.DrawPaint(Paint8);
-                        DrawGlassesGradient(MyCanvas, Paint8, out int ScaleOne, out int HalfscaleOne, out Position CanvasCenterOne);
+                        MyCanvas.DrawPaint(SolidBackgroundPaint5);
+                        DrawGlassesGradient(MyCanvas, SolidBackgroundPaint5, out int Scale5, out int Halfscale5, out Position CanvasCenter5);
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
 
                     case 6:
-                        var Paint10 = CreateGradientBackground();
+                        var GradientBackgroundPaint6 = CreateGradientBackground();
 
-                        MyCanvas.DrawPaint(Paint10);
-                        DrawGlassesGradient(MyCanvas, Paint10, out int ScaleTwo, out int HalfscaleTwo, out Position CanvasCenterTwo);
+                        MyCanvas.DrawPaint(GradientBackgroundPaint6);
+                        DrawGlassesGradient(MyCanvas, GradientBackgroundPaint6, out int Scale6, out int Halfscale6, out Position CanvasCenter6);
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
 
                     case 7:
-                        var Paint11 = CreateSolidBackground();
+                        var SolidBackgroundPaint7 = CreateSolidBackground();
 
-                        MyCanvas.DrawPaint(Paint11);
-                        DrawGlassesGradient(MyCanvas, Paint11, out int ScaleThree, out int HalfscaleThree, out Position CanvasCenterThree);
-                        DrawEye(MyCanvas, ScaleThree, HalfscaleThree, CanvasCenterThree);
+                        MyCanvas.DrawPaint(SolidBackgroundPaint7);
+                        DrawGlassesGradient(MyCanvas, SolidBackgroundPaint7, out int Scale7, out int Halfscale7, out Position CanvasCenter7);
+                        DrawEye(MyCanvas, Scale7, Halfscale7, CanvasCenter7);
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
 
                     case 8:
-                        var Paint12 = CreateGradientBackground();
+                        var GradientBackgroundPaint8 = CreateGradientBackground();
 
-                        MyCanvas.DrawPaint(Paint12);
-                        DrawGlassesGradient(MyCanvas, Paint12, out int ScaleFour, out int HalfscaleFour, out Position CanvasCenterFour);
-                        DrawEye(MyCanvas, ScaleFour, HalfscaleFour, CanvasCenterFour);
+                        MyCanvas.DrawPaint(GradientBackgroundPaint8);
+                        DrawGlassesGradient(MyCanvas, GradientBackgroundPaint8, out int Scale8, out int Halfscale8, out Position CanvasCenter8);
+                        DrawEye(MyCanvas, Scale8, Halfscale8, CanvasCenter8);
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
 
                     case 9:
-                        var SolidBackgroundPaint14 = CreateSolidBackground();
+                        var SolidBackgroundPaint9 = CreateSolidBackground();
 
-                        MyCanvas.DrawPaint(SolidBackgroundPaint14);
+                        MyCanvas.DrawPaint(SolidBackgroundPaint9);
                         Drawfifth(MyCanvas);
                         break;
 
                     case 10:
-                        var GradientBackgroundPaint15 = CreateGradientBackground();
+                        var GradientBackgroundPaint10 = CreateGradientBackground();
 
-                        MyCanvas.DrawPaint(GradientBackgroundPaint15);
+                        MyCanvas.DrawPaint(GradientBackgroundPaint10);
                         Drawfifth(MyCanvas);
                         break;
 
                     default:
                         break;
                 }
-                var saveImage = MyMemoryStream.Snapshot().Encode();
+                var saveImage = surface.Snapshot().Encode();
                 SaveWallpaper(saveImage, SaveName);
             }
         }
@@ -112,16 +112,16 @@ namespace Syravo.Backdrop
             int glasses_half = glasses_scale / 2;
             Position canvas_center = new Position(Width / 2, RandomValues.RandInt(Height / 4, Height / 2));
             SKPaint SolidBrushForGradientStroke = Paints.SolidBrushStroke;
-            SKPaint GlassesFillBrushPaint7 = PaintOne;
-            SKPaint GradientBrushPaintOneFirstEye = Paints.LenearGradientBrushStroke(Width, Height);
-            GradientBrushPaintOneFirstEye.StrokeWidth = RandomValues.RandInt(4, 9);
-            SKPaint GradientBrushPaintOneSecondEye = Paints.LenearGradientBrushStroke2(Width, Height);
-            GradientBrushPaintOneSecondEye.StrokeWidth = GradientBrushPaintOneFirstEye.StrokeWidth;
-            SKPaint PaintSevenForEveryLittleThing = Paints.SolidBrushStroke;
-            PaintSevenForEveryLittleThing.StrokeCap = SKStrokeCap.Round;
-            PaintSevenForEveryLittleThing.StrokeWidth = GradientBrushPaintOneSecondEye.StrokeWidth + 1.0f;
-            SKPaint ArcEllipseColorWhite = PaintFour;
-            int narrow_point = (int)PaintSevenForEveryLittleThing.StrokeWidth + 5;
+            SKPaint GlassesFillBrushPaint = PaintOne;
+            SKPaint GradientBrushFirstEye = Paints.LenearGradientBrushStroke(Width, Height);
+            GradientBrushFirstEye.StrokeWidth = RandomValues.RandInt(4, 9);
+            SKPaint GradientBrushSecondEye = Paints.LenearGradientBrushStroke2(Width, Height);
+            GradientBrushSecondEye.StrokeWidth = GradientBrushFirstEye.StrokeWidth;
+            SKPaint ArcStrokePaint = Paints.SolidBrushStroke;
+            ArcStrokePaint.StrokeCap = SKStrokeCap.Round;
+            ArcStrokePaint.StrokeWidth = GradientBrushSecondEye.StrokeWidth + 1.0f;
+            SKPaint ArcEllipsePaint = PaintFour;
+            int narrow_point = (int)ArcStrokePaint.StrokeWidth + 5;
 
             myCanvas.DrawCircle(0, 0, Height / 2, PaintThree);
             myCanvas.DrawCircle(RandomValues.RandInt(5, Width / 10), RandomValues.RandInt(5, Width / 10), Height / 2, RePaintWithAlpha(PaintThree, Util.ConvertFloatToAlpha(RandomValues.RandFloat())));
@@ -132,19 +132,19 @@ namespace Syravo.Backdrop
 
             MyArc.AddArc(new SKRect(canvas_center.X - glasses_half, canvas_center.Y - (glasses_half - glasses_half / 4), canvas_center.X + glasses_half, canvas_center.Y + (glasses_half - glasses_half / 4)), -2, -178);
 
-            myCanvas.DrawPath(MyArc, PaintSevenForEveryLittleThing);
+            myCanvas.DrawPath(MyArc, ArcStrokePaint);
 
             if (RandomValues.RandInt(3, 36) % 2 == 0)
             {
-                ArcEllipseColorWhite.IsStroke = false;
-                myCanvas.DrawOval(new SKRect(canvas_center.X - (glasses_half + 2 * glasses_scale) - narrow_point, canvas_center.Y - narrow_point, canvas_center.X - (glasses_half + 2 * glasses_scale) + narrow_point, canvas_center.Y + narrow_point), ArcEllipseColorWhite);
-                myCanvas.DrawOval(new SKRect(canvas_center.X + (glasses_half + 2 * glasses_scale) - narrow_point, canvas_center.Y - narrow_point, canvas_center.X + (glasses_half + 2 * glasses_scale) + narrow_point, canvas_center.Y + narrow_point), ArcEllipseColorWhite);
+                ArcEllipsePaint.IsStroke = false;
+                myCanvas.DrawOval(new SKRect(canvas_center.X - (glasses_half + 2 * glasses_scale) - narrow_point, canvas_center.Y - narrow_point, canvas_center.X - (glasses_half + 2 * glasses_scale) + narrow_point, canvas_center.Y + narrow_point), ArcEllipsePaint);
+                myCanvas.DrawOval(new SKRect(canvas_center.X + (glasses_half + 2 * glasses_scale) - narrow_point, canvas_center.Y - narrow_point, canvas_center.X + (glasses_half + 2 * glasses_scale) + narrow_point, canvas_center.Y + narrow_point), ArcEllipsePaint);
             }
 
-            myCanvas.DrawCircle(canvas_center.X - (glasses_scale + glasses_half), canvas_center.Y, glasses_scale, GlassesFillBrushPaint7);
-            myCanvas.DrawCircle(canvas_center.X + (glasses_scale + glasses_half), canvas_center.Y, glasses_scale, GlassesFillBrushPaint7);
-            myCanvas.DrawCircle(canvas_center.X - (glasses_scale + glasses_half), canvas_center.Y, glasses_scale, GradientBrushPaintOneFirstEye);
-            myCanvas.DrawCircle(canvas_center.X + (glasses_scale + glasses_half), canvas_center.Y, glasses_scale, GradientBrushPaintOneSecondEye);
+            myCanvas.DrawCircle(canvas_center.X - (glasses_scale + glasses_half), canvas_center.Y, glasses_scale, GlassesFillBrushPaint);
+            myCanvas.DrawCircle(canvas_center.X + (glasses_scale + glasses_half), canvas_center.Y, glasses_scale, GlassesFillBrushPaint);
+            myCanvas.DrawCircle(canvas_center.X - (glasses_scale + glasses_half), canvas_center.Y, glasses_scale, GradientBrushFirstEye);
+            myCanvas.DrawCircle(canvas_center.X + (glasses_scale + glasses_half), canvas_center.Y, glasses_scale, GradientBrushSecondEye);
 
             SKPaint WhiteEllipsePaint = new SKPaint
             {
@@ -197,19 +197,19 @@ namespace Syravo.Backdrop
 
             SKPaint SolidBrushForGradientStroke = Paints.SolidBrushStroke;
 
-            SKPaint GradientBrushPaintOneFirstEye = Paints.LenearGradientBrushStroke(Width, Height);
+            SKPaint GradientBrushFirstEye = Paints.LenearGradientBrushStroke(Width, Height);
 
-            GradientBrushPaintOneFirstEye.StrokeWidth = RandomValues.RandInt(4, 9);
+            GradientBrushFirstEye.StrokeWidth = RandomValues.RandInt(4, 9);
 
-            SKPaint GradientBrushPaintOneSecondEye = Paints.LenearGradientBrushStroke2(Width, Height);
+            SKPaint GradientBrushSecondEye = Paints.LenearGradientBrushStroke2(Width, Height);
 
-            GradientBrushPaintOneSecondEye.StrokeWidth = GradientBrushPaintOneFirstEye.StrokeWidth;
+            GradientBrushSecondEye.StrokeWidth = GradientBrushFirstEye.StrokeWidth;
 
             PaintThree.IsStroke = true;
 
             PaintThree.StrokeCap = SKStrokeCap.Round;
 
-            PaintThree.StrokeWidth = GradientBrushPaintOneSecondEye.StrokeWidth + 1.0f;
+            PaintThree.StrokeWidth = GradientBrushSecondEye.StrokeWidth + 1.0f;
 
             int narrowing_point = (int)PaintThree.StrokeWidth + 5;
 
@@ -228,8 +228,8 @@ namespace Syravo.Backdrop
 
             myCanvas.DrawCircle(canvasCenter.X - (scale + halfscale), canvasCenter.Y, scale, backgroundPaint);
             myCanvas.DrawCircle(canvasCenter.X + (scale + halfscale), canvasCenter.Y, scale, backgroundPaint);
-            myCanvas.DrawCircle(canvasCenter.X - (scale + halfscale), canvasCenter.Y, scale, GradientBrushPaintOneFirstEye);
-            myCanvas.DrawCircle(canvasCenter.X + (scale + halfscale), canvasCenter.Y, scale, GradientBrushPaintOneSecondEye);
+            myCanvas.DrawCircle(canvasCenter.X - (scale + halfscale), canvasCenter.Y, scale, GradientBrushFirstEye);
+            myCanvas.DrawCircle(canvasCenter.X + (scale + halfscale), canvasCenter.Y, scale, GradientBrushSecondEye);
         }
 
         private void DrawGlassesSolid(SKCanvas myCanvas, SKPaint backgroundPaint, out int scale, out int halfscale, out Position canvasCenter)
