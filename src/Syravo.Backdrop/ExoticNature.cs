@@ -772,13 +772,13 @@ namespace Syravo.Backdrop
                             var x1 = (Switcher()) ? radius1 : -radius1;
                             var y1 = (Switcher()) ? unit * RandomValues.RandInt(3, 8) : -(unit * RandomValues.RandInt(3, 6));
 
-                            var sewer = new Grain(canvas)
+                            var grain = new Grain(canvas)
                             {
                                 Size = unit * 180
                             };
-                            sewer.StartPosition = new SKPoint(paintBushesStart.X + x1, paintBushesStart.Y + ((sewer.Size / 3) * 0.3f) + y1);
+                            grain.StartPosition = new SKPoint(paintBushesStart.X + x1, paintBushesStart.Y + ((grain.Size / 3) * 0.3f) + y1);
 
-                            sewer.Draw();
+                            grain.Draw();
 
                             var trunkPaint = new SKPaint { Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(10, 40), RandomValues.RndByte(10, 40)), IsStroke = false, IsAntialias = true };
                             var leavePaint = new SKPaint { Color = PaintFour.Color, IsStroke = false, IsAntialias = true };
@@ -825,9 +825,9 @@ namespace Syravo.Backdrop
 
                                 if (Switcher())
                                 {
-                                    sewer.Size = localW * 3;
-                                    sewer.StartPosition = new SKPoint(_start.X + sewer.Size * 0.15f, _start.Y + ((sewer.Size / 3) * 0.35f));
-                                    sewer.Draw();
+                                    grain.Size = localW * 3;
+                                    grain.StartPosition = new SKPoint(_start.X + grain.Size * 0.15f, _start.Y + ((grain.Size / 3) * 0.35f));
+                                    grain.Draw();
                                 }
                             }
 
@@ -838,7 +838,7 @@ namespace Syravo.Backdrop
 
                                 bush.Draw();
                             }
-                            sewer.Dispose();
+                            grain.Dispose();
 
                             bush.Dispose();
 
@@ -873,45 +873,45 @@ namespace Syravo.Backdrop
                         break;
                     case 7:
                         {
-                            var spFish = new Components.Fish(canvas);
-                            var waterWater = new SeaWallpaperHelper(canvas, Width, Height);
-                            waterWater.DrawClouds();
-                            var skyHeight = waterWater.DrawSky(PaintTwo.Color, 20, 20, 5);
-                            using (var sea = waterWater.CreateSea(PaintThree.Color, skyHeight,
+                            var fish = new Components.Fish(canvas);
+                            var seaHelper = new SeaWallpaperHelper(canvas, Width, Height);
+                            seaHelper.DrawClouds();
+                            var skyHeight = seaHelper.DrawSky(PaintTwo.Color, 20, 20, 5);
+                            using (var sea = seaHelper.CreateSea(PaintThree.Color, skyHeight,
                                 unit * RandomValues.RandInt(12, 24), 4.0f))
                             {
 
                                 var radius = unit * RandomValues.RandInt(240, 300);
                                 var position = new SKPoint(Width / 2, Height / 2 + radius * 0.04f);
-                                waterWater.DrawShip(radius,
+                                seaHelper.DrawShip(radius,
                                     Syravo.Backdrop.Components.SeaTransportType.CruiseShip,
                                     position,
                                     PaintFour.Color);
                                 sea.Draw();
-                                waterWater.DrawWallpaper1(waterWater, sea, spFish, ColorCreator.CreateColor());
+                                seaHelper.DrawWallpaper1(seaHelper, sea, fish, ColorCreator.CreateColor());
 
                             }
                         }
                         break;
                     case 8:
                         {
-                            var spFish = new Components.Fish(canvas);
-                            var waterWater = new SeaWallpaperHelper(canvas, Width, Height);
-                            waterWater.DrawClouds();
-                            var skyHeight = waterWater.DrawSky(PaintTwo.Color, 20, 20, 5);
+                            var fish = new Components.Fish(canvas);
+                            var seaHelper = new SeaWallpaperHelper(canvas, Width, Height);
+                            seaHelper.DrawClouds();
+                            var skyHeight = seaHelper.DrawSky(PaintTwo.Color, 20, 20, 5);
                             var waveHeight = unit * RandomValues.RandInt(6, 12);
-                            using (var sea = waterWater.CreateSea(PaintThree.Color, skyHeight,
+                            using (var sea = seaHelper.CreateSea(PaintThree.Color, skyHeight,
                                 waveHeight, 4.0f))
                             {
                                 var radius = unit * RandomValues.RandInt(210, 250);
                                 var position = new SKPoint(Width / 2, Height / 2 + waveHeight * 0.35f);
-                                waterWater.DrawShip(radius,
+                                seaHelper.DrawShip(radius,
                                     Syravo.Backdrop.Components.SeaTransportType.FishingBoatBig,
                                     position,
                                     PaintFour.Color, PaintTwo.Color);
 
                                 sea.Draw();
-                                waterWater.DrawWallpaper1(waterWater, sea, spFish, ColorCreator.CreateColor());
+                                seaHelper.DrawWallpaper1(seaHelper, sea, fish, ColorCreator.CreateColor());
                             }
                         }
                         break;

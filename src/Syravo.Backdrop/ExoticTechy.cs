@@ -28,9 +28,9 @@ namespace Syravo.Backdrop
                     {
                         SKPaint paint;
                         paint = Switcher() ? Paints.SolidBrushFill : (Switcher()) ? RePaintWithAlpha(Paints.SolidBrushFill, 100, 140) : RePaintWithAlpha(PaintOne, 140, 190);
-                        var v = RandomValues.RanPosition(Width / 4, Width - Width / 4, Height / 3, (int)startPoint);
+                        var position = RandomValues.RanPosition(Width / 4, Width - Width / 4, Height / 3, (int)startPoint);
                         float r = (Switcher()) ? ScaleUp(4) : ScaleUp(8);
-                        myCanvas.DrawCircle(v.X, v.Y, r, paint);
+                        myCanvas.DrawCircle(position.X, position.Y, r, paint);
                     }
                 }
                 switch (Type)
