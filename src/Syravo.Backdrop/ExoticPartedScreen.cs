@@ -109,28 +109,28 @@ namespace Syravo.Backdrop
                     case 11:
                         SKPaint backgroundPaint11 = CreateSolidBackground();
                         skCanvas.DrawPaint(backgroundPaint11);
-                        SpiralCircle1(skCanvas, starPoint, backWidthStart);
+                        DrawSpiralCircle(skCanvas, starPoint, backWidthStart);
                         skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 70, 150));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 12:
                         SKPaint backgroundPaint12 = CreateGradientBackground();
                         skCanvas.DrawPaint(backgroundPaint12);
-                        SpiralCircle1(skCanvas, starPoint, backWidthStart);
+                        DrawSpiralCircle(skCanvas, starPoint, backWidthStart);
                         skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 70, 150));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 13:
                         SKPaint backgroundPaint13 = CreateSolidBackground();
                         skCanvas.DrawPaint(backgroundPaint13);
-                        DrawSpiralCircle2(skCanvas, starPoint, backWidthStart);
+                        DrawShadedSpiralCircle(skCanvas, starPoint, backWidthStart);
                         skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 60, 160));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 14:
                         SKPaint backgroundPaint14 = CreateGradientBackground();
                         skCanvas.DrawPaint(backgroundPaint14);
-                        DrawSpiralCircle2(skCanvas, starPoint, backWidthStart);
+                        DrawShadedSpiralCircle(skCanvas, starPoint, backWidthStart);
                         skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 60, 160));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
@@ -154,13 +154,13 @@ namespace Syravo.Backdrop
             }
         }
 
-        private void DrawSpiralCircle2(SKCanvas myCanvas, float circleRad, float starPoint)
+        private void DrawShadedSpiralCircle(SKCanvas myCanvas, float circleRad, float starPoint)
         {
 
             List<SKPaint> circlePaints = new List<SKPaint>();
             int colorCommand = 0;
             int numberOfCircles = Switcher() ? 4 : 6;
-            float returnRaid = circleRad / numberOfCircles;
+            float decreaseValue = circleRad / numberOfCircles;
             int midpoint = Width / 2;
 
             float startCirlceRad = circleRad;
@@ -217,7 +217,7 @@ namespace Syravo.Backdrop
 
                 float actualCircleRad = startCirlceRad - circleRad;
                 myCanvas.DrawCircle(midpoint - actualCircleRad, starPoint, circleRad, colorPaint);
-                circleRad -= returnRaid;
+                circleRad -= decreaseValue;
 
                 redChannel += redChannel;
                 greenChannel += greenChannel;
@@ -241,13 +241,13 @@ namespace Syravo.Backdrop
 
                 float actualCircleRad = startCirlceRad - circleRad;
                 myCanvas.DrawCircle(midpoint + actualCircleRad, 0, circleRad, colorPaint);
-                circleRad -= returnRaid;
+                circleRad -= decreaseValue;
             }
 
             myCanvas.Restore();
         }
 
-        private void SpiralCircle1(SKCanvas myCanvas, float circleRad, float starPoint)
+        private void DrawSpiralCircle(SKCanvas myCanvas, float circleRad, float starPoint)
         {
             List<SKPaint> colorPaints = new List<SKPaint>();
             bool colorCommand = Switcher();
@@ -306,7 +306,7 @@ namespace Syravo.Backdrop
         private void StackedCircleEye(SKCanvas myCanvas, float circleRad, float starPoint)
         {
             int numberOfCircles = Switcher() ? 4 : 6;
-            int returnRaid = (int)circleRad / numberOfCircles;
+            int decreaseValue = (int)circleRad / numberOfCircles;
             int midpoint = Width / 2;
 
             float startCirlceRad = circleRad;
@@ -374,7 +374,7 @@ namespace Syravo.Backdrop
 
                 float actualCircleRad = startCirlceRad - circleRad;
                 myCanvas.DrawCircle(midpoint - actualCircleRad, starPoint, circleRad, colorPaint);
-                circleRad -= returnRaid;
+                circleRad -= decreaseValue;
 
                 redChannel += redChannel;
                 greenChannel += greenChannel;
@@ -385,7 +385,7 @@ namespace Syravo.Backdrop
         private void StackedCircleProjection(SKCanvas myCanvas, float circleRad, float starPoint)
         {
             int numberOfCircles = Switcher() ? 4 : 8;
-            int returnRaid = (int)circleRad / numberOfCircles;
+            int decreaseValue = (int)circleRad / numberOfCircles;
             int midpoint = Width / 2;
 
             byte redChannel = 0;
@@ -449,10 +449,10 @@ namespace Syravo.Backdrop
                 }
 
 
-                midpoint = i == 0 ? midpoint : midpoint - (2 * returnRaid);
+                midpoint = i == 0 ? midpoint : midpoint - (2 * decreaseValue);
 
                 myCanvas.DrawCircle(midpoint, starPoint, circleRad, colorPaint);
-                circleRad -= returnRaid;
+                circleRad -= decreaseValue;
 
                 redChannel += redChannel;
                 greenChannel += greenChannel;
@@ -463,7 +463,7 @@ namespace Syravo.Backdrop
         private void DrawStackedCircleSkewed(SKCanvas myCanvas, float circleRad, float starPoint)
         {
             int numberOfCircles = Switcher() ? 4 : 8;
-            int returnRaid = (int)circleRad / numberOfCircles;
+            int decreaseValue = (int)circleRad / numberOfCircles;
 
             for (int i = 0; i < numberOfCircles; i++)
             {
@@ -478,14 +478,14 @@ namespace Syravo.Backdrop
                 };
                 float skew = Switcher() ? 0 : RandomValues.RandInt(numberOfCircles, numberOfCircles + numberOfCircles / 2);
                 myCanvas.DrawCircle(Width / 2 - skew, starPoint, circleRad, randomPaint);
-                circleRad -= returnRaid;
+                circleRad -= decreaseValue;
             }
         }
 
         private void DrawStackedCircles(SKCanvas myCanvas, float circleRad, float starPoint)
         {
             int numberOfCircles = Switcher() ? 4 : 8;
-            int returnRaid = (int)circleRad / numberOfCircles;
+            int decreaseValue = (int)circleRad / numberOfCircles;
             byte redChannel = 0;
             byte greenChannel = 0;
             byte blueChannel = 0;
@@ -543,7 +543,7 @@ namespace Syravo.Backdrop
 
 
                 myCanvas.DrawCircle(Width / 2, starPoint, circleRad, colorPaint);
-                circleRad -= returnRaid;
+                circleRad -= decreaseValue;
 
                 redChannel += redChannel;
                 greenChannel += greenChannel;
