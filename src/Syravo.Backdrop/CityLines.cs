@@ -33,21 +33,21 @@ namespace Syravo.Backdrop
 
 				var manager = Application.Context.Assets;
 				string parsingString = "";
-				var fileText = "";
+				var sgfFileName = "";
 				switch (Type)
 				{
 					case 1:
-						fileText = "city_line_1.txt";
+						sgfFileName = "city_line_1.txt";
 						break;
 					case 2:
-						fileText = "city_line_2.txt";
+						sgfFileName = "city_line_2.txt";
 						break;
 					case 3:
-						fileText = "city/line/city_line_3.txt";
+						sgfFileName = "city/line/city_line_3.txt";
 						break;
 				}
 
-				using (var reader = new StreamReader(manager.Open(fileText)))
+				using (var reader = new StreamReader(manager.Open(sgfFileName)))
 				{
 					parsingString = reader.ReadToEnd();
 				}

@@ -26,33 +26,33 @@ namespace Syravo.Backdrop
 
 				var manager = Application.Context.Assets;
 				string parsingString = "";
-				var fileText = "";
+				var sgfFileName = "";
 				switch (Type)
 				{
 					case 1:
-						fileText = "city_others_1.txt";
+						sgfFileName = "city_others_1.txt";
 						break;
 					case 2:
-						fileText = "city_others_2.txt";
+						sgfFileName = "city_others_2.txt";
 						break;
 					case 3:
-						fileText = "city_others_3.txt";
+						sgfFileName = "city_others_3.txt";
 						break;
 					case 4:
-						fileText = "city_others_4.txt";
+						sgfFileName = "city_others_4.txt";
 						break;
 					case 5:
-						fileText = "city/other/city_others_5.txt";
+						sgfFileName = "city/other/city_others_5.txt";
 						break;
 					case 6:
-						fileText = "city/other/city_others_6.txt";
+						sgfFileName = "city/other/city_others_6.txt";
 						break;
 					case 7:
-						fileText = "city/other/city_others_7.txt";
+						sgfFileName = "city/other/city_others_7.txt";
 						break;
 				}
 
-				using (var reader = new StreamReader(manager.Open(fileText)))
+				using (var reader = new StreamReader(manager.Open(sgfFileName)))
 				{
 					parsingString = reader.ReadToEnd();
 				}

@@ -25,7 +25,7 @@ namespace Syravo.Backdrop
 				var colors = new[] {PaintOne.Color, PaintTwo.Color, PaintThree.Color, PaintFour.Color };
 
 				var assets = Android.App.Application.Context.Assets;
-				var s = "";
+				var parsingString = "";
 				var sgfFileName = "";
 				switch (Type)
 				{
@@ -43,9 +43,9 @@ namespace Syravo.Backdrop
 						break;
 				}
 				using (var sr = new StreamReader(assets.Open(sgfFileName)))
-					s = sr.ReadToEnd();
+					parsingString = sr.ReadToEnd();
 
-				var (commands, options, colorInList) = new SgfConverter().Deserizlize(s);
+				var (commands, options, colorInList) = new SgfConverter().Deserizlize(parsingString);
 
 				var background = new BackgroundLayer(canvas, Width, Height, colors)
 				{
