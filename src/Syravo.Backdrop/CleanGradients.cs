@@ -20,14 +20,14 @@ namespace Syravo.Backdrop
 				var canvas = surface.Canvas;
 				SKColor[] colors;
 				SKPoint p1, p2, center;
-				SKPaint sKPaint;
+				SKPaint gradientPaint;
 				canvas.Clear();
 
 				switch (Type)
 				{
 					case 1:
 						colors = new SKColor[] { PaintOne.Color, PaintTwo.Color };
-						sKPaint = new SKPaint
+						gradientPaint = new SKPaint
 						{
 							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
 							IsStroke = false,
@@ -36,13 +36,13 @@ namespace Syravo.Backdrop
 								new SKPoint(Width, Height),
 								colors, null, SKShaderTileMode.Clamp)
 						};
-						canvas.DrawPaint(sKPaint);
+						canvas.DrawPaint(gradientPaint);
 						SaveUsedState(PaintTypes.PaintThree, false);
 						SaveUsedState(PaintTypes.PaintFour, false);
 						break;
 					case 2:
 						colors = new SKColor[] { PaintOne.Color, PaintTwo.Color, PaintThree.Color };
-						sKPaint = new SKPaint
+						gradientPaint = new SKPaint
 						{
 							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
 							IsStroke = false,
@@ -52,12 +52,12 @@ namespace Syravo.Backdrop
 																colors, null,
 																SKShaderTileMode.Clamp)
 						};
-						canvas.DrawPaint(sKPaint);
+						canvas.DrawPaint(gradientPaint);
 						SaveUsedState(PaintTypes.PaintFour, false);
 						break;
 					case 3:
 						colors = new SKColor[] { PaintOne.Color, PaintTwo.Color };
-						sKPaint = new SKPaint
+						gradientPaint = new SKPaint
 						{
 							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
 							IsStroke = false,
@@ -66,13 +66,13 @@ namespace Syravo.Backdrop
 								new SKPoint(0, Height),
 								colors, null, SKShaderTileMode.Clamp)
 						};
-						canvas.DrawPaint(sKPaint);
+						canvas.DrawPaint(gradientPaint);
 						SaveUsedState(PaintTypes.PaintThree, false);
 						SaveUsedState(PaintTypes.PaintFour, false);
 						break;
 					case 4:
 						colors = new SKColor[] {PaintOne.Color, PaintTwo.Color, PaintThree.Color};
-						sKPaint = new SKPaint
+						gradientPaint = new SKPaint
 						{
 							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
 							IsStroke = false,
@@ -82,13 +82,13 @@ namespace Syravo.Backdrop
 								colors,
 								null, SKShaderTileMode.Clamp)
 						};
-						canvas.DrawPaint(sKPaint);
+						canvas.DrawPaint(gradientPaint);
 						SaveUsedState(PaintTypes.PaintFour, false);
 						break;
 					case 5:
 						colors = new SKColor[] { PaintOne.Color, PaintTwo.Color, PaintThree.Color };
 						center = RandomValues.RanPoint(Width, Height);
-						sKPaint = new SKPaint
+						gradientPaint = new SKPaint
 						{
 							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
 							IsStroke = false,
@@ -97,13 +97,13 @@ namespace Syravo.Backdrop
 								Height,
 								colors, null, SKShaderTileMode.Clamp)
 						};
-						canvas.DrawPaint(sKPaint);
+						canvas.DrawPaint(gradientPaint);
 						SaveUsedState(PaintTypes.PaintFour, false);
 						break;
 					case 6:
 						colors = new SKColor[] {PaintOne.Color, PaintTwo.Color};
 						center = RandomValues.RanPoint(Width, Height);
-						sKPaint = new SKPaint
+						gradientPaint = new SKPaint
 						{
 							Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()),
 							IsStroke = false,
@@ -112,7 +112,7 @@ namespace Syravo.Backdrop
 								Height / 2,
 								colors, null, SKShaderTileMode.Clamp)
 						};
-						canvas.DrawPaint(sKPaint);
+						canvas.DrawPaint(gradientPaint);
 						SaveUsedState(PaintTypes.PaintThree, false);
 						SaveUsedState(PaintTypes.PaintFour, false);
 						break;
