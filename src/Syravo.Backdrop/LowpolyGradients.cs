@@ -131,18 +131,18 @@ namespace Syravo.Backdrop
 							out var triPath,
 							out var triPaint
 						);
-						var triangledMinBound = 12;
-						var triangledMaxBoundDifferentiation = 6;
+						var triangledRows = 12;
+						var triangledColumns = 6;
 
 						LowpolyHelper.MakeTriangled(
 							canvas,
 							paint,
 							triPath,
 							triPaint,
-							triangledMinBound,
-							triangledMaxBoundDifferentiation,
-							out var cCount,
-							out var sCount,
+							triangledRows,
+							triangledColumns,
+							out _,
+							out _,
 							Width,
 							Height
 						);
@@ -155,18 +155,18 @@ namespace Syravo.Backdrop
 							out var triPath1,
 							out var triPaint1
 						);
-						var triangledMinBound1 = 8;
-						var triangledMaxBoundDifferentiation1 = 4;
+						var triangledRows1 = 8;
+						var triangledColumns1 = 4;
 
 						LowpolyHelper.MakeTriangled(
 							canvas,
 							paint,
 							triPath1,
 							triPaint1,
-							triangledMinBound1,
-							triangledMaxBoundDifferentiation1,
-							out var cCount1,
-							out var sCount1,
+							triangledRows1,
+							triangledColumns1,
+							out _,
+							out _,
 							Width,
 							Height
 						);
@@ -179,18 +179,18 @@ namespace Syravo.Backdrop
 							out var triPath2,
 							out var triPaint2
 						);
-						var triangledMinBound2 = 20;
-						var triangledMaxBoundDifferentiation2 = 10;
+						var triangledRows2 = 20;
+						var triangledColumns2 = 10;
 
 						LowpolyHelper.MakeTriangled(
 							canvas,
 							paint,
 							triPath2,
 							triPaint2,
-							triangledMinBound2,
-							triangledMaxBoundDifferentiation2,
-							out var cCount2,
-							out var sCount2,
+							triangledRows2,
+							triangledColumns2,
+							out _,
+							out _,
 							Width,
 							Height
 						);
@@ -203,17 +203,17 @@ namespace Syravo.Backdrop
 							out var sqPath,
 							out var sqPaint
 						);
-						var squareMinBound = 12;
-						var squareMaxBoundDifferentiation = 6;
+						var squaredRows = 12;
+						var squaredColumns = 6;
 
 						LowpolyHelper.MakeSquared(
 							canvas,
 							sqPath,
 							sqPaint,
-							squareMinBound,
-							squareMaxBoundDifferentiation,
-							out var cCount3,
-							out var sCount3,
+							squaredRows,
+							squaredColumns,
+							out _,
+							out _,
 							Width,
 							Height
 						);
@@ -226,17 +226,17 @@ namespace Syravo.Backdrop
 							out var sqPath1,
 							out var sqPaint1
 						);
-						var squareMinBound1 = 8;
-						var squareMaxBoundDifferentiation1 = 4;
+						var squaredRows1 = 8;
+						var squaredColumns1 = 4;
 
 						LowpolyHelper.MakeSquared(
 							canvas,
 							sqPath1,
 							sqPaint1,
-							squareMinBound1,
-							squareMaxBoundDifferentiation1,
-							out var cCount4,
-							out var sCount4,
+							squaredRows1,
+							squaredColumns1,
+							out _,
+							out _,
 							Width,
 							Height
 						);
@@ -249,17 +249,17 @@ namespace Syravo.Backdrop
 							out var sqPath2,
 							out var sqPaint2
 						);
-						var squareMinBound2 = 20;
-						var squareMaxBoundDifferentiation2 = 10;
+						var squaredRows2 = 20;
+						var squaredColumns2 = 10;
 
 						LowpolyHelper.MakeSquared(
 							canvas,
 							sqPath2,
 							sqPaint2,
-							squareMinBound2,
-							squareMaxBoundDifferentiation2,
-							out var cCount5,
-							out var sCount5,
+							squaredRows2,
+							squaredColumns2,
+							out _,
+							out _,
 							Width,
 							Height
 						);

@@ -27,75 +27,72 @@ namespace Syravo.Backdrop
 				switch (Type)
 				{
 					case 1:
-						var tcolors1 = PaintOne;
 						LowpolyHelper.CreateBasic(
 							PaintOne,
 							canvas,
 							out var triPath,
 							out var triPaint
 						);
-						var triangledMinBound = 12;
-						var triangledMaxBoundDifferentiation = 6;
+						var triangledRows = 12;
+						var triangledColumns = 6;
 
 						LowpolyHelper.MakeTriangled(
 							canvas,
-							tcolors1,
+							PaintOne,
 							triPath,
 							triPaint,
-							triangledMinBound,
-							triangledMaxBoundDifferentiation,
-							out var cCount,
-							out var sCount,
+							triangledRows,
+							triangledColumns,
+							out _,
+							out _,
 							Width,
 							Height
 						);
 
 						break;
 					case 2:
-						var tcolors2 = PaintOne;
 						LowpolyHelper.CreateBasic(
 							PaintOne,
 							canvas,
 							out var triPath2,
 							out var triPaint2
 						);
-						var triangledMinBound2 = 8;
-						var triangledMaxBoundDifferentiation2 = 4;
+						var triangledRows2 = 8;
+						var triangledColumns2 = 4;
 
 						LowpolyHelper.MakeTriangled(
 							canvas,
-							tcolors2,
+							PaintOne,
 							triPath2,
 							triPaint2,
-							triangledMinBound2,
-							triangledMaxBoundDifferentiation2,
-							out var cCount2,
-							out var sCount2,
+							triangledRows2,
+							triangledColumns2,
+							out _,
+							out _,
 							Width,
 							Height
 						);
 
 						break;
 					case 3:
-						var tcolors3 = PaintOne;
 						LowpolyHelper.CreateBasic(
 							PaintOne,
 							canvas,
 							out var triPath3,
 							out var triPaint3
 						);
-						var triangledMinBound3 = 20;
-						var triangledMaxBoundDifferentiation3 = 10;
+						var triangledRows3 = 20;
+						var triangledColumns3 = 10;
 
 						LowpolyHelper.MakeTriangled(
 							canvas,
-							tcolors3,
+							PaintOne,
 							triPath3,
 							triPaint3,
-							triangledMinBound3,
-							triangledMaxBoundDifferentiation3,
-							out var cCount3,
-							out var sCount3,
+							triangledRows3,
+							triangledColumns3,
+							out _,
+							out _,
 							Width,
 							Height
 						);
@@ -108,17 +105,17 @@ namespace Syravo.Backdrop
 							out var squPath,
 							out var sqPaint
 						);
-						var squareMinBound = 12;
-						var squareMaxBoundDifferentiation = 6;
+						var squaredRows = 12;
+						var squaredColumns = 6;
 
 						LowpolyHelper.MakeSquared(
 							canvas,
 							squPath,
 							sqPaint,
-							squareMinBound,
-							squareMaxBoundDifferentiation,
-							out var cCount4,
-							out var sCount4,
+							squaredRows,
+							squaredColumns,
+							out _,
+							out _,
 							Width,
 							Height
 						);
@@ -131,17 +128,17 @@ namespace Syravo.Backdrop
 							out var squPath2,
 							out var sqPaint2
 						);
-						var squareMinBound2 = 8;
-						var squareMaxBoundDifferentiation2 = 4;
+						var squaredRows2 = 8;
+						var squaredColumns2 = 4;
 
 						LowpolyHelper.MakeSquared(
 							canvas,
 							squPath2,
 							sqPaint2,
-							squareMinBound2,
-							squareMaxBoundDifferentiation2,
-							out var cCount5,
-							out var sCount5,
+							squaredRows2,
+							squaredColumns2,
+							out _,
+							out _,
 							Width,
 							Height
 						);
@@ -154,17 +151,17 @@ namespace Syravo.Backdrop
 							out var squPath3,
 							out var sqPaint3
 						);
-						var squareMinBound3 = 20;
-						var squareMaxBoundDifferentiation3 = 10;
+						var squaredRows3 = 20;
+						var squaredColumns3 = 10;
 
 						LowpolyHelper.MakeSquared(
 							canvas,
 							squPath3,
 							sqPaint3,
-							squareMinBound3,
-							squareMaxBoundDifferentiation3,
-							out var cCount6,
-							out var sCount6,
+							squaredRows3,
+							squaredColumns3,
+							out _,
+							out _,
 							Width,
 							Height
 						);

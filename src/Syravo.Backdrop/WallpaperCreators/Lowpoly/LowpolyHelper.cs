@@ -27,7 +27,7 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
                     path.LineTo(points[colum, row]);
 
                     SKColor scolor = RandomValues.RandFloat() > 0.5f ? SKColors.Black : SKColors.White;
-                    scolor = scolor.WithAlpha((byte)RandomValues.RndByte(10, 30));
+                    scolor = scolor.WithAlpha(RandomValues.RndByte(10, 30));
 
                     lowpolyPaint.Color = scolor;
                     myCanvas.DrawPath(path, paint);
@@ -41,7 +41,7 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
                     path.LineTo(points[colum + 1, row]);
 
                     scolor = RandomValues.RandFloat() > 0.5f ? SKColors.Black : SKColors.White;
-                    scolor = scolor.WithAlpha((byte)RandomValues.RndByte(10, 30));
+                    scolor = scolor.WithAlpha(RandomValues.RndByte(10, 30));
 
                     lowpolyPaint.Color = scolor;
                     myCanvas.DrawPath(path, paint);
@@ -86,7 +86,7 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
                     path.LineTo(points[colum, row]);
 
                     SKColor scolor = RandomValues.RandFloat() > 0.5f ? SKColors.Black : SKColors.White;
-                    scolor = scolor.WithAlpha((byte)RandomValues.RndByte(10, 40));
+                    scolor = scolor.WithAlpha(RandomValues.RndByte(10, 40));
 
                     lowpolyPaint.Color = scolor;
                     myCanvas.DrawPath(path, lowpolyPaint);
@@ -131,11 +131,11 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
             SKPoint[,] points = new SKPoint[colums, rows];
             float startx = 0, starty = 0;
 
-            for (int a = 0; a < rows; a++)
+            for (int row = 0; row < rows; row++)
             {
-                for (int b = 0; b < colums; b++)
+                for (int colum = 0; colum < colums; colum++)
                 {
-                    points[b,a] = new SKPoint(startx, starty);
+                    points[colum,row] = new SKPoint(startx, starty);
                     startx += xdis;
                 }
 
