@@ -45,11 +45,11 @@ namespace Syravo.Backdrop
 				using (var sr = new StreamReader(assets.Open(sgfFileName)))
 					parsingString = sr.ReadToEnd();
 
-				var (commands, options, colorInList) = new SgfConverter().Deserizlize(parsingString);
+				var (backgroundCommand, options, unUsedColors) = new SgfConverter().Deserizlize(parsingString);
 
 				var background = new BackgroundLayer(canvas, Width, Height, colors)
 				{
-					BackgroundCommand = commands
+					BackgroundCommand = backgroundCommand
 				};
 				background.Draw();
 
@@ -61,10 +61,10 @@ namespace Syravo.Backdrop
 					}
 				}
 
-				if (colorInList != null)
+				if (unUsedColors != null)
 				{
 
-					SetUnusedColors(colorInList);
+					SetUnusedColors(unUsedColors);
 				}
 
 				SKData data = surface.Snapshot().Encode();
