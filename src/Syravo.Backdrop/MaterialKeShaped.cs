@@ -31,13 +31,13 @@ namespace Syravo.Backdrop
 
             SKPaint shadow = MaterialPaints.ShadowPaint(RandomValues.RandInt(8, 20));
 
-            SKPoint h_point = RandomValues.RandInt(1, 99) % 2 == 0
+            SKPoint randomStart = RandomValues.RandInt(1, 99) % 2 == 0
                 ? Points.CenterLeftPoint(Width, Height)
                 : Points.CenterRightPoint(Width, Height);
 
             SKPath triangle_like = new SKPath();
 
-            triangle_like.MoveTo(h_point);
+            triangle_like.MoveTo(randomStart);
             triangle_like.LineTo(Points.BottomRightPoint(Width, Height));
             triangle_like.LineTo(Points.BottomLeftPoint(Width, Height));
 
@@ -45,7 +45,7 @@ namespace Syravo.Backdrop
 
             SKPath rectangle_shape = new SKPath();
 
-            rectangle_shape.MoveTo(Points.CreateNewPointScreen(h_point, margin, MovePointTowards.Height, PointMoveDircetion.Forward));
+            rectangle_shape.MoveTo(Points.CreateNewPointScreen(randomStart, margin, MovePointTowards.Height, PointMoveDircetion.Forward));
             rectangle_shape.LineTo(Points.TopRightPoint(Width, Height));
             rectangle_shape.LineTo(Points.TopLeftPoint);
 
@@ -89,9 +89,9 @@ namespace Syravo.Backdrop
                     break;
 
                 case 4:
-                    SKPaint i_paint = EffectFactory.MakeEffect();
+                    SKPaint effectPaint = EffectFactory.MakeEffect();
 
-                    canvas.DrawRect(new SKRect(0, 0, Width, Height), i_paint);
+                    canvas.DrawRect(new SKRect(0, 0, Width, Height), effectPaint);
 
                     canvas.DrawPath(triangle_like, shadow);
                     canvas.DrawPath(triangle_like, PaintTwo);

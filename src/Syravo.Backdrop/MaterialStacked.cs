@@ -109,8 +109,8 @@ namespace Syravo.Backdrop
                 case 4:
                     // SKMatrix
 
-                    SKPath j_path = new SKPath();
-                    j_path.AddCircle(0, 0, 5f);
+                    SKPath dotPath = new SKPath();
+                    dotPath.AddCircle(0, 0, 5f);
 
                     canvas.DrawPath(center, shadow);
                     canvas.DrawPath(center, PaintTwo);
@@ -118,7 +118,7 @@ namespace Syravo.Backdrop
                     canvas.Save();
                     canvas.ClipPath(center, SKClipOperation.Difference, true);
 
-                    SKPathEffect effect = SKPathEffect.Create2DPath(SKMatrix.MakeScale(64, 64), j_path);
+                    SKPathEffect effect = SKPathEffect.Create2DPath(SKMatrix.MakeScale(64, 64), dotPath);
 
                     SKPaint paint = new SKPaint
                     {
@@ -138,9 +138,9 @@ namespace Syravo.Backdrop
                     break;
 
                 case 5:
-                    SKPath p_path = new SKPath();
+                    SKPath curvePath = new SKPath();
 
-                    p_path.QuadTo(new SKPoint(10, 10), new SKPoint(0, 20));
+                    curvePath.QuadTo(new SKPoint(10, 10), new SKPoint(0, 20));
 
                     canvas.DrawPath(center, shadow);
                     canvas.DrawPath(center, PaintTwo);
@@ -148,18 +148,18 @@ namespace Syravo.Backdrop
                     canvas.Save();
                     canvas.ClipPath(center, SKClipOperation.Difference, true);
 
-                    SKPathEffect p_effect = SKPathEffect.Create2DPath(SKMatrix.MakeScale(64, 64), p_path);
+                    SKPathEffect curveEffect = SKPathEffect.Create2DPath(SKMatrix.MakeScale(64, 64), curvePath);
 
-                    SKPaint p_paint = new SKPaint
+                    SKPaint curvePaint = new SKPaint
                     {
                         IsAntialias = true,
                         Color = ColorCreator.CreateColor().WithAlpha(RandomValues.RndByte(100, 130)),
-                        PathEffect = p_effect,
+                        PathEffect = curveEffect,
                         IsStroke = true,
                         StrokeWidth = 3
                     };
 
-                    canvas.DrawPath(center, p_paint);
+                    canvas.DrawPath(center, curvePaint);
                     canvas.Restore();
 
                     canvas.DrawPath(front, shadow);
