@@ -11,8 +11,8 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
         {
             var points = CreatePoints(widht, height, rows, colums, out xdis, out ydis);
 
-            float scalex = (float)xdis * RandomValues.RandFloat(0.3f, 0.8f);
-            float scaley = (float)xdis * RandomValues.RandFloat(0.3f, 0.8f);
+            float scalex = xdis * RandomValues.RandFloat(0.3f, 0.8f);
+            float scaley = xdis * RandomValues.RandFloat(0.3f, 0.8f);
 
             MovePoints(rows, colums, points, scalex, scaley);
 
@@ -69,8 +69,8 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
         {
             var points = CreatePoints(widht, height, rows, colums, out xdis, out ydis);
 
-            float scalex = (float)xdis * RandomValues.RandFloat(0.3f, 0.5f);
-            float scaley = (float)xdis * RandomValues.RandFloat(0.3f, 0.5f);
+            float scalex = xdis * RandomValues.RandFloat(0.3f, 0.5f);
+            float scaley = xdis * RandomValues.RandFloat(0.3f, 0.5f);
 
             MovePoints(rows, colums, points, scalex, scaley);
 
