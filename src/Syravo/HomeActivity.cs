@@ -109,13 +109,13 @@ namespace Syravo
 
                 case Resource.Id.action_editWallpaper:
 
-                    var IntentE = new Intent(this, typeof(EditorActivity));
-                    IntentE.PutExtra("CornerValue", _homePreview.CornerRadius);
-                    var transitionName1 = GetString(Resource.String.Transition_PreView);
+                    var editorIntent = new Intent(this, typeof(EditorActivity));
+                    editorIntent.PutExtra("CornerValue", _homePreview.CornerRadius);
+                    var transitionName = GetString(Resource.String.Transition_PreView);
                     var optionsCompat =
-                        ActivityOptions.MakeSceneTransitionAnimation(this, _homePreview, transitionName1);
+                        ActivityOptions.MakeSceneTransitionAnimation(this, _homePreview, transitionName);
 
-                    StartActivity(IntentE, optionsCompat.ToBundle());
+                    StartActivity(editorIntent, optionsCompat.ToBundle());
                     return true;
 
                 case Resource.Id.action_history:
@@ -132,9 +132,9 @@ namespace Syravo
                 case Resource.Id.action_upgrade:
                     ;
 
-                    var Bundle = ActivityOptions.MakeSceneTransitionAnimation(this).ToBundle();
+                    var options = ActivityOptions.MakeSceneTransitionAnimation(this).ToBundle();
 
-                    StartActivityForResult(new Intent(this, typeof(UpgradeActivity)), 110, Bundle);
+                    StartActivityForResult(new Intent(this, typeof(UpgradeActivity)), 110, options);
 
                     return true;
             }
@@ -196,7 +196,7 @@ namespace Syravo
 
             BackPressedAction = RegularBackPressed;
             
-            TransitionSet t = new TransitionSet();
+            TransitionSet exitTransition = new TransitionSet();
 
             Slide slideBottom = new Slide(GravityFlags.Bottom);
 
@@ -206,11 +206,11 @@ namespace Syravo
 
             slideTop.AddTarget(Resource.Id.titleBar);
 
-            t.AddTransition(slideBottom);
+            exitTransition.AddTransition(slideBottom);
 
-            t.SetDuration(600);
+            exitTransition.SetDuration(600);
 
-            Window.ExitTransition = t;
+            Window.ExitTransition = exitTransition;
 
             Init();
         }
@@ -223,9 +223,9 @@ namespace Syravo
 
             resumeTransition = true;
 
-            var RefreshStatus = data?.GetBooleanExtra("IsEditor", false) == true;
+            var returnedFromEditor = data?.GetBooleanExtra("IsEditor", false) == true;
 
-            if (!RefreshManager.IsRefreshNeeded || !RefreshStatus)
+            if (!RefreshManager.IsRefreshNeeded || !returnedFromEditor)
             {
                 StartPostponedEnterTransition();
                 resumeTransition = false;
@@ -279,7 +279,7 @@ namespace Syravo
             exceptionMonitor.StartHandler();
         }
 
-        void MoneyMoney()
+        void InitMonetization()
         {
             /* Show pop ups if user has not upgraded */
 
@@ -352,7 +352,7 @@ namespace Syravo
 
             ImageLoader.Load(this, _homePreview, "StupWallpaper.png", true, null);
 
-            MoneyMoney();
+            InitMonetization();
         }
 
         private async void SetAcync()
@@ -370,7 +370,7 @@ namespace Syravo
             if (HowToStatus.HomeHowToShown || _showCaseRunning)
                 return;
 
-            ad();
+            StartTutorial();
         }
 
         public void ExitTutorialmode()
@@ -406,10 +406,10 @@ namespace Syravo
             overlay.Id = overlayId;
             _host.AddView(overlay);
 
-            RelativeLayout.LayoutParams params2 = new RelativeLayout.LayoutParams(
+            RelativeLayout.LayoutParams layoutParams = new RelativeLayout.LayoutParams(
                 ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 
-            overlay.LayoutParameters = params2;
+            overlay.LayoutParameters = layoutParams;
 
             AddTouchEventToOverlay();
         }
@@ -426,7 +426,7 @@ namespace Syravo
         {
             overlay.Touch -= OverlayTouched;
         }
-        private async void ad()
+        private async void StartTutorial()
         {
             HowToStatus.HowToPremitted = true;
 

@@ -36,11 +36,11 @@ namespace Syravo
 
         public void CheckWallCreated(System.Action onCreated)
         {
-            var status = new FileHelper().CheckFile("StupWallpaper.png");
+            var wallpaperExists = new FileHelper().CheckFile("StupWallpaper.png");
 
             var size = DimensionInfo.GetDimension();
 
-            if (!status)
+            if (!wallpaperExists)
             {
                 var wallpaperClient = new WallpaperClient(null)
                 {

@@ -15,10 +15,10 @@ namespace Syravo
         {
             base.OnResume();
 
-            SimulateStartup();
+            RunStartup();
         }
 
-        private void SimulateStartup()
+        private void RunStartup()
         {
             var startup = new Startup(this);
             startup.StartApp();

@@ -25,21 +25,21 @@ namespace Syravo
         {
             var display = (context.GetSystemService(Context.WindowService)).JavaCast<IWindowManager>().DefaultDisplay;
 
-            var outMetrics = new Android.Util.DisplayMetrics();
-            display.GetRealMetrics(outMetrics);
+            var realMetrics = new Android.Util.DisplayMetrics();
+            display.GetRealMetrics(realMetrics);
 
-            var realHeight = outMetrics.HeightPixels;
-            var realWidth = outMetrics.WidthPixels;
-
-
-            var outMetrics2 = new Android.Util.DisplayMetrics();
-            display.GetMetrics(outMetrics2);
-
-            var h = outMetrics2.HeightPixels;
-            var w = outMetrics2.WidthPixels;
+            var realHeight = realMetrics.HeightPixels;
+            var realWidth = realMetrics.WidthPixels;
 
 
-            return (realWidth > w || realHeight > h);
+            var metrics = new Android.Util.DisplayMetrics();
+            display.GetMetrics(metrics);
+
+            var height = metrics.HeightPixels;
+            var width = metrics.WidthPixels;
+
+
+            return (realWidth > width || realHeight > height);
         }
 
         public bool IsFirstLaunch()
@@ -47,10 +47,10 @@ namespace Syravo
             return AppSettings.RetriveInt(SettingKeys.UserType) == (int)UserType.New;
         }
 
-        public void OnPrestart(Action OnFinished)
+        public void OnPrestart(Action onFinished)
         {
             var preStart = new PreStartup();
-            preStart.CheckWallCreated(OnFinished);
+            preStart.CheckWallCreated(onFinished);
 
             AppSettings.SaveBool(SettingKeys.WallpaperHistory, true);
         }
@@ -69,9 +69,9 @@ namespace Syravo
 
                     GiveCoins();
 
-                    var intent = new Intent(_context, typeof(IntroActivity));
-                    intent.PutExtra("IntroType", IntroHelper.IntroType.Complete.ToString());
-                    _context.StartActivity(intent);
+                    var introIntent = new Intent(_context, typeof(IntroActivity));
+                    introIntent.PutExtra("IntroType", IntroHelper.IntroType.Complete.ToString());
+                    _context.StartActivity(introIntent);
 
                     break;
 
@@ -88,9 +88,9 @@ namespace Syravo
 
                     GiveCoins();
 
-                    var intent2 = new Intent(_context, typeof(IntroActivity));
-                    intent2.PutExtra("IntroType", IntroHelper.IntroType.ChangeLog.ToString());
-                    _context.StartActivity(intent2);
+                    var changeLogIntent = new Intent(_context, typeof(IntroActivity));
+                    changeLogIntent.PutExtra("IntroType", IntroHelper.IntroType.ChangeLog.ToString());
+                    _context.StartActivity(changeLogIntent);
 
                     break;
 
@@ -112,7 +112,7 @@ namespace Syravo
 
         static bool IsFirstLaunchForCurrentVersion()
         {
-            return (AppSettings.RetriveInt(SettingKeys.ApplicationVersion) != (int)VersionInfo.CurrentVersion.Version) && AppSettings.RetriveInt(SettingKeys.UserType) == (int)UserType.Start;
+            return (AppSettings.RetriveInt(SettingKeys.ApplicationVersion) != VersionInfo.CurrentVersion.Version) && AppSettings.RetriveInt(SettingKeys.UserType) == (int)UserType.Start;
         }
 
         void CheckLaunchMode()
