@@ -69,13 +69,13 @@ namespace Syravo.Facade
         {
             string lovePrefName = $"{wallpaprType}LoveCategory";
             string loveDesignPrefName = $"{wallpaprType}LoveDesign";
-            bool category = AppSettings.RetriveBool(lovePrefName);
+            bool loveCategory = AppSettings.RetriveBool(lovePrefName);
             bool sameDesign = ((create == CreateType.RefreshColors) || AppSettings.RetriveBool(loveDesignPrefName)) && AppSettings.RetriveInt($"{wallpaprType}SubCategory") > 0;
             string categoryPrefName = $"{wallpaprType}Category";
             string subcategoryPrefName = $"{wallpaprType}SubCategory";
             int categoryPref;
             int subcategoryPref;
-            if (category)
+            if (loveCategory)
             {
                 categoryPref = AppSettings.RetriveInt(categoryPrefName);
             }
@@ -100,13 +100,12 @@ namespace Syravo.Facade
                 AppSettings.SaveInt(subcategoryPrefName, subcategoryPref);
             }
 
-            var options = new WallpaperOptions
+            return new WallpaperOptions
             {
                 Category = categoryPref,
                 SubCategory = subcategoryPref,
                 SameDesign = sameDesign
             };
-            return options;
         }
 
         private static int TotalSubcategories(int category, WallpaperType wallpaperType)

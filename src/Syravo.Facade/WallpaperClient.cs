@@ -40,10 +40,10 @@ namespace Syravo.Facade
 
                 foreach (var color in Utility.GetEnumAsList<PaintTypes>())
                 {
-                    var str = AppSettings.RetriveString(color.ToString(), " ");
+                    var savedColor = AppSettings.RetriveString(color.ToString(), " ");
                     if (AppSettings.RetriveBool(color + "-used"))
                     {
-                        _uiColors.Add(new StupColor { Color = Color.ParseColor(str), Key = color.ToString() });
+                        _uiColors.Add(new StupColor { Color = Color.ParseColor(savedColor), Key = color.ToString() });
                     }
                 }
                 return _uiColors;
@@ -93,13 +93,12 @@ namespace Syravo.Facade
                 lightness = Luminosity.Mixed;
             }
 
-            var colorOptions = new ColorOptions
+            options.ColorOptions = new ColorOptions
             {
                 UseSaved = keepColorsVal,
                 Mode = (ColorMode)AppSettings.RetriveInt(SettingKeys.ColorMode),
                 HarmonicColorLuminosity = lightness
             };
-            options.ColorOptions = colorOptions;
 
 
         }
