@@ -49,9 +49,9 @@ namespace Syravo.Intro
             {
                 StartMainApp();
                 if (_introtype == IntroHelper.IntroType.Complete)
-                    AppSettings.SaveInt("UserType", 1); 
+                    AppSettings.SaveInt("UserType", (int)UserType.Start); 
 
-                AppSettings.SaveInt("ApplicationVersion", (int)VersionInfo.CurrentVersion.Version); 
+                AppSettings.SaveInt("ApplicationVersion", VersionInfo.CurrentVersion.Version); 
             }
             else
                 ShowChangeLog();
@@ -85,8 +85,8 @@ namespace Syravo.Intro
             actionButton.Enabled = false;
             _progressBar.Visibility = ViewStates.Visible;
 
-            var dp = new DisplayInfo();
-            dp.SaveDimensionValues().SaveDisplayRatio().SaveRootViewDimens(this);
+            var displayInfo = new DisplayInfo();
+            displayInfo.SaveDimensionValues().SaveDisplayRatio().SaveRootViewDimens(this);
 
             IntroHelper.OnPrestart?.Invoke(OnWallpaperSetupComplete);
         }
@@ -108,8 +108,8 @@ namespace Syravo.Intro
 
             var iconAnimatedView = FindViewById<ImageView>(Resource.Id.intro_icon);
             await Task.Delay(100);
-            var animV = iconAnimatedView.Drawable as AnimatedVectorDrawable;
-            animV.Start();
+            var iconAnimation = iconAnimatedView.Drawable as AnimatedVectorDrawable;
+            iconAnimation.Start();
 
             ChangeTextIfNeeded();
         }
