@@ -49,8 +49,7 @@ namespace Syravo.Test.Backdrops
 			createButton.Click += CreateButton_Click;
 			UpgradeHelper.HasUpgraded = true;
 
-			int t = 3;
-			AppSettings.SaveInt("SelectedCategory", t);
+			AppSettings.SaveInt("SelectedCategory", 3);
 
 			_inputText.Text = "8";
 			input_txt_cat.Text = "3";
@@ -59,10 +58,10 @@ namespace Syravo.Test.Backdrops
 
 		private void CreateButton_Click(object sender, EventArgs e)
 		{
-			int sampleCount = int.Parse(input_txt_cat.Text);
-			AppSettings.SaveInt("SelectedCategory", sampleCount);
+			int category = int.Parse(input_txt_cat.Text);
+			AppSettings.SaveInt("SelectedCategory", category);
 
-			AppSettings.SaveBool((WallpaperType)sampleCount + "LoveDesign", sw_same_des.Checked);
+			AppSettings.SaveBool((WallpaperType)category + "LoveDesign", sw_same_des.Checked);
 			Stopwatch stopWatch = new Stopwatch();
 			Log.Debug("WallpaperActivity", "StopWatch started");
 			stopWatch.Start();
