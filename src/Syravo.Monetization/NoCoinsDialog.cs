@@ -101,9 +101,9 @@ namespace Syravo.Monetization
             transition.AddListener(new Listener(() =>
             {
                 TransitionManager.BeginDelayedTransition(mainLayout);
-                var pMargin = (int)Resources.GetDimension(Core.Resource.Dimension.primary_margin);
+                var primaryMargin = (int)Resources.GetDimension(Core.Resource.Dimension.primary_margin);
                 var redeemView = new RedeemView(Context);
-                redeemView.SetPadding(pMargin, 0, pMargin, 0);
+                redeemView.SetPadding(primaryMargin, 0, primaryMargin, 0);
                 redeemView.OnProccesingComplete = () => Dismiss();
                 mainLayout.AddView(redeemView);
             }));

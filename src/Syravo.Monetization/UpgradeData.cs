@@ -8,26 +8,26 @@ namespace Syravo.Monetization
 
         static UpgradeData()
         {
-            var tmp = new List<ProList>();
-            tmp.Add(new ProList
+            var items = new List<ProList>();
+            items.Add(new ProList
             {
                 Icon = Resource.Drawable.ic_unlock,
                 Title = "Unlimited access",
                 Details = "Unlimited access to all current and future premium features"
             });
-            tmp.Add(new ProList
+            items.Add(new ProList
             {
                 Icon = Resource.Drawable.ic_block,
                 Title = "Ad free experince",
                 Details = "Get a clean experience on Syravo Screens"
             });
-            tmp.Add(new ProList
+            items.Add(new ProList
             {
                 Icon = Resource.Drawable.ic_support,
                 Title = "Support the developer",
                 Details = "By upgrading you are supporting the developer"
             });
-            ProItems = tmp;
+            ProItems = items;
         }
     }
 }
