@@ -183,7 +183,7 @@ namespace Syravo.Preview
         {
             this.UpdatePreviewImage();
         }
-        private void MoneyMoney()
+        private void InitMonetization()
         {
             var upgradeHelper = UpgradeHelper.HasUpgraded;
             if (upgradeHelper)
@@ -247,7 +247,7 @@ namespace Syravo.Preview
             {
                 ImageLoader.LoadPrevFile (this, this._viewerPreview, this._imageName, ImageLoadCompleted);
             }
-            this.MoneyMoney();
+            this.InitMonetization();
         }
     }
 }
