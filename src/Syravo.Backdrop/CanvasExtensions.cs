@@ -25,11 +25,11 @@ namespace Syravo.Backdrop
 
         public static void DrawRect(this SKCanvas self, string data, SKPaint paint)
         {
-            var split = data.Split(' ');
-            var x = (float) System.Convert.ToDouble(split[0], System.Globalization.CultureInfo.InvariantCulture);
-            var y = (float)System.Convert.ToDouble(split[1], System.Globalization.CultureInfo.InvariantCulture);
-            var width = (float) System.Convert.ToDouble(split[2], System.Globalization.CultureInfo.InvariantCulture);
-            var height = (float) System.Convert.ToDouble(split[3], System.Globalization.CultureInfo.InvariantCulture);
+            var values = data.Split(' ');
+            var x = (float) System.Convert.ToDouble(values[0], System.Globalization.CultureInfo.InvariantCulture);
+            var y = (float)System.Convert.ToDouble(values[1], System.Globalization.CultureInfo.InvariantCulture);
+            var width = (float) System.Convert.ToDouble(values[2], System.Globalization.CultureInfo.InvariantCulture);
+            var height = (float) System.Convert.ToDouble(values[3], System.Globalization.CultureInfo.InvariantCulture);
             var rect = new SKRect(x,y,x+width,y+height);
             self.DrawRect(rect, paint);
         }

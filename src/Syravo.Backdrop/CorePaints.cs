@@ -30,9 +30,9 @@ namespace Syravo.Backdrop
 
         public SKColor GetColorFromStore(string ownerName)
         {
-            SKColor rs = _colorPreferences.RetriveColor(ownerName);
-            Colors.Add(ownerName, rs.ToString());
-            return rs;
+            SKColor color = _colorPreferences.RetriveColor(ownerName);
+            Colors.Add(ownerName, color.ToString());
+            return color;
         }
 
         public string[] ColorStoreStrings()
@@ -51,7 +51,7 @@ namespace Syravo.Backdrop
             Colorstore = new SKColor[numberOfColors];
             if (_options.UseSaved)
             {
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < numberOfColors; i++)
                 {
                     Colorstore[i] = GetColorFromStore(NumberToName(i));
                 }

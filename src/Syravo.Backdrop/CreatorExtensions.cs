@@ -8,13 +8,11 @@ namespace Syravo.Backdrop
 
 		public SKPaint RePaintWithAlpha(SKPaint paint, byte alpha)
 		{
-			var paint2 = new SKPaint {Color = new SKColor(paint.Color.Red,paint.Color.Green,paint.Color.Blue).WithAlpha(alpha),IsAntialias = paint.IsAntialias,IsStroke = paint.IsStroke,StrokeWidth = paint.StrokeWidth};
-			return paint2;
+			return new SKPaint {Color = new SKColor(paint.Color.Red,paint.Color.Green,paint.Color.Blue).WithAlpha(alpha),IsAntialias = paint.IsAntialias,IsStroke = paint.IsStroke,StrokeWidth = paint.StrokeWidth};
 		}
 		public SKPaint RePaintWithAlpha(SKPaint paint, byte minAlpha, byte maxAlpha)
 		{
-			var paint2 = new SKPaint { Color = new SKColor(paint.Color.Red, paint.Color.Green, paint.Color.Blue).WithAlpha(RandomValues.RndByte(minAlpha,maxAlpha)), IsAntialias = paint.IsAntialias, IsStroke = paint.IsStroke, StrokeWidth = paint.StrokeWidth };
-			return paint2;
+			return new SKPaint { Color = new SKColor(paint.Color.Red, paint.Color.Green, paint.Color.Blue).WithAlpha(RandomValues.RndByte(minAlpha,maxAlpha)), IsAntialias = paint.IsAntialias, IsStroke = paint.IsStroke, StrokeWidth = paint.StrokeWidth };
 		}
 
 		public SKPaint RePaintWithStroke(SKPaint paint, int thickness)
@@ -52,8 +50,7 @@ namespace Syravo.Backdrop
 			color.ToHsl(out float hue, out float saturation, out float luminosity);
 			float val = isDark ? luminosity - shadeAmount : luminosity + shadeAmount;
 			
-			SKColor c = SKColor.FromHsl(hue, saturation, val);
-			return c;
+			return SKColor.FromHsl(hue, saturation, val);
 		}
 
 		public SKColor AdjustColorBrightness(SKColor color, int percent, bool isDark = false)
@@ -63,8 +60,7 @@ namespace Syravo.Backdrop
 			float shade = luminosity * (percent / 100f);
 			float val = isDark ? luminosity - shade : luminosity + shade;
 
-			SKColor c = SKColor.FromHsl(hue, saturation, val);
-			return c;
+			return SKColor.FromHsl(hue, saturation, val);
 		}
 
 		public bool Switcher()

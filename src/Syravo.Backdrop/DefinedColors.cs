@@ -9,22 +9,21 @@ namespace Syravo.Backdrop
 	{
 		private static string[] Read()
 		{
-			string loadedArray;
+			string content;
 			using (StreamReader reader = new StreamReader(Application.Context.Assets.Open("color_defs.txt")))
 			{
-				loadedArray = reader.ReadToEnd();
+				content = reader.ReadToEnd();
 			}
 
-			var split = loadedArray.Split(';');
-			return split;
+			return content.Split(';');
 		}
 
 		public static string GetRandom()
 		{
-			var read = Read();
-			var randomColorIndex = RandomValues.RandInt(0, read.Count());
+			var colors = Read();
+			var randomColorIndex = RandomValues.RandInt(0, colors.Count());
 			Log.Debug("Defined Colors",$"Defined color from index - {randomColorIndex}");
-			return read[randomColorIndex].Trim();
+			return colors[randomColorIndex].Trim();
 		}
 		public static string GetColorAt(int index)
 		{

@@ -59,8 +59,8 @@ namespace Syravo.Backdrop
         {
             CheckHeightAndWidthCommnds();
             _canvas.Save();
-            float scaleY = (1f / _options.OrginialWidth) * _options.Width;
-            float scaleX = (1f / _options.OrginialHeight) * _options.Height;
+            float scaleX = (1f / _options.OrginialWidth) * _options.Width;
+            float scaleY = (1f / _options.OrginialHeight) * _options.Height;
             CanvasAlignment();
             _canvas.Translate(_options.StartPosition.X, _options.StartPosition.Y);
             _paint = new SKPaint() { IsAntialias = true };
@@ -80,7 +80,7 @@ namespace Syravo.Backdrop
                 _paint.StrokeWidth = 5;
                 _path.Reset();
             }
-            _canvas.Scale(scaleY, scaleX);
+            _canvas.Scale(scaleX, scaleY);
 
 
             StartDrawing();
@@ -106,9 +106,9 @@ namespace Syravo.Backdrop
                 _options.Width = width;
             }
         }
-        public List<SKColor> ATemporaryColorStore { get; set; }
-        public List<SKColor> MTemporaryColorStore { get; set; }
-        public List<SKColor> TriadicTemporaryColorStore { get; set; }
+        public List<SKColor> AnalogousTemporaryColorStore { get; set; }
+        public List<SKColor> MonochromaticTemporaryColorStore { get; set; }
+        public List<SKColor> TetradicTemporaryColorStore { get; set; }
 
 
         /// <summary>
@@ -126,28 +126,21 @@ namespace Syravo.Backdrop
                 switch (s)
                 {
                     case "0":
-                        color = ColorCreator.CreateColor();
-                        return color;
+                        return ColorCreator.CreateColor();
                     case "0f":
                         return this.fixedRandomColor;
                     case "1":
-                        color = MainColors[0];
-                        return color;
+                        return MainColors[0];
                     case "2":
-                        color = MainColors[1];
-                        return color;
+                        return MainColors[1];
                     case "3":
-                        color = MainColors[2];
-                        return color;
+                        return MainColors[2];
                     case "4":
-                        color = MainColors[3];
-                        return color;
+                        return MainColors[3];
                     case "-2":
-                        color = SKColors.Black;
-                        return color;
+                        return SKColors.Black;
                     case "-3":
-                        color = SKColors.White;
-                        return color;
+                        return SKColors.White;
                 }
             }
             string[] colorInfo = s.Split(',');
@@ -157,31 +150,31 @@ namespace Syravo.Backdrop
                     if (colorInfo[2] == "F")
                     {
                         int indexA = int.Parse(colorInfo[3]);
-                        ATemColorStoreCreate(PalatteGenarator.Analogus(ParseColor(colorInfo[5]), indexA, int.Parse(colorInfo[4])));
-                        return ATemporaryColorStore[0];
+                        AnalogousTemporaryColorStoreCreate(PalatteGenarator.Analogus(ParseColor(colorInfo[5]), indexA, int.Parse(colorInfo[4])));
+                        return AnalogousTemporaryColorStore[0];
                     }
-                    color = ATemporaryColorStore[int.Parse(colorInfo[3])];
+                    color = AnalogousTemporaryColorStore[int.Parse(colorInfo[3])];
                     break;
                 case "M":
                     {
                         if (colorInfo[2] == "F")
                         {
                             int indexM = int.Parse(colorInfo[3]);
-                            MTemColorStoreCreate(PalatteGenarator.Monochromatic(ParseColor(colorInfo[5]), indexM, int.Parse(colorInfo[4])));
-                            return MTemporaryColorStore[indexM - 1];
+                            MonochromaticTemporaryColorStoreCreate(PalatteGenarator.Monochromatic(ParseColor(colorInfo[5]), indexM, int.Parse(colorInfo[4])));
+                            return MonochromaticTemporaryColorStore[indexM - 1];
                         }
 
-                        color = MTemporaryColorStore[int.Parse(colorInfo[3])];
+                        color = MonochromaticTemporaryColorStore[int.Parse(colorInfo[3])];
                         break;
                     }
                 case "T":
                     if (colorInfo[2] == "F")
                     {
                         int index = int.Parse(colorInfo[3]);
-                        TriadicTemporaryColorStoreCreate(PalatteGenarator.Tetradic(ParseColor(colorInfo[5])));
-                        return TriadicTemporaryColorStore[0];
+                        TetradicTemporaryColorStoreCreate(PalatteGenarator.Tetradic(ParseColor(colorInfo[5])));
+                        return TetradicTemporaryColorStore[0];
                     }
-                    color = TriadicTemporaryColorStore[int.Parse(colorInfo[3])];
+                    color = TetradicTemporaryColorStore[int.Parse(colorInfo[3])];
                     break;
                 case "C":
                     color = SKColor.Parse(colorInfo[2]);
@@ -234,8 +227,8 @@ namespace Syravo.Backdrop
 
         private void DrawHelper(ShapeType type, string data, string color, float opacity)
         {
-            byte op = Util.ConvertFloatToAlpha(opacity);
-            _paint.Color = ParseColor(color).WithAlpha(op);
+            byte alpha = Util.ConvertFloatToAlpha(opacity);
+            _paint.Color = ParseColor(color).WithAlpha(alpha);
 
             switch (type)
             {
@@ -259,20 +252,20 @@ namespace Syravo.Backdrop
 
 
 
-        private void ATemColorStoreCreate(SKColor[] colors)
+        private void AnalogousTemporaryColorStoreCreate(SKColor[] colors)
         {
-            ATemporaryColorStore = new List<SKColor>();
-            ATemporaryColorStore.AddRange(colors);
+            AnalogousTemporaryColorStore = new List<SKColor>();
+            AnalogousTemporaryColorStore.AddRange(colors);
         }
-        private void MTemColorStoreCreate(SKColor[] colors)
+        private void MonochromaticTemporaryColorStoreCreate(SKColor[] colors)
         {
-            MTemporaryColorStore = new List<SKColor>();
-            MTemporaryColorStore.AddRange(colors);
+            MonochromaticTemporaryColorStore = new List<SKColor>();
+            MonochromaticTemporaryColorStore.AddRange(colors);
         }
-        private void TriadicTemporaryColorStoreCreate(SKColor[] colors)
+        private void TetradicTemporaryColorStoreCreate(SKColor[] colors)
         {
-            TriadicTemporaryColorStore = new List<SKColor>();
-            TriadicTemporaryColorStore.AddRange(colors);
+            TetradicTemporaryColorStore = new List<SKColor>();
+            TetradicTemporaryColorStore.AddRange(colors);
         }
 
 

@@ -14,8 +14,8 @@ namespace Syravo.Backdrop
 
             for (int i = 0; i < controlPoints.Length - 1; i++)
             {
-                SKPoint _start = new SKPoint((controlPoints[i].X + controlPoints[i + 1].X) / 2, (controlPoints[i].Y + controlPoints[i + 1].Y) / 2);
-                self.QuadTo(controlPoints[i], _start);
+                SKPoint midPoint = new SKPoint((controlPoints[i].X + controlPoints[i + 1].X) / 2, (controlPoints[i].Y + controlPoints[i + 1].Y) / 2);
+                self.QuadTo(controlPoints[i], midPoint);
             }
             self.LineTo(controlPoints[length - 1]);
             
@@ -30,12 +30,12 @@ namespace Syravo.Backdrop
         public static void CreatePolygon(this SKPath self, string data)
         {
             self.Reset();
-            var split = data.Split(' ');
+            var points = data.Split(' ');
 
-            for (int i = 0; i < split.Length; i++)
+            for (int i = 0; i < points.Length; i++)
             {
-                var d = split[i].Split(',');
-                var point = new SKPoint((float)Convert.ToDouble(d[0], CultureInfo.InvariantCulture), (float)Convert.ToDouble(d[1], CultureInfo.InvariantCulture));
+                var coordinates = points[i].Split(',');
+                var point = new SKPoint((float)Convert.ToDouble(coordinates[0], CultureInfo.InvariantCulture), (float)Convert.ToDouble(coordinates[1], CultureInfo.InvariantCulture));
 
                 if (i == 0)
                     self.MoveTo(point);
@@ -49,9 +49,9 @@ namespace Syravo.Backdrop
         public static void CreateCircle(this SKPath self, string data)
         {
             self.Reset();
-            var split = data.Split(',');
-            var point = new SKPoint(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture));
-            var radius = float.Parse(split[2], CultureInfo.InvariantCulture);
+            var values = data.Split(',');
+            var point = new SKPoint(float.Parse(values[0], CultureInfo.InvariantCulture), float.Parse(values[1], CultureInfo.InvariantCulture));
+            var radius = float.Parse(values[2], CultureInfo.InvariantCulture);
             self.AddCircle(point.X,point.Y,radius);
             self.Close();
         }
@@ -59,18 +59,18 @@ namespace Syravo.Backdrop
         public static void CreateRect(this SKPath self, string data)
         {
             self.Reset();
-            var split = data.Split(',');
+            var values = data.Split(',');
 
-            var x = float.Parse(split[0], CultureInfo.InvariantCulture);
-            var y = float.Parse(split[1], CultureInfo.InvariantCulture);
-            var width = float.Parse(split[2], CultureInfo.InvariantCulture);
-            var height = float.Parse(split[3], CultureInfo.InvariantCulture);
+            var x = float.Parse(values[0], CultureInfo.InvariantCulture);
+            var y = float.Parse(values[1], CultureInfo.InvariantCulture);
+            var width = float.Parse(values[2], CultureInfo.InvariantCulture);
+            var height = float.Parse(values[3], CultureInfo.InvariantCulture);
 
-            float r = x + width;
-            float b = y + height;
+            float right = x + width;
+            float bottom = y + height;
 
 
-            var rect = new SKRect(x, y, r, b);
+            var rect = new SKRect(x, y, right, bottom);
 
             self.AddRect(rect);
             self.Close();
@@ -79,12 +79,12 @@ namespace Syravo.Backdrop
         public static void CreatePolyline(this SKPath self, string data)
         {
             self.Reset();
-            var split = data.Split(' ');
+            var points = data.Split(' ');
 
-            for (int i = 0; i < split.Length; i++)
+            for (int i = 0; i < points.Length; i++)
             {
-                var d = split[i].Split(',');
-                var point = new SKPoint((float)Convert.ToDouble(d[0], CultureInfo.InvariantCulture), (float)Convert.ToDouble(d[1], CultureInfo.InvariantCulture));
+                var coordinates = points[i].Split(',');
+                var point = new SKPoint((float)Convert.ToDouble(coordinates[0], CultureInfo.InvariantCulture), (float)Convert.ToDouble(coordinates[1], CultureInfo.InvariantCulture));
 
                 if (i == 0)
                     self.MoveTo(point);

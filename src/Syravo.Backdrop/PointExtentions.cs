@@ -10,10 +10,10 @@ namespace Syravo.Backdrop
 		    var totalDistance = Math.Sqrt(Math.Pow((x1.X - x0.X),2) + Math.Pow((x1.Y - x0.Y),2));
 		    var ratio = distance / totalDistance;
 
-		    var _x = (1 - ratio) * x0.X + ratio * x1.X;
-		    var _y = (1 - ratio) * x0.Y + ratio * x1.Y;
+		    var x = (1 - ratio) * x0.X + ratio * x1.X;
+		    var y = (1 - ratio) * x0.Y + ratio * x1.Y;
 
-		    return new SKPoint((float) _x,(float) _y);
+		    return new SKPoint((float) x,(float) y);
         }
 
         public static SKPoint FindMidPoint(SKPoint p1, SKPoint p2)

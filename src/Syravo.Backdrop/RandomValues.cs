@@ -40,13 +40,11 @@ namespace Syravo.Backdrop
 
         public static byte RndByte(byte min, byte max)
         {
-            var num = _random.Next((int) min, (int) max);
-            return (byte)num;
+            return (byte)_random.Next(min, max);
         }
         public static byte RndByte(int min, int max)
         {
-	        var num = _random.Next(min, max);
-	        return (byte) num;
+	        return (byte) _random.Next(min, max);
         }
 
         public static Position RanPosition(int width, int height)

@@ -8,10 +8,10 @@ namespace Syravo.Backdrop
     {
         public (string, LayerOptions[], string[]) Deserizlize(string content)
         {
-            string[] split12 = content.Split(';');
+            string[] layers = content.Split(';');
 
-            LayerOptions[] layerOptions = new LayerOptions[split12.Length - 1];
-            string[] firstLine = split12[0].Split('|');
+            LayerOptions[] layerOptions = new LayerOptions[layers.Length - 1];
+            string[] firstLine = layers[0].Split('|');
             string backgroundColor = firstLine[0];
             string[] cleanedColors = null;
             if (firstLine.Length > 1)
@@ -19,16 +19,16 @@ namespace Syravo.Backdrop
                 cleanedColors = firstLine[1].Split(',');
             }
 
-            for (int i = 1; i < split12.Length; i++)
+            for (int i = 1; i < layers.Length; i++)
             {
-                layerOptions[i - 1] = FindSingle(split12[i]);
+                layerOptions[i - 1] = ParseLayer(layers[i]);
             }
 
             // de uitkomsten samenvoegen.
             return (backgroundColor, layerOptions, cleanedColors);
         }
 
-        private static LayerOptions FindSingle(string content)
+        private static LayerOptions ParseLayer(string content)
         {
             long drawTime = 0;
             Stopwatch drawer = new Stopwatch();
@@ -38,44 +38,43 @@ namespace Syravo.Backdrop
             drawTime += interpreter.ElapsedMilliseconds;
 
 
-            string[] split7 = content.Split('|');
+            string[] commands = content.Split('|');
 
-            DrawCommand[] drawCommands = new DrawCommand[split7.Length - 1];
+            DrawCommand[] drawCommands = new DrawCommand[commands.Length - 1];
 
 
-            string str1 = split7[0];
-            for (int i = 0; i < split7.Length - 1; i++)
+            for (int i = 0; i < commands.Length - 1; i++)
             {
-                string[] strings = split7[i].Split(']');
-                DrawCommand dm = new DrawCommand();
-                string color = strings[0].Replace("\r\n", string.Empty);
+                string[] commandParts = commands[i].Split(']');
+                DrawCommand drawCommand = new DrawCommand();
+                string color = commandParts[0].Replace("\r\n", string.Empty);
 
-                dm.Color = color;
-                dm.Data = strings[1];
-                dm.ShapeType = (ShapeType)Enum.Parse(typeof(ShapeType), strings[2]);
-                dm.Opacity = float.Parse(strings[3], CultureInfo.InvariantCulture);
-                if (strings.Length > 4)
+                drawCommand.Color = color;
+                drawCommand.Data = commandParts[1];
+                drawCommand.ShapeType = (ShapeType)Enum.Parse(typeof(ShapeType), commandParts[2]);
+                drawCommand.Opacity = float.Parse(commandParts[3], CultureInfo.InvariantCulture);
+                if (commandParts.Length > 4)
                 {
-                    dm.ReDraw = new ReDraw(true, strings[4], float.Parse(strings[5], CultureInfo.InvariantCulture));
+                    drawCommand.ReDraw = new ReDraw(true, commandParts[4], float.Parse(commandParts[5], CultureInfo.InvariantCulture));
                 }
 
-                drawCommands[i] = dm;
+                drawCommands[i] = drawCommand;
             };
-            var Fan = split7[split7.Length - 1].Replace("\r\n", string.Empty).Split(']');
-            var q = Fan[5].Split(',');
+            var layerSettings = commands[commands.Length - 1].Replace("\r\n", string.Empty).Split(']');
+            var startValues = layerSettings[5].Split(',');
 
-            float _originalWidth = float.Parse(Fan[3], CultureInfo.InvariantCulture);
-            float _originalHeight = float.Parse(Fan[4], CultureInfo.InvariantCulture);
-            SkiaSharp.SKPoint startPosition = new SkiaSharp.SKPoint(float.Parse(q[0], CultureInfo.InvariantCulture), float.Parse(q[1], CultureInfo.InvariantCulture));
-            LayerOptions.Alignment alignX = (LayerOptions.Alignment)int.Parse(Fan[6]);
-            LayerOptions.Alignment alignY = (LayerOptions.Alignment)int.Parse(Fan[7]);
-            LayerOptions lo = new LayerOptions
+            float originalWidth = float.Parse(layerSettings[3], CultureInfo.InvariantCulture);
+            float originalHeight = float.Parse(layerSettings[4], CultureInfo.InvariantCulture);
+            SkiaSharp.SKPoint startPosition = new SkiaSharp.SKPoint(float.Parse(startValues[0], CultureInfo.InvariantCulture), float.Parse(startValues[1], CultureInfo.InvariantCulture));
+            LayerOptions.Alignment alignX = (LayerOptions.Alignment)int.Parse(layerSettings[6]);
+            LayerOptions.Alignment alignY = (LayerOptions.Alignment)int.Parse(layerSettings[7]);
+            LayerOptions layerOptions = new LayerOptions
             {
-                BaseScaleCommand = Fan[0],
-                WidthCommand = Fan[1],
-                HeightCommand = Fan[2],
-                OrginialWidth = _originalWidth,
-                OrginialHeight = _originalHeight,
+                BaseScaleCommand = layerSettings[0],
+                WidthCommand = layerSettings[1],
+                HeightCommand = layerSettings[2],
+                OrginialWidth = originalWidth,
+                OrginialHeight = originalHeight,
                 StartPosition = startPosition,
                 DrawCommands = drawCommands,
                 HorizontalAlignment = (int)alignX,
@@ -85,7 +84,7 @@ namespace Syravo.Backdrop
 
             var timeDrawer = drawer.ElapsedMilliseconds;
             var ratio = (float)drawTime /timeDrawer;
-            return lo;
+            return layerOptions;
         }
     }
 }

@@ -49,8 +49,8 @@ namespace Syravo.Backdrop
 			* example : source = 100 dp, target = 30 dp,
 			* Bitmap scale = 30 / 100 ----- source x = source * scale
 			*/
-			Scale = 1.6f;
-			SaveName = "StupWallpaper.png";
+			Scale = ValueStore.GoldenScale;
+			SaveName = ValueStore.WallpaperName;
 			Type = options.SubCategory;
 			Options = options;
 			Colors = _corePaints.Colors;
@@ -121,7 +121,7 @@ namespace Syravo.Backdrop
 
 		public SKPaint CreateGradientBackground()
 		{
-			var paint = new SKPaint()
+			return new SKPaint()
 			{
 				IsAntialias = true,
 				IsDither = true,
@@ -133,7 +133,6 @@ namespace Syravo.Backdrop
 					SKShaderTileMode.Clamp
 				)
 			};
-			return paint;
 		}
 
 		public SKPaint CreateSolidBackground()
@@ -162,13 +161,11 @@ namespace Syravo.Backdrop
 
 		public void SaveUsedState(PaintTypes paint, bool isUsed)
 		{
-			var p = (int) paint;
-			usedColors[p] = isUsed;
+			usedColors[(int) paint] = isUsed;
 		}
 		public void PaintNotUsed(PaintTypes paint)
 		{
-			var unUsedPaint = (int) paint;
-			usedColors[unUsedPaint] = false;
+			usedColors[(int) paint] = false;
 		}
 
 		public void SaveAllColorState(bool isUsed)
