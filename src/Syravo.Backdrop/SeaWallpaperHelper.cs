@@ -48,39 +48,39 @@ namespace Syravo.Backdrop
         
         public void DrawBushes(SKColor col)
         {
-	        var p = new SKPaint {IsAntialias = true, Color = col};
+	        var bushPaint = new SKPaint {IsAntialias = true, Color = col};
 	        Bush bush = new Bush(myCanvas);
-	        bush.BushPaint = p;
+	        bush.BushPaint = bushPaint;
 
-	        var bRect = new SKPoint(0,_height);
-	        bool swichter = false; //false = maxSpacing;
+	        var position = new SKPoint(0,_height);
+	        bool narrow = false; //false = maxSpacing;
 	        
 	        while (true)
 	        {
-		        var wd = swichter ? RandomValues.RandInt(20, 40) : RandomValues.RandInt(50, 90);
-		        bush.StartPosition = bRect;
-		        bush.Width = wd;
+		        var bushWidth = narrow ? RandomValues.RandInt(20, 40) : RandomValues.RandInt(50, 90);
+		        bush.StartPosition = position;
+		        bush.Width = bushWidth;
 		        bush.Draw();
 		        
-		        if (bRect.X > _width)
+		        if (position.X > _width)
 			        break;
-		        bRect.X += wd;
-		        swichter = !swichter;
+		        position.X += bushWidth;
+		        narrow = !narrow;
 	        }
 	        
 	        
-	        bRect = new SKPoint(0, _height);
-	        p.Color = AdjustColorBrightness(p.Color, 10, true).WithAlpha(90);
+	        position = new SKPoint(0, _height);
+	        bushPaint.Color = AdjustColorBrightness(bushPaint.Color, 10, true).WithAlpha(90);
 	        
 	        while (true)
 	        {
-		        var cd = swichter ? RandomValues.RandInt(5, 10) : RandomValues.RandInt(20,30);
-		        myCanvas.DrawCircle(bRect,cd,p);
+		        var radius = narrow ? RandomValues.RandInt(5, 10) : RandomValues.RandInt(20,30);
+		        myCanvas.DrawCircle(position,radius,bushPaint);
 		        
-		        if (bRect.X > _width)
+		        if (position.X > _width)
 			        break;
-		        bRect.X += cd;
-		        swichter = !swichter;
+		        position.X += radius;
+		        narrow = !narrow;
 	        }
 		}
 
@@ -169,31 +169,31 @@ namespace Syravo.Backdrop
 
         public void DrawSoil(SKColor color)
         {
-			SKPaint pa = new SKPaint();
-            pa.Color = color.WithAlpha(Util.ConvertFloatToAlpha(0.35f));
-            pa.IsAntialias = true;
+			SKPaint soilPaint = new SKPaint();
+            soilPaint.Color = color.WithAlpha(Util.ConvertFloatToAlpha(0.35f));
+            soilPaint.IsAntialias = true;
 
 
 
             float soilHeight = this._unit * 60f;
 
-            var p1 = new SKPoint(0,_height-soilHeight * 0.6f);
+            var soilStart = new SKPoint(0,_height-soilHeight * 0.6f);
 
 
 
             var soilPath2 = new SKPath();
-            soilPath2.MoveTo(p1);
+            soilPath2.MoveTo(soilStart);
 			soilPath2.QuadTo(new SKPoint(_width * 0.5f,_height - soilHeight),new SKPoint(_width,_height));
 			soilPath2.LineTo(0, _height);
 
-			myCanvas.DrawPath(soilPath2, pa);
+			myCanvas.DrawPath(soilPath2, soilPaint);
 
-			pa.Color = color.WithAlpha(Util.ConvertFloatToAlpha(0.9f));
+			soilPaint.Color = color.WithAlpha(Util.ConvertFloatToAlpha(0.9f));
 
 			var soilPath = new SKPath();
-            soilPath.MoveTo(p1);
+            soilPath.MoveTo(soilStart);
 
-            SKPoint[] soilPoss = new[] {
+            SKPoint[] soilPoints = new[] {
 	            new SKPoint(_width * 0.2f,_height - soilHeight * 0.25f),
 	            new SKPoint(_width * 0.4f,_height - soilHeight * 0.55f),
 				new SKPoint(_width * 0.6f,_height - soilHeight * 0.35f),
@@ -201,17 +201,17 @@ namespace Syravo.Backdrop
 				new SKPoint(_width ,_height - soilHeight * 0.25f),
 			};
 
-			soilPath.MultiCurveTo(soilPoss,false);
+			soilPath.MultiCurveTo(soilPoints,false);
 			
             soilPath.LineTo(_width,_height);
             soilPath.LineTo(0, _height);
 
-            myCanvas.DrawPath(soilPath, pa);
+            myCanvas.DrawPath(soilPath, soilPaint);
         }
         
         public Sea CreateSea(SKColor waterColor,float skyLine,float size = 50, float widthMultiplyer = 2.4f)
         {
-	        Sea sea = new Sea(myCanvas, _width, _height)
+	        return new Sea(myCanvas, _width, _height)
 	        {
 		        WaterColor = waterColor,
 		        View = SeaView.Splited,
@@ -219,7 +219,6 @@ namespace Syravo.Backdrop
 		        Size = size,
 				WidthMultiplyer = widthMultiplyer
 			};
-	        return sea;
         }
     }
 }

@@ -32,24 +32,23 @@ namespace Syravo.Backdrop
 				stopWatch.Start();
 
 				var assets = Android.App.Application.Context.Assets;
-				var s = "";
-				var sgfFileName = "";
-				sgfFileName = "city/other/city_others_7.txt";
+				var content = "";
+				var sgfFileName = "city/other/city_others_7.txt";
 				using (var sr = new StreamReader(assets.Open(sgfFileName)))
-					s = sr.ReadToEnd();
+					content = sr.ReadToEnd();
 				Android.Util.Log.Debug("Perf Wallpaper", $"Tot Time for reading {stopWatch.ElapsedMilliseconds}");
 				stopWatch.Restart();
 
-				var (commands, options, colorInList) = new SgfConverter().Deserizlize(s);
+				var (backgroundCommand, layerOptions, unusedColors) = new SgfConverter().Deserizlize(content);
 				Android.Util.Log.Debug("Perf Wallpaper", $"Tot Time for Conversion {stopWatch.ElapsedMilliseconds}");
 				stopWatch.Restart();
 				var background = new BackgroundLayer(canvas, Width, Height, colors)
 				{
-					BackgroundCommand = commands
+					BackgroundCommand = backgroundCommand
 				};
 				background.Draw();
 
-				foreach (var option in options)
+				foreach (var option in layerOptions)
 				{
 					using (var drawLayer = new DrawLayer(canvas, Width, Height, option, colors))
 					{
@@ -60,9 +59,9 @@ namespace Syravo.Backdrop
 				Android.Util.Log.Debug("Perf Wallpaper", $"Tot Time for creating { stopWatch.ElapsedMilliseconds}");
 
 
-				if (colorInList != null)
+				if (unusedColors != null)
 				{
-					SetUnusedColors(colorInList);
+					SetUnusedColors(unusedColors);
 				}
 
 				SKData data = surface.Snapshot().Encode();
@@ -80,7 +79,7 @@ namespace Syravo.Backdrop
 				var colors = new[] { PaintOne.Color, PaintTwo.Color, PaintThree.Color, PaintFour.Color };
 
 
-				List<Cir> circles = new List<Cir>();
+				List<Circle> circles = new List<Circle>();
 				SKCanvas canvas = surface.Canvas;
 				int width = Width;
 				int height = Height;
@@ -89,43 +88,43 @@ namespace Syravo.Backdrop
 
 				var paint = new SKPaint();
 
-				void circleLop(int min, int max, int lop)
+				void drawCircles(int min, int max, int count)
 				{
-					for (int i = 0; i < lop; i++)
+					for (int i = 0; i < count; i++)
 					{
 						var randomPoint = RandomValues.RanPoint(width, height);
-						var rad = RandomValues.RandInt(min, max);
-						var cir = new Cir
+						var radius = RandomValues.RandInt(min, max);
+						var circle = new Circle
 						{
 							CenterPoint = randomPoint,
-							Rad = rad
+							Radius = radius
 						};
-						var ok = true;
-						foreach (var ci in circles)
+						var fits = true;
+						foreach (var other in circles)
 						{
-							var dist = System.Math.Sqrt(System.Math.Pow(ci.CenterPoint.X - cir.CenterPoint.X, 2) +
-									   System.Math.Pow(ci.CenterPoint.Y - cir.CenterPoint.Y, 2));
-							if (ci.Rad + cir.Rad > dist)
+							var dist = System.Math.Sqrt(System.Math.Pow(other.CenterPoint.X - circle.CenterPoint.X, 2) +
+									   System.Math.Pow(other.CenterPoint.Y - circle.CenterPoint.Y, 2));
+							if (other.Radius + circle.Radius > dist)
 							{
-								ok = false;
+								fits = false;
 								break;
 							}
 						}
 
-						if (ok)
+						if (fits)
 						{
-							if (cir.Rad > 600)
+							if (circle.Radius > 600)
 							{
 								paint.Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte());
-								canvas.DrawCircle(randomPoint, rad, paint);
-								circles.Add(cir);
-								DrawRepeatedCircles(canvas, cir);
+								canvas.DrawCircle(randomPoint, radius, paint);
+								circles.Add(circle);
+								DrawRepeatedCircles(canvas, circle);
 							}
 							else
 							{
 								paint.Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte());
-								canvas.DrawCircle(randomPoint, rad, paint);
-								circles.Add(cir);
+								canvas.DrawCircle(randomPoint, radius, paint);
+								circles.Add(circle);
 							}
 						}
 					}
@@ -135,13 +134,13 @@ namespace Syravo.Backdrop
 				paint.IsStroke = true;
 				paint.StrokeWidth = 4;
 
-				var repIdx = 800;
+				var tries = 800;
 				var lowerBound = 300;
 				var upperBound = 400;
 
 				for (int i = 1; i < 15; i++)
 				{
-					circleLop(lowerBound, upperBound, repIdx);
+					drawCircles(lowerBound, upperBound, tries);
 					lowerBound = (int)(lowerBound - lowerBound * 0.3);
 					upperBound = (int)(upperBound - upperBound * 0.3);
 				}
@@ -152,7 +151,7 @@ namespace Syravo.Backdrop
 			}
 		}
 
-		private static void DrawRepeatedCircles(SKCanvas canvas, Cir ci)
+		private static void DrawRepeatedCircles(SKCanvas canvas, Circle circle)
 		{
 			var paint = new SKPaint { Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()) };
 			var paint2 = new SKPaint { Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte()) };
@@ -162,39 +161,39 @@ namespace Syravo.Backdrop
 			paint2.Color = paint2.Color.WithAlpha(RandomValues.RndByte());
 			paint3.Color = paint3.Color.WithAlpha(RandomValues.RndByte());
 
-			var rad = ci.Rad - 20;
-			var rad2 = ci.Rad - 40;
-			var rad3 = ci.Rad - 50;
+			var rad = circle.Radius - 20;
+			var rad2 = circle.Radius - 40;
+			var rad3 = circle.Radius - 50;
 
-			canvas.DrawCircle(ci.CenterPoint, rad, paint);
-			canvas.DrawCircle(ci.CenterPoint, rad2, paint2);
-			canvas.DrawCircle(ci.CenterPoint, rad3, paint3);
+			canvas.DrawCircle(circle.CenterPoint, rad, paint);
+			canvas.DrawCircle(circle.CenterPoint, rad2, paint2);
+			canvas.DrawCircle(circle.CenterPoint, rad3, paint3);
 		}
 
-		private static void DrawLinesInCircle(SKCanvas canvas, int rad, Cir ci)
+		private static void DrawLinesInCircle(SKCanvas canvas, int radius, Circle circle)
 		{
 			canvas.Save();
 			var path = new SKPath();
-			path.AddCircle(ci.CenterPoint.X, ci.CenterPoint.Y, ci.Rad);
+			path.AddCircle(circle.CenterPoint.X, circle.CenterPoint.Y, circle.Radius);
 			canvas.ClipPath(path, SKClipOperation.Intersect, false);
-			var lOne = (int)ci.CenterPoint.X - ci.Rad;
-			var bOne = (int)ci.CenterPoint.Y - ci.Rad;
+			var lineX = (int)circle.CenterPoint.X - circle.Radius;
+			var lineTop = (int)circle.CenterPoint.Y - circle.Radius;
 			var linesDist = 80;
-			var count = (2 * rad) / linesDist;
+			var count = (2 * radius) / linesDist;
 			for (int i = 0; i < count; i++)
 			{
-				SKPoint p1 = new SKPoint(lOne, bOne);
-				SKPoint p2 = new SKPoint(lOne, bOne + (2 * rad));
+				SKPoint p1 = new SKPoint(lineX, lineTop);
+				SKPoint p2 = new SKPoint(lineX, lineTop + (2 * radius));
 				canvas.DrawLine(p1, p2, new SKPaint { Color = SKColors.Black, IsStroke = true, StrokeWidth = 15 });
-				lOne += linesDist;
+				lineX += linesDist;
 			}
 			canvas.Restore();
 		}
 
-		private class Cir
+		private class Circle
 		{
 			public SKPoint CenterPoint { get; set; }
-			public int Rad { get; set; }
+			public int Radius { get; set; }
 		}
 
 	}

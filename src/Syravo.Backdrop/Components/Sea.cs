@@ -84,7 +84,7 @@ namespace Syravo.Backdrop.Components
 
             _canvas.Translate(_canvasWidth / 2, _canvasHeight); 
 
-            SKColor[] gradientC = { SKColors.White, WaterColor };
+            SKColor[] gradientColors = { SKColors.White, WaterColor };
 
             _wave = new SKPath();
             _wavePaint = new SKPaint() { Color = SKColors.Black, IsAntialias = true };
@@ -92,20 +92,20 @@ namespace Syravo.Backdrop.Components
             var count = 8;
             var dashH = SkyLine;
             var h = SkyLine / count;
-            var y = _canvasWidth * 0.5f;
+            var halfWidth = _canvasWidth * 0.5f;
 
             var rarity = Switcher();
             
-            SKPoint start = new SKPoint(y, -dashH);
-            SKPoint end = new SKPoint(-y, -(dashH + YSize/5));
+            SKPoint start = new SKPoint(halfWidth, -dashH);
+            SKPoint end = new SKPoint(-halfWidth, -(dashH + YSize/5));
 
             for (int i = 0; i < count; i++)
             {
                 _wave.Reset();
                 _wavePaint.Color = new SKColor(RandomValues.RndByte(), RandomValues.RndByte(), RandomValues.RndByte());
 
-                _wave.MoveTo(-y, 0);
-                _wave.LineTo(y, 0);
+                _wave.MoveTo(-halfWidth, 0);
+                _wave.LineTo(halfWidth, 0);
 
                 int upDown = rarity ? -RandomValues.RandInt((int)(h / 2), (int)h) : RandomValues.RandInt((int)(h / 2), (int)h);
                 rarity = !rarity;
@@ -131,7 +131,7 @@ namespace Syravo.Backdrop.Components
                 SKPoint heightPoint = end.Y > start.Y ? end : start;
                 SKPoint heightPoint2 = new SKPoint(heightPoint.X, heightPoint.Y - (h * 1.1f));
 
-                _shader = SKShader.CreateLinearGradient(heightPoint2, heightPoint, gradientC, null, SKShaderTileMode.Clamp);
+                _shader = SKShader.CreateLinearGradient(heightPoint2, heightPoint, gradientColors, null, SKShaderTileMode.Clamp);
                 _wavePaint.Shader = _shader;
                 _canvas.DrawPath(_wave, _wavePaint);
                 
@@ -195,11 +195,11 @@ namespace Syravo.Backdrop.Components
             _wave = new SKPath();
             _wave.MoveTo(startPoint);
 
-            var stap = (int)(_canvasWidth / width);
+            var steps = (int)(_canvasWidth / width);
 
             List<SKPoint> points = new List<SKPoint>();
 
-            for (int i = 0; i < stap + 1; i++)
+            for (int i = 0; i < steps + 1; i++)
             {
                 SKPoint controlPoint = new SKPoint(startPoint.X + (width * 0.7f), startPoint.Y - (Size * 0.7f));
                 SKPoint p = PointExtentions.FindMidPoint(startPoint, controlPoint);
