@@ -53,7 +53,7 @@ namespace Syravo.Backdrop.Components
 
         public void DrawHeavy()
         {
-            SKPoint temp = new SKPoint(0, 0);
+            SKPoint position = new SKPoint(0, 0);
 
             _path = new SKPath();
             _path.MoveTo(0, 0);
@@ -62,12 +62,12 @@ namespace Syravo.Backdrop.Components
             {
                 int size = RandomValues.RandFloat() > 0.6f ? RandomValues.RandInt(70, 150) : RandomValues.RandInt(20, 40);
 
-                _path.AddCircle(temp.X, temp.Y, size);
+                _path.AddCircle(position.X, position.Y, size);
 
-                if (temp.X > _width)
+                if (position.X > _width)
                     break;
 
-                temp.X += size;
+                position.X += size;
             }
 
             _cloudPaint = new SKPaint

@@ -31,7 +31,7 @@ namespace Syravo.Backdrop.Components
 
             for (int i = 0; i < numOfLeaves; i++)
             {
-                double gup = (Math.PI * 3) / 2;
+                double upAngle = (Math.PI * 3) / 2;
 
                 if(angle > Math.PI / 4 && angle < Math.PI - Math.PI / 4)
                 {
@@ -42,10 +42,10 @@ namespace Syravo.Backdrop.Components
                 point.X = center.X + ((float)(leavesLength * Math.Cos(angle)));
                 point.Y = center.Y + ((float)(leavesLength * Math.Sin(angle)));
 
-                float lifter = angle == gup ? 0 : leavesLength * .8f;
-                float firster = angle == gup ? (leavesLength / 3) : 0;
+                float lifter = angle == upAngle ? 0 : leavesLength * .8f;
+                float firster = angle == upAngle ? (leavesLength / 3) : 0;
 
-                if (angle == gup)
+                if (angle == upAngle)
                 {
                     point.X -= leavesLength / 3;
                     point.Y -= leavesLength / 3;
@@ -55,8 +55,8 @@ namespace Syravo.Backdrop.Components
                 _leaves.MoveTo(center);
                 _leaves.QuadTo(middle, point);
 
-                lifter = angle == gup ? 0 : lifter * 0.7f;
-                firster = angle == gup ? firster * 0.5f : 0;
+                lifter = angle == upAngle ? 0 : lifter * 0.7f;
+                firster = angle == upAngle ? firster * 0.5f : 0;
 
                 middle = new SKPoint((point.X + center.X) / 2f + firster, (point.Y + center.Y) / 2f - lifter);
                 _leaves.QuadTo(middle, center);

@@ -24,15 +24,15 @@ namespace Syravo.Backdrop.Components
         public void Draw()
         {
             float x = Length / 2;
-            float snapshot = Length / 20;
+            float trunkWidth = Length / 20;
 
             _canvas.Save();
 
             _canvas.Translate(StartPosition);
             _trunk = new SKPath();
-            _trunk.LineTo(-snapshot * .5f,  0);
+            _trunk.LineTo(-trunkWidth * .5f,  0);
             _trunk.LineTo(0, -Length * 0.8f);
-            _trunk.LineTo(snapshot * .5f, 0);
+            _trunk.LineTo(trunkWidth * .5f, 0);
 
             SKPoint[] leaf = {
                 new SKPoint(0.0f, -Length * 0.1f),
@@ -96,10 +96,10 @@ namespace Syravo.Backdrop.Components
         {
             _canvas.Save();
             // Scale
-            float transform = (1.0f / _orginialSize) * Size;
+            float scale = (1.0f / _orginialSize) * Size;
 
-            _canvas.Translate((float)(StartPosition.X - (Size / 2)), (float)(StartPosition.Y - Size / 2));
-            _canvas.Scale(transform);
+            _canvas.Translate(StartPosition.X - (Size / 2), StartPosition.Y - Size / 2);
+            _canvas.Scale(scale);
             _paint = new SKPaint
             {
                 IsAntialias = true,
@@ -284,10 +284,10 @@ namespace Syravo.Backdrop.Components
         public void Draw()
         {
             _canvas.Save();
-            float transform = (1.0f / _orginialSize) * Size;
+            float scale = (1.0f / _orginialSize) * Size;
 
-            _canvas.Translate((float)(StartPosition.X - (Size / 2)), (float)(StartPosition.Y - Size / 2));
-            _canvas.Scale(transform);
+            _canvas.Translate(StartPosition.X - (Size / 2), StartPosition.Y - Size / 2);
+            _canvas.Scale(scale);
 
             _paint = new SKPaint
             {
@@ -343,10 +343,10 @@ namespace Syravo.Backdrop.Components
 
             _canvas.Save();
             _canvas.ClipPath(SKPath.ParseSvgPathData(bodyData), SKClipOperation.Intersect, true);
-            foreach (string data2 in mask)
+            foreach (string maskData in mask)
             {
                 _path.Reset();
-                _path = SKPath.ParseSvgPathData(data2);
+                _path = SKPath.ParseSvgPathData(maskData);
                 _canvas.DrawPath(_path, _paint);
             }
             _canvas.Restore();

@@ -55,18 +55,18 @@ namespace Syravo.Backdrop.Components
 
             _hill.MoveTo(StartPosition);
 
-            var t = new SKPoint(StartPosition.X + Width / 2, StartPosition.Y - Height);
-            var A = new SKPoint(StartPosition.X + Width, StartPosition.Y);
+            var peak = new SKPoint(StartPosition.X + Width / 2, StartPosition.Y - Height);
+            var end = new SKPoint(StartPosition.X + Width, StartPosition.Y);
 
             if (IsSharpTop)
             {
-                _hill.LineTo(t);
-                _hill.LineTo(A);
+                _hill.LineTo(peak);
+                _hill.LineTo(end);
             }
             else
             {
                 var cp = new SKPoint(StartPosition.X + Width / 2, StartPosition.Y - Height - (Height * 0.15f));
-                _hill.CubicTo(cp, cp, A);
+                _hill.CubicTo(cp, cp, end);
             }
             
             _canvas.DrawPath(_hill, _hillPaint);
@@ -91,12 +91,12 @@ namespace Syravo.Backdrop.Components
 
             _snow.LineTo(StartPosition.X, y + sankH);
 
-            var t2 = false;
+            var low = false;
             for (int i = 0; i < steps; i++)
             {
-                var a = t2 ? 0 : snowH;
-                _snow.LineTo(x, y + sankH - a);
-                t2 = !t2;
+                var rise = low ? 0 : snowH;
+                _snow.LineTo(x, y + sankH - rise);
+                low = !low;
                 x += snowDashWith;
             }
             _snow.LineTo(StartPosition.X + Width, y);

@@ -60,15 +60,15 @@ namespace Syravo.Backdrop.Components
                 new SKPoint(x - w * 1, y + 6 * h),
             };
 
-            var shad = 10;
+            var shadowOffset = 10;
 
             SKPoint[] controlPointsShadow = {
                 new SKPoint(x - w * 4, y + h),
-                new SKPoint(x - w * 2 - shad, y + 2 * h + shad),
+                new SKPoint(x - w * 2 - shadowOffset, y + 2 * h + shadowOffset),
                 new SKPoint(x - w * 5, y + 3 * h),
-                new SKPoint(x - w * 3 - shad - 3, y + 4 * h + shad),
+                new SKPoint(x - w * 3 - shadowOffset - 3, y + 4 * h + shadowOffset),
                 new SKPoint(x - w * 5, y + 5 * h),
-                new SKPoint(x - w * 1 - shad - 6, y + 6 * h + shad),
+                new SKPoint(x - w * 1 - shadowOffset - 6, y + 6 * h + shadowOffset),
             };
 
             _isLand.MoveTo(new SKPoint(x, y));
@@ -82,17 +82,17 @@ namespace Syravo.Backdrop.Components
             canvas.DrawPath(_isLand, _isLandPaint);
         }
 
-        private void Multicurve(SKPath leaves, int tot, SKPoint[] controlPoints)
+        private void Multicurve(SKPath path, int tot, SKPoint[] controlPoints)
         {
             for (var i = 0; i < controlPoints.Length - 1; i++)
             {
                 var cpi = controlPoints[i];
                 var cpi1 = controlPoints[i + 1];
-                var pi = new SKPoint((cpi.X + cpi1.X) / 2, (cpi.Y + cpi1.Y) / 2);
-                leaves.QuadTo(cpi, pi);
+                var midPoint = new SKPoint((cpi.X + cpi1.X) / 2, (cpi.Y + cpi1.Y) / 2);
+                path.QuadTo(cpi, midPoint);
             }
-            leaves.LineTo(controlPoints[tot - 1]);
-            leaves.LineTo(Start);
+            path.LineTo(controlPoints[tot - 1]);
+            path.LineTo(Start);
         }
 
         public void Dispose()

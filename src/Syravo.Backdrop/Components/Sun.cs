@@ -49,10 +49,10 @@ namespace Syravo.Backdrop.Components
 
             for (int i = 0; i < rayCount; i++)
             {
-                rayStart.X = centerX + (float)((this.Size + gap) * Math.Cos((double)angle));
-                rayStart.Y = centerY + (float)((this.Size + gap) * Math.Sin((double)angle));
-                rayEnd.X = centerX + (float)(((2f * rayLength) + gap) * Math.Cos((double)angle));
-                rayEnd.Y = centerY + (float)(((2f * rayLength) + gap) * Math.Sin((double)angle));
+                rayStart.X = centerX + (float)((this.Size + gap) * Math.Cos(angle));
+                rayStart.Y = centerY + (float)((this.Size + gap) * Math.Sin(angle));
+                rayEnd.X = centerX + (float)(((2f * rayLength) + gap) * Math.Cos(angle));
+                rayEnd.Y = centerY + (float)(((2f * rayLength) + gap) * Math.Sin(angle));
                 _shinePaths.MoveTo(rayStart);
                 _shinePaths.LineTo(rayEnd);
                 angle += angleStep;
