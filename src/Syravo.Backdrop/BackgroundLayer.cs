@@ -27,9 +27,9 @@ namespace Syravo.Backdrop
             }
         }
 
-        private SKColor ParseColor(string s)
+        private SKColor ParseColor(string colorCommand)
         {
-            switch (s)
+            switch (colorCommand)
             {
                 case "0":
                     return ColorCreator.CreateColor();
@@ -38,7 +38,7 @@ namespace Syravo.Backdrop
                 case "-3":
                     return SKColors.White;
                 default:
-                    return _colors[int.Parse(s) - 1];
+                    return _colors[int.Parse(colorCommand) - 1];
             }
         }
     }

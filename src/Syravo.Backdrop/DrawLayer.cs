@@ -115,15 +115,15 @@ namespace Syravo.Backdrop
         /// Ex 1 2 3 etc are color commands that draw main generated colors boxed in order.
         /// Like A6,0,3
         /// </summary>
-        /// <param name="s"></param>
+        /// <param name="colorCommand"></param>
         /// <returns></returns>
-        private SKColor ParseColor(string s)
+        private SKColor ParseColor(string colorCommand)
         {
             SKColor color = new SKColor();
 
-            if (s != null)
+            if (colorCommand != null)
             {
-                switch (s)
+                switch (colorCommand)
                 {
                     case "0":
                         return ColorCreator.CreateColor();
@@ -143,7 +143,7 @@ namespace Syravo.Backdrop
                         return SKColors.White;
                 }
             }
-            string[] colorInfo = s.Split(',');
+            string[] colorInfo = colorCommand.Split(',');
             switch (colorInfo[1])
             {
                 case "A":

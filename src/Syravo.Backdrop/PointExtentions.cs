@@ -5,13 +5,13 @@ namespace Syravo.Backdrop
 {
     public class PointExtentions
     {
-        public static SKPoint FindAPointBewtwen(ref SKPoint x0, ref SKPoint x1, float distance)
+        public static SKPoint FindAPointBewtwen(ref SKPoint start, ref SKPoint end, float distance)
 	    {
-		    var totalDistance = Math.Sqrt(Math.Pow((x1.X - x0.X),2) + Math.Pow((x1.Y - x0.Y),2));
+		    var totalDistance = Math.Sqrt(Math.Pow((end.X - start.X),2) + Math.Pow((end.Y - start.Y),2));
 		    var ratio = distance / totalDistance;
 
-		    var x = (1 - ratio) * x0.X + ratio * x1.X;
-		    var y = (1 - ratio) * x0.Y + ratio * x1.Y;
+		    var x = (1 - ratio) * start.X + ratio * end.X;
+		    var y = (1 - ratio) * start.Y + ratio * end.Y;
 
 		    return new SKPoint((float) x,(float) y);
         }

@@ -2,8 +2,8 @@ namespace Syravo.Backdrop
 {
 	public class TypeHelper
 	{
-		public static string TypeName(object type){
-			return type.ToString();
+		public static string TypeName(object instance){
+			return instance.ToString();
 		}
 	}
 }
