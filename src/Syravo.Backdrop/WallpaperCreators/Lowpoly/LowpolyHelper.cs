@@ -18,13 +18,13 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
 
             for (int row = 0; row < rows - 1; row++)
             {
-                for (int colum = 0; colum < colums - 1; colum++)
+                for (int column = 0; column < colums - 1; column++)
                 {
                     path.Reset();
-                    path.MoveTo(points[colum, row]);
-                    path.LineTo(points[colum + 1, row]);
-                    path.LineTo(points[colum, row + 1]);
-                    path.LineTo(points[colum, row]);
+                    path.MoveTo(points[column, row]);
+                    path.LineTo(points[column + 1, row]);
+                    path.LineTo(points[column, row + 1]);
+                    path.LineTo(points[column, row]);
 
                     SKColor scolor = RandomValues.RandFloat() > 0.5f ? SKColors.Black : SKColors.White;
                     scolor = scolor.WithAlpha(RandomValues.RndByte(10, 30));
@@ -35,10 +35,10 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
                         myCanvas.DrawPath(path, lowpolyPaint);
 
                     path.Reset();
-                    path.MoveTo(points[colum + 1, row]);
-                    path.LineTo(points[colum + 1, row + 1]);
-                    path.LineTo(points[colum, row + 1]);
-                    path.LineTo(points[colum + 1, row]);
+                    path.MoveTo(points[column + 1, row]);
+                    path.LineTo(points[column + 1, row + 1]);
+                    path.LineTo(points[column, row + 1]);
+                    path.LineTo(points[column + 1, row]);
 
                     scolor = RandomValues.RandFloat() > 0.5f ? SKColors.Black : SKColors.White;
                     scolor = scolor.WithAlpha(RandomValues.RndByte(10, 30));
@@ -76,14 +76,14 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
 
             for (int row = 0; row < rows - 1; row++)
             {
-                for (int colum = 0; colum < colums - 1; colum++)
+                for (int column = 0; column < colums - 1; column++)
                 {
                     path.Reset();
-                    path.MoveTo(points[colum, row]);
-                    path.LineTo(points[colum + 1, row]);
-                    path.LineTo(points[colum + 1, row + 1]);
-                    path.LineTo(points[colum, row + 1]);
-                    path.LineTo(points[colum, row]);
+                    path.MoveTo(points[column, row]);
+                    path.LineTo(points[column + 1, row]);
+                    path.LineTo(points[column + 1, row + 1]);
+                    path.LineTo(points[column, row + 1]);
+                    path.LineTo(points[column, row]);
 
                     SKColor scolor = RandomValues.RandFloat() > 0.5f ? SKColors.Black : SKColors.White;
                     scolor = scolor.WithAlpha(RandomValues.RndByte(10, 40));
@@ -101,16 +101,16 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
         {
             for (int row = 0; row < rows; row++)
             {
-                for (int colum = 0; colum < colums; colum++)
+                for (int column = 0; column < colums; column++)
                 {
-                    SKPoint temp = points[colum, row];
+                    SKPoint temp = points[column, row];
 
                     int posx = PointMover(temp.X, scalex);
                     int posy = PointMover(temp.Y, scaley);
 
                     SKPoint newPoint = new SKPoint(posx, posy);
 
-                    points[colum, row] = newPoint;
+                    points[column, row] = newPoint;
                 }
             }
         }
@@ -133,9 +133,9 @@ namespace Syravo.Backdrop.WallpaperCreators.Lowpoly
 
             for (int row = 0; row < rows; row++)
             {
-                for (int colum = 0; colum < colums; colum++)
+                for (int column = 0; column < colums; column++)
                 {
-                    points[colum,row] = new SKPoint(startx, starty);
+                    points[column,row] = new SKPoint(startx, starty);
                     startx += xdis;
                 }
 
