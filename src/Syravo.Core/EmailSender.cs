@@ -29,11 +29,11 @@ namespace Syravo.Core
 				{
 					using (OutputStream outputStream = new FileOutputStream(exportFile))
 					{
-						byte[] b = new byte[1024];
+						byte[] buffer = new byte[1024];
 						int read;					
-						while ((read = inputStream.Read(b)) > 0)
+						while ((read = inputStream.Read(buffer)) > 0)
 						{
-							outputStream.Write(b, 0, read);
+							outputStream.Write(buffer, 0, read);
 						}
 					}
 				}

@@ -39,22 +39,22 @@ namespace Syravo.Core
 			int count = AppSettings.RetriveInt("SaveCount");
 			byte[] imgData = RetriveFile(fileName);
 			string newFileName = $"Stuppipaper_{count}_{DateTime.Now.ToFileTime()}.jpg";
-			File file = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures);
-			if(!System.IO.Directory.Exists(file.Path))
+			File picturesDirectory = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryPictures);
+			if(!System.IO.Directory.Exists(picturesDirectory.Path))
 			{
-				System.IO.Directory.CreateDirectory(file.Path);
+				System.IO.Directory.CreateDirectory(picturesDirectory.Path);
 			}
-			var savePath = file.Path + "/Syravo";
+			var savePath = picturesDirectory.Path + "/Syravo";
 			if(!System.IO.Directory.Exists(savePath))
 			{
 				System.IO.Directory.CreateDirectory(savePath);
 			}
-			var f = new File(savePath, newFileName);
-			using (Java.IO.OutputStream outputStream = new Java.IO.FileOutputStream(f))
+			var imageFile = new File(savePath, newFileName);
+			using (Java.IO.OutputStream outputStream = new Java.IO.FileOutputStream(imageFile))
 			{
 				outputStream.Write(imgData);
 			}
-			MediaScannerConnection.ScanFile(Application.Context,new string[]{f.ToString() },null,null);
+			MediaScannerConnection.ScanFile(Application.Context,new string[]{imageFile.ToString() },null,null);
 			AppSettings.SaveInt("SaveCount", count + 1);
 		}
 

@@ -25,11 +25,11 @@ namespace Syravo.Core
 
 		private static void SendExceptionHandler(Context context)
 		{
-			string logCount = Logger.GetExceptionLogs();
+			string exceptionLogs = Logger.GetExceptionLogs();
 			string subject = "Syravo Screens Exception Log.";
 			EmailSender sender = new EmailSender(context)
 			{
-				Body = logCount,
+				Body = exceptionLogs,
 				Subject = subject
 			};
 			Java.IO.File file = new FileLogger().GetLogFile();

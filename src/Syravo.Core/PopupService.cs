@@ -35,8 +35,8 @@ namespace Syravo.Core
 
 		public static async Task ShowLoadingAsync(Context context,int time)
 		{
-			var dec = ((Activity)context).Window.DecorView;
-			ProgressBar prog = new ProgressBar(dec.Context)
+			var decorView = ((Activity)context).Window.DecorView;
+			ProgressBar prog = new ProgressBar(decorView.Context)
 			{
 				Indeterminate = true,
 				LayoutParameters = new ViewGroup.LayoutParams(60,60)
@@ -54,23 +54,23 @@ namespace Syravo.Core
 			
 			textView.SetTextColor(Color.White);
 
-			var lLayout = new LinearLayout(dec.Context)
+			var layout = new LinearLayout(decorView.Context)
 			{
 				Orientation = Orientation.Vertical,
-				LayoutParameters = new LinearLayout.LayoutParams(dec.Width,dec.Height)
+				LayoutParameters = new LinearLayout.LayoutParams(decorView.Width,decorView.Height)
 			};
-			lLayout.SetGravity(GravityFlags.Center);
+			layout.SetGravity(GravityFlags.Center);
 
-			lLayout.AddView(prog);
-			lLayout.AddView(textView);
+			layout.AddView(prog);
+			layout.AddView(textView);
 
 			var drawable = new ColorDrawable(Color.Black)
 			{
 				Alpha = 160
 			};
-			lLayout.Background = drawable;
-            var pop = new PopupWindow() { Height = dec.Height, Width = dec.Width,ContentView = lLayout};
-			pop.ShowAtLocation(dec, GravityFlags.Center, 0, 0);
+			layout.Background = drawable;
+            var pop = new PopupWindow() { Height = decorView.Height, Width = decorView.Width,ContentView = layout};
+			pop.ShowAtLocation(decorView, GravityFlags.Center, 0, 0);
 
 			await Task.Delay(time);
 			pop.Dismiss();

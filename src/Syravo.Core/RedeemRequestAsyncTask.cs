@@ -46,10 +46,10 @@ namespace Syravo.Core
 			{
 				connection = new URL(url).OpenConnection();
 				BufferedReader reader = new BufferedReader(new InputStreamReader(connection.InputStream));
-				string t;
-				while((t = reader.ReadLine())!=null)
+				string line;
+				while((line = reader.ReadLine())!=null)
 				{
-					result += t;
+					result += line;
 				}
 			}
 			catch

@@ -47,15 +47,15 @@ namespace Syravo.Core
 		{
 			IWindowManager windowManager = context.GetSystemService("window").JavaCast<IWindowManager>();
 			Display disp = windowManager.DefaultDisplay;
-			DisplayMetrics displayMetrics = new DisplayMetrics();
-			disp.GetRealMetrics(displayMetrics);
-			int realHeight = displayMetrics.HeightPixels;
-			int realWidht = displayMetrics.WidthPixels;
+			DisplayMetrics realMetrics = new DisplayMetrics();
+			disp.GetRealMetrics(realMetrics);
+			int realHeight = realMetrics.HeightPixels;
+			int realWidht = realMetrics.WidthPixels;
 
-			DisplayMetrics displayMetrics1 = new DisplayMetrics();
-			disp.GetMetrics(displayMetrics1);
-			int displayHeight = displayMetrics1.HeightPixels;
-			int displayWidht = displayMetrics1.WidthPixels;
+			DisplayMetrics displayMetrics = new DisplayMetrics();
+			disp.GetMetrics(displayMetrics);
+			int displayHeight = displayMetrics.HeightPixels;
+			int displayWidht = displayMetrics.WidthPixels;
 			
 			return (realWidht - displayWidht) > 0 || (realHeight - displayHeight) > 0;
 		}

@@ -139,12 +139,12 @@ namespace Syravo.Core
                         revealAnimator.Start();
                         break;
                 case RevealType.Collapse:
-                         var xx = self.Width / 2;
-                         var yy = self.Height / 2;
+                         var collapseX = self.Width / 2;
+                         var collapseY = self.Height / 2;
 
-                        float radius1 = (float)hypot(xx, yy);
+                        float collapseRadius = (float)hypot(collapseX, collapseY);
 
-                        revealAnimator = ViewAnimationUtils.CreateCircularReveal(self, xx, yy, radius1, 0);
+                        revealAnimator = ViewAnimationUtils.CreateCircularReveal(self, collapseX, collapseY, collapseRadius, 0);
                         revealAnimator.AnimationEnd += (s, e) => {
                             self.Visibility = ViewStates.Invisible;
                         };
@@ -177,11 +177,11 @@ namespace Syravo.Core
                     revealAnimator.Start();
                     break;
                 case RevealType.Collapse:
-                    var xx = self.Width / 2;
-                    var yy = self.Height / 2;
-                    var radius1 = (float)hypot(xx, yy);
+                    var collapseX = self.Width / 2;
+                    var collapseY = self.Height / 2;
+                    var collapseRadius = (float)hypot(collapseX, collapseY);
 
-                    revealAnimator = ViewAnimationUtils.CreateCircularReveal(self, xx, yy, radius1, 0);
+                    revealAnimator = ViewAnimationUtils.CreateCircularReveal(self, collapseX, collapseY, collapseRadius, 0);
                     revealAnimator.AnimationEnd += (s, e) => {
                         self.Visibility = ViewStates.Invisible;
                     };

@@ -86,8 +86,8 @@ namespace Syravo.Core
 		}
 
 		public static void LoadPrevFile(Context context,ImageView view,string fileName,Action onloadComplete){
-			Java.IO.File  f = new FileHelper().GetFileByName(fileName);
-			Glide.With(context).Load(f).Apply(RequestOptions.DiskCacheStrategyOf(DiskCacheStrategy.None)
+			Java.IO.File  file = new FileHelper().GetFileByName(fileName);
+			Glide.With(context).Load(file).Apply(RequestOptions.DiskCacheStrategyOf(DiskCacheStrategy.None)
 			 .SkipMemoryCache(true)).Listener(new ImageLoaderListener(onloadComplete)).Into(view);
 		}
 		public static void ClearGlide(Context context,ImageView view){
