@@ -58,11 +58,11 @@ namespace Syravo.Controls
 		}
 
 		int _conrnerRadius;
-		public class Outl : ViewOutlineProvider
+		public class RoundedOutlineProvider : ViewOutlineProvider
 		{
 			bool _roundAllCorners;
 			int _radius;
-			public Outl(bool roundAllCorners, int radius)
+			public RoundedOutlineProvider(bool roundAllCorners, int radius)
 			{
 				_roundAllCorners = roundAllCorners;
 				_radius = radius;
@@ -91,8 +91,7 @@ namespace Syravo.Controls
 			if (InterActionMode == ClickAction.SetPreview)
 			{
 				Clickable = true;
-				var foreground = Context.GetDrawable(Resource.Drawable.round_ripple);
-				Foreground = foreground;
+				Foreground = Context.GetDrawable(Resource.Drawable.round_ripple);
 			}
 		}
 		public string ImageName { get; set; }

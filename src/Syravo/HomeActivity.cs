@@ -331,7 +331,7 @@ namespace Syravo
         {
             var cornerRadius = (int)Resources.GetDimension(Resource.Dimension.card_view_corner_radius);
 
-            _homePreview.OutlineProvider = new Viewer.Outl(true, cornerRadius);
+            _homePreview.OutlineProvider = new Viewer.RoundedOutlineProvider(true, cornerRadius);
 
             _homePreview.ImageName = "StupWallpaper.png";
 
