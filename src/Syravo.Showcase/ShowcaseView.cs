@@ -89,7 +89,7 @@ namespace Syravo.Showcase
             SetWillNotDraw(false);
         }
 
-        private void Teew_Click(object sender, EventArgs e)
+        private void TapTarget_Click(object sender, EventArgs e)
         {
             ((View)sender).Enabled = false;
             CloseOnTargetTap();
@@ -107,19 +107,19 @@ namespace Syravo.Showcase
         private float CalculateRad()
         {
             _minWidth = Resources.GetDimension(Resource.Dimension.show_case_view_min_size);
-            var _maxWidth = Resources.GetDimension(Resource.Dimension.show_case_view_max_size);
+            var maxWidth = Resources.GetDimension(Resource.Dimension.show_case_view_max_size);
 
             if (_viewWidth <= _minWidth)
             {
                 return _minWidth;
             }
 
-            if (_viewWidth <= _maxWidth)
+            if (_viewWidth <= maxWidth)
             {
                 return _viewWidth;
             }
 
-            return _maxWidth;
+            return maxWidth;
         }
 
         private void ShowcaseView_Click(object sender, EventArgs e)
@@ -256,7 +256,7 @@ namespace Syravo.Showcase
 
         public void CreateContent()
         {
-            var (_description, _isReverse, _alignment) = Calculate();
+            var (_descriptionY, _isReverse, _alignment) = Calculate();
 
             var gravity = GravityFlags.Center;
 
@@ -281,13 +281,13 @@ namespace Syravo.Showcase
 
             if (_isReverse)
             {
-                _okayButton = CreateButton(LayoutRules.AlignParentBottom, gravity, yStart: _description);
+                _okayButton = CreateButton(LayoutRules.AlignParentBottom, gravity, yStart: _descriptionY);
                 _descriptionTextView = CreateDescription(LayoutRules.Above, gravity, _okayButton.Id);
                 _titleTextView = CreateTitle(LayoutRules.Above, gravity, _descriptionTextView.Id);
             }
             else
             {
-                _titleTextView = CreateTitle(LayoutRules.AlignParentTop, gravity, yStart: _description);
+                _titleTextView = CreateTitle(LayoutRules.AlignParentTop, gravity, yStart: _descriptionY);
                 _descriptionTextView = CreateDescription(LayoutRules.Below, gravity, _titleTextView.Id);
                 _okayButton = CreateButton(LayoutRules.Below, gravity, _descriptionTextView.Id);
             }
@@ -326,9 +326,9 @@ namespace Syravo.Showcase
             Validate();
 
             _root.AddView(this);
-            var _bitmap = Util.CreateBitmap(_tragetView, (int)_viewWidth, (int)_viewHeight);
+            var bitmap = Util.CreateBitmap(_tragetView, (int)_viewWidth, (int)_viewHeight);
 
-            Background = new ShowcaseDrawable(Color, _rad, _backRad, _posX, _posY, _bitmap, DrawViewCache);
+            Background = new ShowcaseDrawable(Color, _rad, _backRad, _posX, _posY, bitmap, DrawViewCache);
             Foreground = new AnimatedFocusDrawable(_posX, _posY, _rad);
 
             RevealView();
@@ -348,18 +348,18 @@ namespace Syravo.Showcase
 
             if (CloseOnTargetClick)
             {
-                View v = new View(Context)
+                View tapTarget = new View(Context)
                 {
                     LayoutParameters = new RelativeLayout.LayoutParams(diameter, diameter),
                     Clickable = true
                 };
                 if (!PassEvent)
                 {
-                    v.Click += Teew_Click;
-                    AddView(v);
+                    tapTarget.Click += TapTarget_Click;
+                    AddView(tapTarget);
                 }
-                v.SetX(_posX - diameter / 2);
-                v.SetY(_posY - diameter / 2);
+                tapTarget.SetX(_posX - diameter / 2);
+                tapTarget.SetY(_posY - diameter / 2);
             }
         }
 
@@ -378,7 +378,7 @@ namespace Syravo.Showcase
 
         }
 
-        (float _description, bool _isReverse, ContentAlignment _alignment) Calculate()
+        (float _descriptionY, bool _isReverse, ContentAlignment _alignment) Calculate()
         {
             var _isReverse = false;
             var _descriptionY = 0f;
@@ -667,9 +667,9 @@ namespace Syravo.Showcase
             float x = e.GetX();
             float y = e.GetY();
 
-            double d1 = Math.Pow((x - _posX), 2) + Math.Pow((y - _posY), 2);
-            double d2 = Math.Pow(_rad, 2);
-            if (d1 < d2 && !touchPassed)
+            double distanceSquared = Math.Pow((x - _posX), 2) + Math.Pow((y - _posY), 2);
+            double radiusSquared = Math.Pow(_rad, 2);
+            if (distanceSquared < radiusSquared && !touchPassed)
             {
                 touchPassed = true;
                 Console.WriteLine("Touch inside the circle");
