@@ -24,7 +24,7 @@ namespace Syravo.Showcase
             objAnimator.StartDelay = delay;
             objAnimator.SetDuration(duration);
 
-            if (timeInterpolator is { })
+            if (timeInterpolator != null)
             {
                 objAnimator.SetInterpolator(timeInterpolator);
             }
@@ -54,7 +54,7 @@ namespace Syravo.Showcase
             objAnimator.StartDelay = delay;
             objAnimator.SetDuration(duration);
 
-            if (timeInterpolator is { })
+            if (timeInterpolator != null)
             {
                 objAnimator.SetInterpolator(timeInterpolator);
             }
@@ -85,7 +85,7 @@ namespace Syravo.Showcase
             objAnimator.StartDelay = delay;
             objAnimator.SetDuration(duration);
 
-            if (timeInterpolator is { })
+            if (timeInterpolator != null)
             {
                 objAnimator.SetInterpolator(timeInterpolator);
             }
