@@ -19,10 +19,10 @@ namespace Syravo.Backdrop
             {
                 var skCanvas = surface.Canvas;
                 skCanvas.Clear();
-                float starPoint = Switcher() ? Width / (3.0f * Scale) : Width / (4.0f * Scale);
-                float backWidthStart = Height - Height / Scale;
-                SKRect backRect = new SKRect(0, backWidthStart, Width, Height);
-                float circleRad = starPoint;
+                float radius = Switcher() ? Width / (3.0f * Scale) : Width / (4.0f * Scale);
+                float horizonY = Height - Height / Scale;
+                SKRect backRect = new SKRect(0, horizonY, Width, Height);
+                float circleRad = radius;
 
                 if (Switcher())
                 {
@@ -43,95 +43,95 @@ namespace Syravo.Backdrop
                     case 1:
                         SKPaint backgroundPaint = CreateSolidBackground();
                         skCanvas.DrawPaint(backgroundPaint);
-                        DrawTwoCirlce(skCanvas, backWidthStart, backRect);
+                        DrawTwoCirlce(skCanvas, horizonY, backRect);
                         break;
                     case 2:
                         SKPaint backgroundPaint2 = CreateGradientBackground();
                         skCanvas.DrawPaint(backgroundPaint2);
-                        DrawTwoCirlce(skCanvas, backWidthStart, backRect);
+                        DrawTwoCirlce(skCanvas, horizonY, backRect);
                         break;
                     case 3:
                         SKPaint backgroundPaint3 = CreateSolidBackground();
                         skCanvas.DrawPaint(backgroundPaint3);
-                        DrawStackedCircles(skCanvas, starPoint, backWidthStart);
+                        DrawStackedCircles(skCanvas, radius, horizonY);
                         skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 100, 220));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 4:
                         SKPaint backgroundPaint4 = CreateGradientBackground();
                         skCanvas.DrawPaint(backgroundPaint4);
-                        DrawStackedCircles(skCanvas, starPoint, backWidthStart);
+                        DrawStackedCircles(skCanvas, radius, horizonY);
                         skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 100, 220));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 5:
                         SKPaint backgroundPaint5 = CreateSolidBackground();
                         skCanvas.DrawPaint(backgroundPaint5);
-                        DrawStackedCircleSkewed(skCanvas, starPoint, backWidthStart);
+                        DrawStackedCircleSkewed(skCanvas, radius, horizonY);
                         skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 6:
                         SKPaint backgroundPaint6 = CreateGradientBackground();
                         skCanvas.DrawPaint(backgroundPaint6);
-                        DrawStackedCircleSkewed(skCanvas, starPoint, backWidthStart);
+                        DrawStackedCircleSkewed(skCanvas, radius, horizonY);
                         skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 7:
                         SKPaint backgroundPaint7 = CreateSolidBackground();
                         skCanvas.DrawPaint(backgroundPaint7);
-                        StackedCircleProjection(skCanvas, starPoint, backWidthStart);
+                        StackedCircleProjection(skCanvas, radius, horizonY);
                         skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 8:
                         SKPaint backgroundPaint8 = CreateGradientBackground();
                         skCanvas.DrawPaint(backgroundPaint8);
-                        StackedCircleProjection(skCanvas, starPoint, backWidthStart);
+                        StackedCircleProjection(skCanvas, radius, horizonY);
                         skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 9:
                         SKPaint backgroundPaint9 = CreateSolidBackground();
                         skCanvas.DrawPaint(backgroundPaint9);
-                        StackedCircleEye(skCanvas, starPoint, backWidthStart);
+                        StackedCircleEye(skCanvas, radius, horizonY);
                         skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 10:
                         SKPaint backgroundPaint10 = CreateGradientBackground();
                         skCanvas.DrawPaint(backgroundPaint10);
-                        StackedCircleEye(skCanvas, starPoint, backWidthStart);
+                        StackedCircleEye(skCanvas, radius, horizonY);
                         skCanvas.DrawRect(backRect, RePaintWithAlpha(PaintThree, 50, 170));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 11:
                         SKPaint backgroundPaint11 = CreateSolidBackground();
                         skCanvas.DrawPaint(backgroundPaint11);
-                        DrawSpiralCircle(skCanvas, starPoint, backWidthStart);
-                        skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 70, 150));
+                        DrawSpiralCircle(skCanvas, radius, horizonY);
+                        skCanvas.DrawRect(new SKRect(0, horizonY, Width, Height), RePaintWithAlpha(PaintThree, 70, 150));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 12:
                         SKPaint backgroundPaint12 = CreateGradientBackground();
                         skCanvas.DrawPaint(backgroundPaint12);
-                        DrawSpiralCircle(skCanvas, starPoint, backWidthStart);
-                        skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 70, 150));
+                        DrawSpiralCircle(skCanvas, radius, horizonY);
+                        skCanvas.DrawRect(new SKRect(0, horizonY, Width, Height), RePaintWithAlpha(PaintThree, 70, 150));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 13:
                         SKPaint backgroundPaint13 = CreateSolidBackground();
                         skCanvas.DrawPaint(backgroundPaint13);
-                        DrawShadedSpiralCircle(skCanvas, starPoint, backWidthStart);
-                        skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 60, 160));
+                        DrawShadedSpiralCircle(skCanvas, radius, horizonY);
+                        skCanvas.DrawRect(new SKRect(0, horizonY, Width, Height), RePaintWithAlpha(PaintThree, 60, 160));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                     case 14:
                         SKPaint backgroundPaint14 = CreateGradientBackground();
                         skCanvas.DrawPaint(backgroundPaint14);
-                        DrawShadedSpiralCircle(skCanvas, starPoint, backWidthStart);
-                        skCanvas.DrawRect(new SKRect(0, backWidthStart, Width, Height), RePaintWithAlpha(PaintThree, 60, 160));
+                        DrawShadedSpiralCircle(skCanvas, radius, horizonY);
+                        skCanvas.DrawRect(new SKRect(0, horizonY, Width, Height), RePaintWithAlpha(PaintThree, 60, 160));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
                 }
@@ -154,7 +154,7 @@ namespace Syravo.Backdrop
             }
         }
 
-        private void DrawShadedSpiralCircle(SKCanvas myCanvas, float circleRad, float starPoint)
+        private void DrawShadedSpiralCircle(SKCanvas myCanvas, float circleRad, float horizonY)
         {
 
             List<SKPaint> circlePaints = new List<SKPaint>();
@@ -172,7 +172,7 @@ namespace Syravo.Backdrop
             myCanvas.Save();
 
             var cliprct = new SKRegion();
-            cliprct.SetRect(new SKRectI(0, 0, Width, (int)starPoint));
+            cliprct.SetRect(new SKRectI(0, 0, Width, (int)horizonY));
             myCanvas.ClipRegion(cliprct, SKClipOperation.Intersect);
             SKColor chooserColor = new SKColor(RandomValues.RndByte(),
                RandomValues.RndByte(),
@@ -216,7 +216,7 @@ namespace Syravo.Backdrop
                 circlePaints.Add(colorPaint);
 
                 float actualCircleRad = startCirlceRad - circleRad;
-                myCanvas.DrawCircle(midpoint - actualCircleRad, starPoint, circleRad, colorPaint);
+                myCanvas.DrawCircle(midpoint - actualCircleRad, horizonY, circleRad, colorPaint);
                 circleRad -= decreaseValue;
 
                 redChannel += redChannel;
@@ -229,9 +229,9 @@ namespace Syravo.Backdrop
             myCanvas.Save();
             midpoint = Width / 2;
             circleRad = startCirlceRad;
-            myCanvas.Translate(0, starPoint);
+            myCanvas.Translate(0, horizonY);
             var cliprect = new SKRegion();
-            cliprect.SetRect(new SKRectI(0, (int)starPoint, Width, Height));
+            cliprect.SetRect(new SKRectI(0, (int)horizonY, Width, Height));
             myCanvas.ClipRegion(cliprect, SKClipOperation.Intersect);
             int midCounter = numberOfCircles - 1;
             for (int i = 0; i < numberOfCircles; i++)
@@ -247,7 +247,7 @@ namespace Syravo.Backdrop
             myCanvas.Restore();
         }
 
-        private void DrawSpiralCircle(SKCanvas myCanvas, float circleRad, float starPoint)
+        private void DrawSpiralCircle(SKCanvas myCanvas, float circleRad, float horizonY)
         {
             List<SKPaint> colorPaints = new List<SKPaint>();
             bool colorCommand = Switcher();
@@ -259,7 +259,7 @@ namespace Syravo.Backdrop
             float startCirlceRad = circleRad;
             myCanvas.Save();
             var cliprct = new SKRegion();
-            cliprct.SetRect(new SKRectI(0, 0, Width, (int)starPoint));
+            cliprct.SetRect(new SKRectI(0, 0, Width, (int)horizonY));
             myCanvas.ClipRegion(cliprct, SKClipOperation.Intersect);
             for (int i = 0; i < numberOfCircles; i++)
             {
@@ -275,7 +275,7 @@ namespace Syravo.Backdrop
                 colorPaints.Add(colorPaint);
 
                 float actualCircleRad = startCirlceRad - circleRad;
-                myCanvas.DrawCircle(midpoint - actualCircleRad, starPoint, circleRad, colorPaint);
+                myCanvas.DrawCircle(midpoint - actualCircleRad, horizonY, circleRad, colorPaint);
                 circleRad -= decreaseValue;
 
 
@@ -285,9 +285,9 @@ namespace Syravo.Backdrop
             myCanvas.Save();
             midpoint = Width / 2;
             circleRad = startCirlceRad;
-            myCanvas.Translate(0, starPoint);
+            myCanvas.Translate(0, horizonY);
             var cliprect = new SKRegion();
-            cliprect.SetRect(new SKRectI(0, (int)starPoint, Width, Height));
+            cliprect.SetRect(new SKRectI(0, (int)horizonY, Width, Height));
             myCanvas.ClipRegion(cliprect, SKClipOperation.Intersect);
             int midCounter = numberOfCircles - 1;
             for (int i = 0; i < numberOfCircles; i++)
@@ -303,7 +303,7 @@ namespace Syravo.Backdrop
             myCanvas.Restore();
         }
 
-        private void StackedCircleEye(SKCanvas myCanvas, float circleRad, float starPoint)
+        private void StackedCircleEye(SKCanvas myCanvas, float circleRad, float horizonY)
         {
             int numberOfCircles = Switcher() ? 4 : 6;
             int decreaseValue = (int)circleRad / numberOfCircles;
@@ -373,7 +373,7 @@ namespace Syravo.Backdrop
                 }
 
                 float actualCircleRad = startCirlceRad - circleRad;
-                myCanvas.DrawCircle(midpoint - actualCircleRad, starPoint, circleRad, colorPaint);
+                myCanvas.DrawCircle(midpoint - actualCircleRad, horizonY, circleRad, colorPaint);
                 circleRad -= decreaseValue;
 
                 redChannel += redChannel;
@@ -382,7 +382,7 @@ namespace Syravo.Backdrop
             }
         }
 
-        private void StackedCircleProjection(SKCanvas myCanvas, float circleRad, float starPoint)
+        private void StackedCircleProjection(SKCanvas myCanvas, float circleRad, float horizonY)
         {
             int numberOfCircles = Switcher() ? 4 : 8;
             int decreaseValue = (int)circleRad / numberOfCircles;
@@ -451,7 +451,7 @@ namespace Syravo.Backdrop
 
                 midpoint = i == 0 ? midpoint : midpoint - (2 * decreaseValue);
 
-                myCanvas.DrawCircle(midpoint, starPoint, circleRad, colorPaint);
+                myCanvas.DrawCircle(midpoint, horizonY, circleRad, colorPaint);
                 circleRad -= decreaseValue;
 
                 redChannel += redChannel;
@@ -460,7 +460,7 @@ namespace Syravo.Backdrop
             }
         }
 
-        private void DrawStackedCircleSkewed(SKCanvas myCanvas, float circleRad, float starPoint)
+        private void DrawStackedCircleSkewed(SKCanvas myCanvas, float circleRad, float horizonY)
         {
             int numberOfCircles = Switcher() ? 4 : 8;
             int decreaseValue = (int)circleRad / numberOfCircles;
@@ -477,12 +477,12 @@ namespace Syravo.Backdrop
                     IsStroke = false,
                 };
                 float skew = Switcher() ? 0 : RandomValues.RandInt(numberOfCircles, numberOfCircles + numberOfCircles / 2);
-                myCanvas.DrawCircle(Width / 2 - skew, starPoint, circleRad, randomPaint);
+                myCanvas.DrawCircle(Width / 2 - skew, horizonY, circleRad, randomPaint);
                 circleRad -= decreaseValue;
             }
         }
 
-        private void DrawStackedCircles(SKCanvas myCanvas, float circleRad, float starPoint)
+        private void DrawStackedCircles(SKCanvas myCanvas, float circleRad, float horizonY)
         {
             int numberOfCircles = Switcher() ? 4 : 8;
             int decreaseValue = (int)circleRad / numberOfCircles;
@@ -542,7 +542,7 @@ namespace Syravo.Backdrop
                 }
 
 
-                myCanvas.DrawCircle(Width / 2, starPoint, circleRad, colorPaint);
+                myCanvas.DrawCircle(Width / 2, horizonY, circleRad, colorPaint);
                 circleRad -= decreaseValue;
 
                 redChannel += redChannel;
@@ -552,13 +552,13 @@ namespace Syravo.Backdrop
             }
         }
 
-        private void DrawTwoCirlce(SKCanvas myCanvas, float starPoint, SKRect rect)
+        private void DrawTwoCirlce(SKCanvas myCanvas, float horizonY, SKRect rect)
         {
             float circleRad = Switcher() ? Width / (3.7f * Scale) : Width / (4.0f * Scale);
 
-            myCanvas.DrawCircle(Width / 2, starPoint, circleRad, PaintThree);
+            myCanvas.DrawCircle(Width / 2, horizonY, circleRad, PaintThree);
             PaintThree.Color = AdjustColorBrightness(PaintThree.Color, 10, true);
-            myCanvas.DrawCircle(Width / 2, starPoint, circleRad, RePaintWithStroke(PaintThree, (int)(circleRad / 2f)));
+            myCanvas.DrawCircle(Width / 2, horizonY, circleRad, RePaintWithStroke(PaintThree, (int)(circleRad / 2f)));
 
             myCanvas.DrawRect(rect, RePaintWithAlpha(PaintFour, 100, 220));
         }
