@@ -36,9 +36,14 @@ namespace Syravo.Controls
 			Init();
 		}
 
-		public Viewer(Context context, IAttributeSet attrs) : base(context, attrs)
+		public Viewer(Context context, IAttributeSet attrs) : this(context, attrs, 0)
 		{
-			TypedArray ta = context.Theme.ObtainStyledAttributes(attrs, Resource.Styleable.Viewer, 0, 0);
+		}
+
+
+		public Viewer(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
+		{
+			TypedArray ta = context.Theme.ObtainStyledAttributes(attrs, Resource.Styleable.Viewer, defStyle, 0);
 			try
 			{
 				_interactionMode = (ClickAction)ta.GetInt(Resource.Styleable.Viewer_clickAction, 0);
@@ -48,12 +53,6 @@ namespace Syravo.Controls
 			{
 				ta.Recycle();
 			}
-			Init();
-		}
-
-
-		public Viewer(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
-		{
 			Init();
 		}
 
@@ -69,7 +68,7 @@ namespace Syravo.Controls
 			}
 			public override void GetOutline(View view, Outline outline)
 			{
-				outline.SetRoundRect(0, 0, view.Width, view.Height + _radius, _radius);
+				outline.SetRoundRect(0, 0, view.Width, _roundAllCorners ? view.Height : view.Height + _radius, _radius);
 			}
 		}
 

@@ -40,13 +40,14 @@ namespace Syravo.Core
 			}
 			catch (Exception)
 			{
+				return null;
 			}
 			return exportFile;
 		}
 
 		public void Send()
 		{
-			string uriText = "mailto:support@mail.example"+"?subject=" + Subject + "&body=" + Body;
+			string uriText = "mailto:support@mail.example"+"?subject=" + System.Uri.EscapeDataString(Subject) + "&body=" + System.Uri.EscapeDataString(Body);
 			Intent intent = new Intent(Intent.ActionSendto);
 			intent.SetData(Android.Net.Uri.Parse(uriText));
 			try

@@ -40,12 +40,13 @@ namespace Syravo.Core
 		{
 			string key = @params[0];
 			URLConnection connection = null;
+			BufferedReader reader = null;
 			string url = Auxiliary.AppSettings.RetriveString("CouponServer", "https://coupons.example") + "/api/coupon/redeemcoupon?key=" + key;
 			string result = "";
 			try
 			{
 				connection = new URL(url).OpenConnection();
-				BufferedReader reader = new BufferedReader(new InputStreamReader(connection.InputStream));
+				reader = new BufferedReader(new InputStreamReader(connection.InputStream));
 				string line;
 				while((line = reader.ReadLine())!=null)
 				{
@@ -55,9 +56,11 @@ namespace Syravo.Core
 			catch
 			{
 				_isSuccess = false;
+				return null;
 			}
 			finally
 			{
+				reader?.Close();
 				connection?.Dispose();
 			}
 

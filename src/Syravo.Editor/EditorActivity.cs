@@ -231,6 +231,7 @@ namespace Syravo.Editor
         protected override void OnDestroy()
         {
             base.OnDestroy();
+            WallpaperClient = null;
         }
 
         protected override async void OnStart()

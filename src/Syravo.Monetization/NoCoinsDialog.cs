@@ -134,6 +134,7 @@ namespace Syravo.Monetization
             redeemSection.Click -= OnRedeemClicked;
             _videoMoney.AdLoaded -= _videoMoney_AdLoaded;
             _videoMoney.AdLoadFailed -= _videoMoney_AdLoadFailed;
+            _videoMoney.OnCanceledWithoutAd = null;
         }
 
 

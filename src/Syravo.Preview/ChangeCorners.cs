@@ -19,11 +19,13 @@ namespace Syravo.Preview
             PropnameCornerRadius,
         };
 
-        const float initialCornerRadius = 48;
-        const float finalCornerRadius = 1;
+        readonly float initialCornerRadius = 48;
+        readonly float finalCornerRadius = 1;
 
         public ChangeCorners(float initial, float final)
         {
+            initialCornerRadius = initial;
+            finalCornerRadius = final;
         }
 
         public ChangeCorners(IntPtr pointer, JniHandleOwnership transfer) : base(pointer, transfer)
@@ -73,7 +75,7 @@ namespace Syravo.Preview
             return AnimateIn(endValues);
         }
 
-        private static ObjectAnimator AnimateOut(TransitionValues endValues)
+        private ObjectAnimator AnimateOut(TransitionValues endValues)
         {
             var animator = ObjectAnimator.OfFloat(
                 (GradientDrawable)endValues.View.Background,
@@ -83,7 +85,7 @@ namespace Syravo.Preview
             return animator;
         }
 
-        private static ObjectAnimator AnimateIn(TransitionValues endValues)
+        private ObjectAnimator AnimateIn(TransitionValues endValues)
         {
             var animator = ObjectAnimator.OfFloat(
                 (GradientDrawable)endValues.View.Background,

@@ -42,7 +42,8 @@ namespace Syravo.Settings {
             toolbar.NavigationClick += OnNavigationClicked;
 
             Window.AllowEnterTransitionOverlap = false;
-            StartFragMent();
+            if (savedInstanceState == null)
+                StartFragMent();
         }
 
         private void StartFragMent() {

@@ -9,6 +9,7 @@ namespace Syravo
     {
         public void StartHandler()
         {
+            StopHandler();
             AppDomain.CurrentDomain.UnhandledException += CurrentDomainOnUnhandledException;
             TaskScheduler.UnobservedTaskException += TaskSchedulerOnUnobservedTaskException;
         }

@@ -152,7 +152,7 @@ namespace Syravo
         {
             if (resumeTransition)
             {
-                resumeTransition = false;
+                this.resumeTransition = false;
 
                 ImageLoader.Load(this, _homePreview, "StupWallpaper.png", true,
                     () => { StartPostponedEnterTransition(); });
@@ -207,6 +207,8 @@ namespace Syravo
             slideTop.AddTarget(Resource.Id.titleBar);
 
             exitTransition.AddTransition(slideBottom);
+
+            exitTransition.AddTransition(slideTop);
 
             exitTransition.SetDuration(600);
 

@@ -107,8 +107,11 @@ namespace Syravo.Tests
 
             var mail = Assert.Single(_device.SentIntents);
             Assert.Equal(Intent.ActionSendto, mail.Action);
-            Assert.StartsWith("mailto:support@mail.example?subject=Syravo Screens Exception Log.&body=0. ", mail.Data.ToString());
-            Assert.Contains("second failure", mail.Data.ToString());
+            var link = mail.Data.ToString();
+            Assert.StartsWith("mailto:support@mail.example?subject=Syravo%20Screens%20Exception%20Log.&body=0.%20%0A%0A", link);
+            Assert.DoesNotContain("\n", link);
+            Assert.Equal(log, Uri.UnescapeDataString(link.Substring(link.IndexOf("&body=") + 6)));
+            Assert.Null(new EmailSender(_device.CurrentActivity).PrepareFile(new Java.IO.File(Personal("missing.txt"))));
             Assert.Equal(0, AppSettings.RetriveInt("LogCount"));
             Assert.Equal("", File.ReadAllText(Personal("Log.txt")));
         }

@@ -5,6 +5,11 @@ namespace Java.IO
     {
         internal System.IO.TextReader TextReader;
 
+        public virtual void Close()
+        {
+            TextReader?.Dispose();
+        }
+
         protected override void Dispose(bool disposing)
         {
             TextReader?.Dispose();
