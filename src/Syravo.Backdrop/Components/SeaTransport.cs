@@ -480,6 +480,7 @@ namespace Syravo.Backdrop.Components
     // This method is used to update the path
     private void UpdatePath(string pathData)
     {
+      _path?.Dispose();
       _path = SKPath.ParseSvgPathData(pathData);
       _canvas.DrawPath(_path, _paint);
     }
