@@ -35,10 +35,12 @@ namespace Syravo.Backdrop.Components
       _canvas.Translate(StartPosition.X - (Size / 2), StartPosition.Y - Size);
       _canvas.Scale(sizeCoefficient);
 
+      _paint?.Dispose();
       _paint = new SKPaint()
       {
         IsAntialias = true,
       };
+      _path?.Dispose();
       _path = new SKPath();
 
       switch (Type)
