@@ -44,11 +44,13 @@ namespace Syravo.Backdrop.Components
         {
             var size = SkyLine / SkyRippleCount;
 
+            _skyPaint?.Dispose();
             _skyPaint = new SKPaint { IsStroke = false, IsAntialias = true };
 
             for (var x = 0; x < SkyRippleCount; x++)
             {
                 _skyPaint.Color = new SKColor(Color.Red, Color.Green, Color.Blue).WithAlpha(_alpha);
+                _skyPath?.Dispose();
                 _skyPath = new SKPath();
 
                 _skyPath.MoveTo(SkyRippleStart);
