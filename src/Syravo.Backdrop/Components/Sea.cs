@@ -131,6 +131,7 @@ namespace Syravo.Backdrop.Components
                 SKPoint heightPoint = end.Y > start.Y ? end : start;
                 SKPoint heightPoint2 = new SKPoint(heightPoint.X, heightPoint.Y - (h * 1.1f));
 
+                _shader?.Dispose();
                 _shader = SKShader.CreateLinearGradient(heightPoint2, heightPoint, gradientColors, null, SKShaderTileMode.Clamp);
                 _wavePaint.Shader = _shader;
                 _canvas.DrawPath(_wave, _wavePaint);
