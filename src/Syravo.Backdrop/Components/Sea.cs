@@ -86,7 +86,9 @@ namespace Syravo.Backdrop.Components
 
             SKColor[] gradientColors = { SKColors.White, WaterColor };
 
+            _wave?.Dispose();
             _wave = new SKPath();
+            _wavePaint?.Dispose();
             _wavePaint = new SKPaint() { Color = SKColors.Black, IsAntialias = true };
 
             var count = 8;
@@ -149,12 +151,14 @@ namespace Syravo.Backdrop.Components
 
             SKPoint startPoint = new SKPoint(0, SkyLine);
 
+            _wavePaint?.Dispose();
             _wavePaint = new SKPaint
             {
                 Color = (WaterColor),
                 IsAntialias = true
             };
 
+            _wave?.Dispose();
             _wave = new SKPath();
             _wave.MoveTo(startPoint);
 
@@ -187,12 +191,14 @@ namespace Syravo.Backdrop.Components
 
             SKPoint startPoint = new SKPoint(0, SkyLine);
 
+            _wavePaint?.Dispose();
             _wavePaint = new SKPaint
             {
                 Color = (WaterColor),
                 IsAntialias = true
             };
 
+            _wave?.Dispose();
             _wave = new SKPath();
             _wave.MoveTo(startPoint);
 
