@@ -64,7 +64,7 @@ namespace Syravo.Backdrop.Components
                 angle += stepAngle;
             }
 
-            SKPaint paint = new SKPaint
+            using SKPaint paint = new SKPaint
             {
                 Color = LeavesColor,
                 IsAntialias = true
