@@ -84,7 +84,7 @@ namespace Syravo.Backdrop.Components
 
             int size = 30;
 
-            SKPath trunk = new SKPath();
+            using SKPath trunk = new SKPath();
             trunk.MoveTo(center);
 
             SKPoint p_mid = new SKPoint(center.X, center.Y + (TrunkLenght - TrunkLenght / 3f));
@@ -97,7 +97,7 @@ namespace Syravo.Backdrop.Components
             p_mid = new SKPoint(center.X + (size / 3f), center.Y + (TrunkLenght - TrunkLenght / 3f));
             trunk.QuadTo(p_mid, center);
 
-            SKPaint brush = Paints.SolidBrushFill;
+            using SKPaint brush = Paints.SolidBrushFill;
 
             canvas.DrawPath(trunk, brush);
 
