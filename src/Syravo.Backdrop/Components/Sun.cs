@@ -15,6 +15,8 @@ namespace Syravo.Backdrop.Components
 
         private SKPaint _paint;
 
+        private SKShader _shader;
+
         public SKColor SunColor { get; set; }
 
         public SKPoint StartPosition { get; set; }
@@ -64,7 +66,8 @@ namespace Syravo.Backdrop.Components
 
             if (Switcher())
             {
-                _shinePaint.Shader = SKShader.CreateRadialGradient(StartPosition, (this.Size * 2), 
+                _shader?.Dispose();
+                _shinePaint.Shader = _shader = SKShader.CreateRadialGradient(StartPosition, (this.Size * 2), 
                     new SKColor[] {
                         _paint.Color,
                         new SKColor(_paint.Color.Red, _paint.Color.Green, _paint.Color.Blue).WithAlpha(0)
@@ -80,6 +83,7 @@ namespace Syravo.Backdrop.Components
         {
             _paint?.Dispose();
             _shinePaint?.Dispose();
+            _shader?.Dispose();
             _sun?.Dispose();
             _shinePaths?.Dispose();
         }
