@@ -23,6 +23,7 @@ namespace Syravo.Backdrop.Components
             float height = width * 0.33f;
             _canvas.Translate(StartPosition);
 
+            _grainPaint?.Dispose();
             _grainPaint = new SKPaint
             {
                 Color = new SKColor(255, 255, 255).WithAlpha(80),
