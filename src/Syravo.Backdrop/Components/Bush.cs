@@ -38,6 +38,7 @@ namespace Syravo.Backdrop.Components
                 new SKPoint(0               , 0),
             };
 
+            _bush?.Dispose();
             _bush = new SKPath();
             _bush.MoveTo(bushPoints[0]);
             _bush.MultiCurveTo(bushPoints, true);
