@@ -55,6 +55,7 @@ namespace Syravo.Backdrop.Components
         {
             SKPoint position = new SKPoint(0, 0);
 
+            _path?.Dispose();
             _path = new SKPath();
             _path.MoveTo(0, 0);
 
@@ -70,6 +71,7 @@ namespace Syravo.Backdrop.Components
                 position.X += size;
             }
 
+            _cloudPaint?.Dispose();
             _cloudPaint = new SKPaint
             {
                 Color = SKColors.White.WithAlpha(Alpha),
@@ -117,6 +119,7 @@ namespace Syravo.Backdrop.Components
 
             SKPoint c4_target = new SKPoint(c2_point.X + part_2_size / 2, StartPoint.Y - part_2_size - part_2_size / 2);
 
+            _path?.Dispose();
             _path = new SKPath();
 
             _path.MoveTo(StartPoint);
@@ -127,6 +130,7 @@ namespace Syravo.Backdrop.Components
             _path.AddArc(c3_area, -90, 180);
             _path.LineTo(c2_point.X, StartPoint.Y);
 
+            _cloudPaint?.Dispose();
             _cloudPaint = new SKPaint
             {
                 Color = SKColors.White.WithAlpha(Alpha),
