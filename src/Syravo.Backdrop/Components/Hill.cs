@@ -51,6 +51,7 @@ namespace Syravo.Backdrop.Components
         {
             _hillPaint.Color = Color;
 
+            _hill?.Dispose();
             _hill = new SKPath();
 
             _hill.MoveTo(StartPosition);
@@ -78,13 +79,14 @@ namespace Syravo.Backdrop.Components
 
             var y = StartPosition.Y - Height;
             var sankH = Height / 4;
-            var snowPaint = Paints.WhitePaint;
+            using var snowPaint = Paints.WhitePaint;
             var steps = RandomValues.RandInt(18, 24);
             var snowDashWith = Width / steps;
 
             var snowH = sankH / 2;
             float x = StartPosition.X + snowDashWith;
 
+            _snow?.Dispose();
             _snow = new SKPath();
 
             _snow.MoveTo(StartPosition.X, y);
