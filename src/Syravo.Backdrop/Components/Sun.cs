@@ -30,8 +30,11 @@ namespace Syravo.Backdrop.Components
 
         public void Draw()
         {
+            _paint?.Dispose();
             _paint = new SKPaint { Color = SunColor, IsAntialias = true };
+            _shinePaths?.Dispose();
             _shinePaths = new SKPath();
+            _sun?.Dispose();
             _sun = new SKPath();
             _sun.MoveTo(StartPosition);
             _sun.AddCircle(StartPosition.X, StartPosition.Y, this.Size);
@@ -62,6 +65,7 @@ namespace Syravo.Backdrop.Components
 
             _canvas.DrawPath(_sun, _paint);
 
+            _shinePaint?.Dispose();
             _shinePaint = CreateStrokedPaint(_paint.Color, (int)(this.Size / 4.8f));
 
             if (Switcher())
