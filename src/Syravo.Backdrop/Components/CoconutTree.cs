@@ -17,6 +17,7 @@ namespace Syravo.Backdrop.Components
 
         public void Draw(SKCanvas canvas)
         {
+            _leaves?.Dispose();
             _leaves = new SKPath();
             SKPoint center = new SKPoint(StartPoint.X, StartPoint.Y - TrunkLenght);
 
