@@ -29,12 +29,14 @@ namespace Syravo.Backdrop.Components
 
         public void Draw(SKCanvas canvas)
         {
+            _shadowPaint?.Dispose();
             _shadowPaint = new SKPaint
             {
                 Color = SKColors.Black,
                 IsAntialias = true,
             };
 
+            _isLandPaint?.Dispose();
             _isLandPaint = new SKPaint
             {
                 Color = Color,
@@ -45,6 +47,7 @@ namespace Syravo.Backdrop.Components
             var y = Start.Y - Height;
             var x = Start.X;
 
+            _isLand?.Dispose();
             _isLand = new SKPath();
 
             int totPoints = 6;
