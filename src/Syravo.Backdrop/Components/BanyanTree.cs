@@ -22,6 +22,7 @@ namespace Syravo.Backdrop.Components
             float trunkHeight = Total * 0.6f;
             float trunkWidth = Total * 0.12f;
 
+            _trunk?.Dispose();
             _trunk = new SKPath();
             _trunk.MoveTo(StratPoint.X - trunkWidth / 2, StratPoint.Y);
             _trunk.LineTo(StratPoint.X - trunkWidth / 4, StratPoint.Y - trunkHeight);
@@ -40,6 +41,7 @@ namespace Syravo.Backdrop.Components
             canvas.DrawPath(_trunk, TrunkPaint);
 
             // Wide canopy
+            _leaves?.Dispose();
             _leaves = new SKPath();
             SKPoint center = new SKPoint(StratPoint.X, StratPoint.Y - trunkHeight);
             _leaves.AddOval(new SKRect(center.X - Total * 0.55f, center.Y - Total * 0.3f, center.X + Total * 0.55f, center.Y + Total * 0.05f));
