@@ -29,6 +29,7 @@ namespace Syravo.Backdrop.Components
             _canvas.Save();
 
             _canvas.Translate(StartPosition);
+            _trunk?.Dispose();
             _trunk = new SKPath();
             _trunk.LineTo(-trunkWidth * .5f,  0);
             _trunk.LineTo(0, -Length * 0.8f);
@@ -58,6 +59,7 @@ namespace Syravo.Backdrop.Components
                 new SKPoint(0.0f, -Length * 0.10f)
             };
 
+            _leaves?.Dispose();
             _leaves = new SKPath();
             _leaves.MoveTo(leaf[0]);
             _leaves.MultiCurveTo(leaf, true);
