@@ -102,10 +102,12 @@ namespace Syravo.Backdrop.Components
 
             _canvas.Translate(StartPosition.X - (Size / 2), StartPosition.Y - Size / 2);
             _canvas.Scale(scale);
+            _paint?.Dispose();
             _paint = new SKPaint
             {
                 IsAntialias = true,
             };
+            _path?.Dispose();
             _path = new SKPath();
 
             switch (Type)
@@ -245,6 +247,7 @@ namespace Syravo.Backdrop.Components
         }
         private void UpdatePath(string pathData)
         {
+            _path?.Dispose();
             _path = SKPath.ParseSvgPathData(pathData);
             _canvas.DrawPath(_path, _paint);
         }
