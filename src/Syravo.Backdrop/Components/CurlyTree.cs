@@ -327,6 +327,7 @@ namespace Syravo.Backdrop.Components
             _paint.StrokeWidth = 10.0f;
             _paint.StrokeMiter = 10.0f;
             _paint.Style = SKPaintStyle.StrokeAndFill;
+            _path?.Dispose();
             _path = SKPath.ParseSvgPathData(data);
             _canvas.DrawPath(_path, _paint);
 
@@ -334,6 +335,7 @@ namespace Syravo.Backdrop.Components
             _paint.Color = BodyColor;
             _paint.Style = SKPaintStyle.Fill;
             _path.Reset();
+            _path.Dispose();
             _path = SKPath.ParseSvgPathData(bodyData);
             _canvas.DrawPath(_path, _paint);
             _paint.Color = SKColors.White;
@@ -349,10 +351,12 @@ namespace Syravo.Backdrop.Components
             };
 
             _canvas.Save();
-            _canvas.ClipPath(SKPath.ParseSvgPathData(bodyData), SKClipOperation.Intersect, true);
+            using var clipPath = SKPath.ParseSvgPathData(bodyData);
+            _canvas.ClipPath(clipPath, SKClipOperation.Intersect, true);
             foreach (string maskData in mask)
             {
                 _path.Reset();
+                _path.Dispose();
                 _path = SKPath.ParseSvgPathData(maskData);
                 _canvas.DrawPath(_path, _paint);
             }
