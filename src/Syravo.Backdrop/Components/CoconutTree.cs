@@ -17,6 +17,7 @@ namespace Syravo.Backdrop.Components
 
         public void Draw(SKCanvas canvas)
         {
+            _leaves?.Dispose();
             _leaves = new SKPath();
             SKPoint center = new SKPoint(StartPoint.X, StartPoint.Y - TrunkLenght);
 
@@ -64,7 +65,7 @@ namespace Syravo.Backdrop.Components
                 angle += stepAngle;
             }
 
-            SKPaint paint = new SKPaint
+            using SKPaint paint = new SKPaint
             {
                 Color = LeavesColor,
                 IsAntialias = true
@@ -84,7 +85,7 @@ namespace Syravo.Backdrop.Components
 
             int size = 30;
 
-            SKPath trunk = new SKPath();
+            using SKPath trunk = new SKPath();
             trunk.MoveTo(center);
 
             SKPoint p_mid = new SKPoint(center.X, center.Y + (TrunkLenght - TrunkLenght / 3f));
@@ -97,7 +98,7 @@ namespace Syravo.Backdrop.Components
             p_mid = new SKPoint(center.X + (size / 3f), center.Y + (TrunkLenght - TrunkLenght / 3f));
             trunk.QuadTo(p_mid, center);
 
-            SKPaint brush = Paints.SolidBrushFill;
+            using SKPaint brush = Paints.SolidBrushFill;
 
             canvas.DrawPath(trunk, brush);
 

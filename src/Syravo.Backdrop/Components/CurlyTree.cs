@@ -29,6 +29,7 @@ namespace Syravo.Backdrop.Components
             _canvas.Save();
 
             _canvas.Translate(StartPosition);
+            _trunk?.Dispose();
             _trunk = new SKPath();
             _trunk.LineTo(-trunkWidth * .5f,  0);
             _trunk.LineTo(0, -Length * 0.8f);
@@ -58,6 +59,7 @@ namespace Syravo.Backdrop.Components
                 new SKPoint(0.0f, -Length * 0.10f)
             };
 
+            _leaves?.Dispose();
             _leaves = new SKPath();
             _leaves.MoveTo(leaf[0]);
             _leaves.MultiCurveTo(leaf, true);
@@ -100,10 +102,12 @@ namespace Syravo.Backdrop.Components
 
             _canvas.Translate(StartPosition.X - (Size / 2), StartPosition.Y - Size / 2);
             _canvas.Scale(scale);
+            _paint?.Dispose();
             _paint = new SKPaint
             {
                 IsAntialias = true,
             };
+            _path?.Dispose();
             _path = new SKPath();
 
             switch (Type)
@@ -243,6 +247,7 @@ namespace Syravo.Backdrop.Components
         }
         private void UpdatePath(string pathData)
         {
+            _path?.Dispose();
             _path = SKPath.ParseSvgPathData(pathData);
             _canvas.DrawPath(_path, _paint);
         }
@@ -289,10 +294,12 @@ namespace Syravo.Backdrop.Components
             _canvas.Translate(StartPosition.X - (Size / 2), StartPosition.Y - Size / 2);
             _canvas.Scale(scale);
 
+            _paint?.Dispose();
             _paint = new SKPaint
             {
                 IsAntialias = true,
             };
+            _path?.Dispose();
             _path = new SKPath();
 
             switch (Type)
@@ -320,6 +327,7 @@ namespace Syravo.Backdrop.Components
             _paint.StrokeWidth = 10.0f;
             _paint.StrokeMiter = 10.0f;
             _paint.Style = SKPaintStyle.StrokeAndFill;
+            _path?.Dispose();
             _path = SKPath.ParseSvgPathData(data);
             _canvas.DrawPath(_path, _paint);
 
@@ -327,6 +335,7 @@ namespace Syravo.Backdrop.Components
             _paint.Color = BodyColor;
             _paint.Style = SKPaintStyle.Fill;
             _path.Reset();
+            _path.Dispose();
             _path = SKPath.ParseSvgPathData(bodyData);
             _canvas.DrawPath(_path, _paint);
             _paint.Color = SKColors.White;
@@ -342,10 +351,12 @@ namespace Syravo.Backdrop.Components
             };
 
             _canvas.Save();
-            _canvas.ClipPath(SKPath.ParseSvgPathData(bodyData), SKClipOperation.Intersect, true);
+            using var clipPath = SKPath.ParseSvgPathData(bodyData);
+            _canvas.ClipPath(clipPath, SKClipOperation.Intersect, true);
             foreach (string maskData in mask)
             {
                 _path.Reset();
+                _path.Dispose();
                 _path = SKPath.ParseSvgPathData(maskData);
                 _canvas.DrawPath(_path, _paint);
             }
@@ -468,6 +479,7 @@ namespace Syravo.Backdrop.Components
 
         private void UpdatePath(string pathData)
         {
+            _path?.Dispose();
             _path = SKPath.ParseSvgPathData(pathData);
             _canvas.DrawPath(_path, _paint);
         }

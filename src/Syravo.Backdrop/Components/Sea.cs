@@ -86,7 +86,9 @@ namespace Syravo.Backdrop.Components
 
             SKColor[] gradientColors = { SKColors.White, WaterColor };
 
+            _wave?.Dispose();
             _wave = new SKPath();
+            _wavePaint?.Dispose();
             _wavePaint = new SKPaint() { Color = SKColors.Black, IsAntialias = true };
 
             var count = 8;
@@ -131,6 +133,7 @@ namespace Syravo.Backdrop.Components
                 SKPoint heightPoint = end.Y > start.Y ? end : start;
                 SKPoint heightPoint2 = new SKPoint(heightPoint.X, heightPoint.Y - (h * 1.1f));
 
+                _shader?.Dispose();
                 _shader = SKShader.CreateLinearGradient(heightPoint2, heightPoint, gradientColors, null, SKShaderTileMode.Clamp);
                 _wavePaint.Shader = _shader;
                 _canvas.DrawPath(_wave, _wavePaint);
@@ -148,12 +151,14 @@ namespace Syravo.Backdrop.Components
 
             SKPoint startPoint = new SKPoint(0, SkyLine);
 
+            _wavePaint?.Dispose();
             _wavePaint = new SKPaint
             {
                 Color = (WaterColor),
                 IsAntialias = true
             };
 
+            _wave?.Dispose();
             _wave = new SKPath();
             _wave.MoveTo(startPoint);
 
@@ -186,12 +191,14 @@ namespace Syravo.Backdrop.Components
 
             SKPoint startPoint = new SKPoint(0, SkyLine);
 
+            _wavePaint?.Dispose();
             _wavePaint = new SKPaint
             {
                 Color = (WaterColor),
                 IsAntialias = true
             };
 
+            _wave?.Dispose();
             _wave = new SKPath();
             _wave.MoveTo(startPoint);
 

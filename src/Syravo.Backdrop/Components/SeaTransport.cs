@@ -35,10 +35,12 @@ namespace Syravo.Backdrop.Components
       _canvas.Translate(StartPosition.X - (Size / 2), StartPosition.Y - Size);
       _canvas.Scale(sizeCoefficient);
 
+      _paint?.Dispose();
       _paint = new SKPaint()
       {
         IsAntialias = true,
       };
+      _path?.Dispose();
       _path = new SKPath();
 
       switch (Type)
@@ -480,6 +482,7 @@ namespace Syravo.Backdrop.Components
     // This method is used to update the path
     private void UpdatePath(string pathData)
     {
+      _path?.Dispose();
       _path = SKPath.ParseSvgPathData(pathData);
       _canvas.DrawPath(_path, _paint);
     }

@@ -15,6 +15,8 @@ namespace Syravo.Backdrop.Components
 
         private SKPaint _paint;
 
+        private SKShader _shader;
+
         public SKColor SunColor { get; set; }
 
         public SKPoint StartPosition { get; set; }
@@ -28,8 +30,11 @@ namespace Syravo.Backdrop.Components
 
         public void Draw()
         {
+            _paint?.Dispose();
             _paint = new SKPaint { Color = SunColor, IsAntialias = true };
+            _shinePaths?.Dispose();
             _shinePaths = new SKPath();
+            _sun?.Dispose();
             _sun = new SKPath();
             _sun.MoveTo(StartPosition);
             _sun.AddCircle(StartPosition.X, StartPosition.Y, this.Size);
@@ -60,11 +65,13 @@ namespace Syravo.Backdrop.Components
 
             _canvas.DrawPath(_sun, _paint);
 
+            _shinePaint?.Dispose();
             _shinePaint = CreateStrokedPaint(_paint.Color, (int)(this.Size / 4.8f));
 
             if (Switcher())
             {
-                _shinePaint.Shader = SKShader.CreateRadialGradient(StartPosition, (this.Size * 2), 
+                _shader?.Dispose();
+                _shinePaint.Shader = _shader = SKShader.CreateRadialGradient(StartPosition, (this.Size * 2), 
                     new SKColor[] {
                         _paint.Color,
                         new SKColor(_paint.Color.Red, _paint.Color.Green, _paint.Color.Blue).WithAlpha(0)
@@ -80,6 +87,7 @@ namespace Syravo.Backdrop.Components
         {
             _paint?.Dispose();
             _shinePaint?.Dispose();
+            _shader?.Dispose();
             _sun?.Dispose();
             _shinePaths?.Dispose();
         }
