@@ -20,6 +20,7 @@ namespace Syravo.Backdrop
 			catch (Exception ex)
 			{
 				Logger.LogException(ex);
+				throw;
 			}
 		}
 

@@ -213,5 +213,16 @@ namespace Syravo.Tests
             Assert.False(File.Exists(Personal("StupWallpaper.png")));
             Assert.Contains("Color options cannot be null", File.ReadAllText(Personal("Log.txt")));
         }
+
+        [Fact]
+        public void ACityLineThatFailsToDrawAnswersNullAsTheOtherCreatorsDo()
+        {
+            // City lines has designs 1 to 3: a fourth has no layer art to load.
+            var response = new CitiesWallpaperClient().Create(Options((int)CitiesTypes.CityLine, 4, new ColorOptions { Mode = ColorMode.Preset }));
+
+            Assert.Null(response);
+            Assert.False(File.Exists(Personal("StupWallpaper.png")));
+            Assert.Contains("FileNotFoundException", File.ReadAllText(Personal("Log.txt")));
+        }
     }
 }
