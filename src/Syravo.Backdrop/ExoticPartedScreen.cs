@@ -178,9 +178,9 @@ namespace Syravo.Backdrop
                RandomValues.RndByte(),
                 RandomValues.RndByte(), alphaChannel);
 
-            byte redChannel = 0;
-            byte greenChannel = 0;
-            byte blueChannel = 0;
+            int redChannel = 0;
+            int greenChannel = 0;
+            int blueChannel = 0;
 
             int colorChoose = RandomValues.RandInt(1, 6);
             switch (colorChoose)
@@ -209,7 +209,7 @@ namespace Syravo.Backdrop
             {
                 SKPaint colorPaint = new SKPaint()
                 {
-                    Color = new SKColor((byte)(chooserColor.Red - redChannel), (byte)(chooserColor.Green - greenChannel), (byte)(chooserColor.Blue - blueChannel)),
+                    Color = new SKColor((byte)Math.Max(0, chooserColor.Red - redChannel), (byte)Math.Max(0, chooserColor.Green - greenChannel), (byte)Math.Max(0, chooserColor.Blue - blueChannel)),
                     IsAntialias = true,
                     IsStroke = false,
                 };
@@ -311,9 +311,9 @@ namespace Syravo.Backdrop
 
             float startCirlceRad = circleRad;
 
-            byte redChannel = 0;
-            byte greenChannel = 0;
-            byte blueChannel = 0;
+            int redChannel = 0;
+            int greenChannel = 0;
+            int blueChannel = 0;
 
             int colorChoose = RandomValues.RandInt(1, 6);
             switch (colorChoose)
@@ -363,9 +363,9 @@ namespace Syravo.Backdrop
 
                     colorPaint = new SKPaint()
                     {
-                        Color = new SKColor((byte)(chooserColor.Red - redChannel),
-                        (byte)(chooserColor.Green - greenChannel),
-                        (byte)(chooserColor.Blue - blueChannel), alphaChannel),
+                        Color = new SKColor((byte)Math.Max(0, chooserColor.Red - redChannel),
+                        (byte)Math.Max(0, chooserColor.Green - greenChannel),
+                        (byte)Math.Max(0, chooserColor.Blue - blueChannel), alphaChannel),
                         IsAntialias = true,
                         IsStroke = false,
 
@@ -388,9 +388,9 @@ namespace Syravo.Backdrop
             int decreaseValue = (int)circleRad / numberOfCircles;
             int midpoint = Width / 2;
 
-            byte redChannel = 0;
-            byte greenChannel = 0;
-            byte blueChannel = 0;
+            int redChannel = 0;
+            int greenChannel = 0;
+            int blueChannel = 0;
 
             int colorChoose = RandomValues.RandInt(1, 6);
             switch (colorChoose)
@@ -439,9 +439,9 @@ namespace Syravo.Backdrop
 
                     colorPaint = new SKPaint()
                     {
-                        Color = new SKColor((byte)(chooserColor.Red - redChannel),
-                        (byte)(chooserColor.Green - greenChannel),
-                        (byte)(chooserColor.Blue - blueChannel), alphaChannel),
+                        Color = new SKColor((byte)Math.Max(0, chooserColor.Red - redChannel),
+                        (byte)Math.Max(0, chooserColor.Green - greenChannel),
+                        (byte)Math.Max(0, chooserColor.Blue - blueChannel), alphaChannel),
                         IsAntialias = true,
                         IsStroke = false,
 
@@ -486,9 +486,9 @@ namespace Syravo.Backdrop
         {
             int numberOfCircles = Switcher() ? 4 : 8;
             int decreaseValue = (int)circleRad / numberOfCircles;
-            byte redChannel = 0;
-            byte greenChannel = 0;
-            byte blueChannel = 0;
+            int redChannel = 0;
+            int greenChannel = 0;
+            int blueChannel = 0;
 
             int colorChoose = RandomValues.RandInt(1, 6);
             switch (colorChoose)
@@ -533,9 +533,9 @@ namespace Syravo.Backdrop
                     SKColor chooserColor = PaintTwo.Color;
                     colorPaint = new SKPaint()
                     {
-                        Color = new SKColor((byte)(chooserColor.Red - redChannel),
-                        (byte)(chooserColor.Green - greenChannel),
-                        (byte)(chooserColor.Blue - blueChannel)),
+                        Color = new SKColor((byte)Math.Max(0, chooserColor.Red - redChannel),
+                        (byte)Math.Max(0, chooserColor.Green - greenChannel),
+                        (byte)Math.Max(0, chooserColor.Blue - blueChannel)),
                         IsAntialias = true,
                         IsStroke = false,
                     };

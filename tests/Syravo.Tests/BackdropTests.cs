@@ -170,6 +170,21 @@ namespace Syravo.Tests
         }
 
         [Fact]
+        public void PartedCirclesStackedInColourTwoNeverShadeItBrighter()
+        {
+            // Design 3 steps colour two's channels down circle by circle: a red of none stays none, however many circles.
+            foreach (var (key, color) in new[] { ("PaintOne", "#ff000000"), ("PaintTwo", "#ff00ffff"), ("PaintThree", "#ff000000"), ("PaintFour", "#ff000000") })
+                AppSettings.SaveString(key, color);
+
+            for (int round = 0; round < 60; round++)
+            {
+                new ExoticWallpaperClient().Create(Options((int)ExoticTypes.PartedCircles, 3, new ColorOptions { UseSaved = true }));
+                using (var image = SKBitmap.Decode(Personal("StupWallpaper.png")))
+                    Assert.False(image.Pixels.Count(p => p.Red > 0 && p.Green == 255 && p.Blue == 255) > 50, "a circle shaded from colour two came out brighter");
+            }
+        }
+
+        [Fact]
         public void ALayerReadsDotDecimalsInAnyCultureAndDrawsItsPaletteColours()
         {
             // A layer as Cities and Nature read it: a white-based tetradic square, then an analogous palette
