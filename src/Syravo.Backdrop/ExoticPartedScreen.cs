@@ -24,20 +24,6 @@ namespace Syravo.Backdrop
                 SKRect backRect = new SKRect(0, horizonY, Width, Height);
                 float circleRad = radius;
 
-                if (Switcher())
-                {
-                    int numberOfLittleCircle = RandomValues.RandInt(6, 11);
-                    for (int i = 0; i < numberOfLittleCircle; i++)
-                    {
-                        SKPaint circlePaint = Switcher() ? Paints.SolidBrushFill : RePaintWithAlpha(Paints.SolidBrushFill, 100, 140);
-                        var position = RandomValues.RanPosition(Width / 4, Width - Width / 4, Height / 5, Height / 2);
-
-                        float actualCircleRad = Switcher() ? circleRad / 10 : circleRad / 12;
-
-                        skCanvas.DrawCircle(position.X, position.Y, actualCircleRad, circlePaint);
-                    }
-                }
-
                 switch (Type)
                 {
                     case 1:
@@ -134,6 +120,20 @@ namespace Syravo.Backdrop
                         skCanvas.DrawRect(new SKRect(0, horizonY, Width, Height), RePaintWithAlpha(PaintThree, 60, 160));
                         PaintNotUsed(PaintTypes.PaintFour);
                         break;
+                }
+
+                if (Switcher())
+                {
+                    int numberOfLittleCircle = RandomValues.RandInt(6, 11);
+                    for (int i = 0; i < numberOfLittleCircle; i++)
+                    {
+                        SKPaint circlePaint = Switcher() ? Paints.SolidBrushFill : RePaintWithAlpha(Paints.SolidBrushFill, 100, 140);
+                        var position = RandomValues.RanPosition(Width / 4, Width - Width / 4, Height / 5, Height / 2);
+
+                        float actualCircleRad = Switcher() ? circleRad / 10 : circleRad / 12;
+
+                        skCanvas.DrawCircle(position.X, position.Y, actualCircleRad, circlePaint);
+                    }
                 }
 
                 if (Switcher())
