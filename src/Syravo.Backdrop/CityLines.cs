@@ -86,7 +86,8 @@ namespace Syravo.Backdrop
 					SetUnusedColors(unUsedColors);
 				}
 
-				var wallpaper = surface.Snapshot().Encode();
+				using var snapshot = surface.Snapshot();
+				var wallpaper = snapshot.Encode();
 				SaveWallpaper(wallpaper, SaveName);
 			}
 		}

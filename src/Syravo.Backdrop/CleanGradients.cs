@@ -130,7 +130,8 @@ namespace Syravo.Backdrop
 						break;
 				}
 
-				SaveWallpaper(surface.Snapshot().Encode(), SaveName);
+				using var snapshot = surface.Snapshot();
+				SaveWallpaper(snapshot.Encode(), SaveName);
 			}
 		}
 

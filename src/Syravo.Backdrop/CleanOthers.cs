@@ -38,7 +38,8 @@ namespace Syravo.Backdrop
 						break;
 				}
 
-				var data = surface.Snapshot().Encode();
+				using var snapshot = surface.Snapshot();
+				var data = snapshot.Encode();
 				SaveWallpaper(data, SaveName);
 			}
 		}

@@ -101,7 +101,8 @@ namespace Syravo.Backdrop
                     default:
                         break;
                 }
-                var saveImage = surface.Snapshot().Encode();
+                using var snapshot = surface.Snapshot();
+                var saveImage = snapshot.Encode();
                 SaveWallpaper(saveImage, SaveName);
             }
         }

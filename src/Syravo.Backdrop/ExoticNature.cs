@@ -917,7 +917,8 @@ namespace Syravo.Backdrop
                         break;
                 }
 
-                SaveWallpaper(surface.Snapshot().Encode(), this.SaveName);
+                using var snapshot = surface.Snapshot();
+                SaveWallpaper(snapshot.Encode(), this.SaveName);
             }
 
 

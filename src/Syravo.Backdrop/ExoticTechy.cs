@@ -746,7 +746,8 @@ namespace Syravo.Backdrop
                         }
                 }
 
-                SaveWallpaper(skSurface.Snapshot().Encode(), SaveName);
+                using var snapshot = skSurface.Snapshot();
+                SaveWallpaper(snapshot.Encode(), SaveName);
             }
         }
 

@@ -155,7 +155,8 @@ namespace Syravo.Backdrop
                     }
             }
 
-            SaveWallpaper(surface.Snapshot().Encode(), SaveName);
+            using var snapshot = surface.Snapshot();
+            SaveWallpaper(snapshot.Encode(), SaveName);
         }
     }
 }

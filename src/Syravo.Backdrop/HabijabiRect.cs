@@ -171,7 +171,8 @@ namespace Syravo.Backdrop
                     }
             }
 
-            SaveWallpaper(surface.Snapshot().Encode(), SaveName);
+            using var snapshot = surface.Snapshot();
+            SaveWallpaper(snapshot.Encode(), SaveName);
         }
     }
 }

@@ -142,7 +142,8 @@ namespace Syravo.Backdrop
                         break;
                 }
 
-                this.SaveWallpaper(generatedWallpaperSurface.Snapshot().Encode(), this.SaveName);
+                using var snapshot = generatedWallpaperSurface.Snapshot();
+                this.SaveWallpaper(snapshot.Encode(), this.SaveName);
             }
         }
     }

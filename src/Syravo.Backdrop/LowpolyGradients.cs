@@ -267,7 +267,8 @@ namespace Syravo.Backdrop
 						break;
 				}
 				
-				var wallpaper = surface.Snapshot().Encode();
+				using var snapshot = surface.Snapshot();
+				var wallpaper = snapshot.Encode();
 				SaveWallpaper(wallpaper, SaveName);
 			}
 		}

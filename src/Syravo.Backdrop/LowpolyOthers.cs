@@ -173,7 +173,8 @@ namespace Syravo.Backdrop
 				SaveUsedState(PaintTypes.PaintThree, false);
 				SaveUsedState(PaintTypes.PaintFour, false);
 
-				wallpaper = surface.Snapshot().Encode();
+				using var snapshot = surface.Snapshot();
+				wallpaper = snapshot.Encode();
 				SaveWallpaper(wallpaper, SaveName);
 			}
 		}

@@ -149,7 +149,8 @@ namespace Syravo.Backdrop
                         break;
                 }
 
-                this.SaveWallpaper(generatedWallpaperSurface.Snapshot().Encode(), this.SaveName);
+                using var snapshot = generatedWallpaperSurface.Snapshot();
+                this.SaveWallpaper(snapshot.Encode(), this.SaveName);
             }
         }
     }

@@ -126,7 +126,8 @@ namespace Syravo.Backdrop
 
             // Save
 
-                SaveWallpaper(surface.Snapshot().Encode(), SaveName);
+                using var snapshot = surface.Snapshot();
+                SaveWallpaper(snapshot.Encode(), SaveName);
         }
     }
 }

@@ -69,7 +69,8 @@ namespace Syravo.Backdrop
 					SetUnusedColors(unUsedColors);
 				}
 
-				SKData data = surface.Snapshot().Encode();
+				using var snapshot = surface.Snapshot();
+				SKData data = snapshot.Encode();
 
 				SaveWallpaper(data, SaveName);
 			}

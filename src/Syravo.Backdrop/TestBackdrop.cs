@@ -64,7 +64,8 @@ namespace Syravo.Backdrop
 					SetUnusedColors(unusedColors);
 				}
 
-				SKData data = surface.Snapshot().Encode();
+				using var snapshot = surface.Snapshot();
+				SKData data = snapshot.Encode();
 
 				SaveWallpaper(data, SaveName);
 			}
@@ -145,7 +146,8 @@ namespace Syravo.Backdrop
 					upperBound = (int)(upperBound - upperBound * 0.3);
 				}
 
-				SKData data = surface.Snapshot().Encode();
+				using var snapshot = surface.Snapshot();
+				SKData data = snapshot.Encode();
 
 				SaveWallpaper(data, SaveName);
 			}
