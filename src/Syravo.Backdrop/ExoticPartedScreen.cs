@@ -172,7 +172,7 @@ namespace Syravo.Backdrop
 
             myCanvas.Save();
 
-            var cliprct = new SKRegion();
+            using var cliprct = new SKRegion();
             cliprct.SetRect(new SKRectI(0, 0, Width, (int)horizonY));
             myCanvas.ClipRegion(cliprct, SKClipOperation.Intersect);
             SKColor chooserColor = new SKColor(RandomValues.RndByte(),
@@ -231,7 +231,7 @@ namespace Syravo.Backdrop
             midpoint = Width / 2;
             circleRad = startCirlceRad;
             myCanvas.Translate(0, horizonY);
-            var cliprect = new SKRegion();
+            using var cliprect = new SKRegion();
             cliprect.SetRect(new SKRectI(0, (int)horizonY, Width, Height));
             myCanvas.ClipRegion(cliprect, SKClipOperation.Intersect);
             int midCounter = numberOfCircles - 1;
@@ -259,7 +259,7 @@ namespace Syravo.Backdrop
 
             float startCirlceRad = circleRad;
             myCanvas.Save();
-            var cliprct = new SKRegion();
+            using var cliprct = new SKRegion();
             cliprct.SetRect(new SKRectI(0, 0, Width, (int)horizonY));
             myCanvas.ClipRegion(cliprct, SKClipOperation.Intersect);
             for (int i = 0; i < numberOfCircles; i++)
@@ -287,7 +287,7 @@ namespace Syravo.Backdrop
             midpoint = Width / 2;
             circleRad = startCirlceRad;
             myCanvas.Translate(0, horizonY);
-            var cliprect = new SKRegion();
+            using var cliprect = new SKRegion();
             cliprect.SetRect(new SKRectI(0, (int)horizonY, Width, Height));
             myCanvas.ClipRegion(cliprect, SKClipOperation.Intersect);
             int midCounter = numberOfCircles - 1;
