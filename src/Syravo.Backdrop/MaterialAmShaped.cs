@@ -19,21 +19,21 @@ namespace Syravo.Backdrop
             {
                 SKCanvas generatedWallpaperCanvas = generatedWallpaperSurface.Canvas;
 
-                var shadow = MaterialPaints.ShadowPaint(RandomValues.RandInt(8, 20));
+                using var shadow = MaterialPaints.ShadowPaint(RandomValues.RandInt(8, 20));
 
-                var triangleTopOnRightSide = new SKPath();
+                using var triangleTopOnRightSide = new SKPath();
                 triangleTopOnRightSide.MoveTo(Points.TopQuadricLeftPoint(this.Width, this.Height));
                 triangleTopOnRightSide.LineTo(Points.BottomQuadricRightPoint(this.Width, this.Height));
                 triangleTopOnRightSide.LineTo(Points.BottomRightPoint(this.Width, this.Height));
                 triangleTopOnRightSide.LineTo(Points.BottomLeftPoint(this.Width, this.Height));
 
-                var triangleTopOnLeftSide = new SKPath();
+                using var triangleTopOnLeftSide = new SKPath();
                 triangleTopOnLeftSide.MoveTo(Points.TopQuadricRightPoint(this.Width, this.Height));
                 triangleTopOnLeftSide.LineTo(Points.BottomQuadricLeftPoint(this.Width, this.Height));
                 triangleTopOnLeftSide.LineTo(Points.BottomLeftPoint(this.Width, this.Height));
                 triangleTopOnLeftSide.LineTo(Points.BottomRightPoint(this.Width, this.Height));
 
-                var triangleBottomOnRightSide = new SKPath();
+                using var triangleBottomOnRightSide = new SKPath();
                 triangleBottomOnRightSide.MoveTo(Points.CenterRightPoint(this.Width, this.Height));
                 triangleBottomOnRightSide.LineTo(Points.BottomLeftPoint(this.Width, this.Height));
                 triangleBottomOnRightSide.LineTo(Points.BottomRightPoint(this.Width, this.Height));

@@ -20,12 +20,12 @@ namespace Syravo.Backdrop
 
             canvas.Clear();
 
-            SKPaint shadow = MaterialPaints.ShadowPaint(RandomValues.RandInt(8, 20));
+            using SKPaint shadow = MaterialPaints.ShadowPaint(RandomValues.RandInt(8, 20));
             float margin = ((Width * Scale) - Width) / 2f;
 
-            SKPath background = new SKPath();
-            SKPath crazy = new SKPath();
-            SKPath gothic = new SKPath();
+            using SKPath background = new SKPath();
+            using SKPath crazy = new SKPath();
+            using SKPath gothic = new SKPath();
 
             if (RandomValues.RandInt() % 2 == 0)
             {
