@@ -42,7 +42,7 @@ namespace Syravo.Backdrop
                             linePaint.StrokeWidth = lineH;
 
 
-                            var wall1 = new SKPath();
+                            using var wall1 = new SKPath();
                             wall1.MoveTo(0, scale);
                             if (Switcher())
                                 wall1.LineTo(Width, scale);
@@ -97,7 +97,7 @@ namespace Syravo.Backdrop
                                 canvas.DrawLine(point.X, point.Y, point2.X, point2.Y, linePaint);
 
 
-                                var figure = new SKPath();
+                                using var figure = new SKPath();
                                 figure.MoveTo(point2.X - rArm, point2.Y - rTail);
                                 figure.AddCircle(point2.X - (rArm - (rArm / 4)), point2.Y - rTail, rTail - (rTail / 3));
 
@@ -143,7 +143,7 @@ namespace Syravo.Backdrop
                             linePaint.StrokeWidth = lineH;
 
 
-                            var wall1 = new SKPath();
+                            using var wall1 = new SKPath();
                             wall1.MoveTo(0, scale);
                             if (Switcher())
                                 wall1.LineTo(Width, scale);
@@ -196,7 +196,7 @@ namespace Syravo.Backdrop
                                 canvas.Restore();
 
 
-                                var figure = new SKPath();
+                                using var figure = new SKPath();
                                 figure.MoveTo(point2.X - rArm, point2.Y - rTail);
 
 
