@@ -271,6 +271,7 @@ namespace Syravo.Backdrop
 
         private void UpdatePath(string data)
         {
+            _path?.Dispose();
             _path = SKPath.ParseSvgPathData(data);
             _canvas.DrawPath(_path, _paint);
         }
