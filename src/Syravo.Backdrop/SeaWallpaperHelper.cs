@@ -48,7 +48,7 @@ namespace Syravo.Backdrop
         
         public void DrawBushes(SKColor col)
         {
-	        var bushPaint = new SKPaint {IsAntialias = true, Color = col};
+	        using var bushPaint = new SKPaint {IsAntialias = true, Color = col};
 	        Bush bush = new Bush(myCanvas);
 	        bush.BushPaint = bushPaint;
 
@@ -169,7 +169,7 @@ namespace Syravo.Backdrop
 
         public void DrawSoil(SKColor color)
         {
-			SKPaint soilPaint = new SKPaint();
+			using SKPaint soilPaint = new SKPaint();
             soilPaint.Color = color.WithAlpha(Util.ConvertFloatToAlpha(0.35f));
             soilPaint.IsAntialias = true;
 
@@ -181,7 +181,7 @@ namespace Syravo.Backdrop
 
 
 
-            var soilPath2 = new SKPath();
+            using var soilPath2 = new SKPath();
             soilPath2.MoveTo(soilStart);
 			soilPath2.QuadTo(new SKPoint(_width * 0.5f,_height - soilHeight),new SKPoint(_width,_height));
 			soilPath2.LineTo(0, _height);
@@ -190,7 +190,7 @@ namespace Syravo.Backdrop
 
 			soilPaint.Color = color.WithAlpha(Util.ConvertFloatToAlpha(0.9f));
 
-			var soilPath = new SKPath();
+			using var soilPath = new SKPath();
             soilPath.MoveTo(soilStart);
 
             SKPoint[] soilPoints = new[] {
