@@ -25,7 +25,7 @@ namespace Syravo.Backdrop
 
 				Android.Util.Log.Debug("Backgorundtype", backgroundType.ToString());
 
-				var paint = new SKPaint()
+				using var paint = new SKPaint()
 				{
 					Color = SKColors.Black,
 					IsStroke = false,
@@ -121,6 +121,7 @@ namespace Syravo.Backdrop
 				{
 					throw new NullReferenceException("Paint must not be null.");
 				}
+				using var shader = paint.Shader;
 				
 				switch (Type)
 				{
