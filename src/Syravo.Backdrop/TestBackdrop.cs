@@ -87,7 +87,7 @@ namespace Syravo.Backdrop
 
 				canvas.Clear(PaintOne.Color);
 
-				var paint = new SKPaint();
+				using var paint = new SKPaint();
 
 				void drawCircles(int min, int max, int count)
 				{
