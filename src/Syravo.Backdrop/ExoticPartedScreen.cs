@@ -24,20 +24,6 @@ namespace Syravo.Backdrop
                 SKRect backRect = new SKRect(0, horizonY, Width, Height);
                 float circleRad = radius;
 
-                if (Switcher())
-                {
-                    int numberOfLittleCircle = RandomValues.RandInt(6, 11);
-                    for (int i = 0; i < numberOfLittleCircle; i++)
-                    {
-                        SKPaint circlePaint = Switcher() ? Paints.SolidBrushFill : RePaintWithAlpha(Paints.SolidBrushFill, 100, 140);
-                        var position = RandomValues.RanPosition(Width / 4, Width - Width / 4, Height / 5, Height / 2);
-
-                        float actualCircleRad = Switcher() ? circleRad / 10 : circleRad / 12;
-
-                        skCanvas.DrawCircle(position.X, position.Y, actualCircleRad, circlePaint);
-                    }
-                }
-
                 switch (Type)
                 {
                     case 1:
@@ -138,6 +124,20 @@ namespace Syravo.Backdrop
 
                 if (Switcher())
                 {
+                    int numberOfLittleCircle = RandomValues.RandInt(6, 11);
+                    for (int i = 0; i < numberOfLittleCircle; i++)
+                    {
+                        SKPaint circlePaint = Switcher() ? Paints.SolidBrushFill : RePaintWithAlpha(Paints.SolidBrushFill, 100, 140);
+                        var position = RandomValues.RanPosition(Width / 4, Width - Width / 4, Height / 5, Height / 2);
+
+                        float actualCircleRad = Switcher() ? circleRad / 10 : circleRad / 12;
+
+                        skCanvas.DrawCircle(position.X, position.Y, actualCircleRad, circlePaint);
+                    }
+                }
+
+                if (Switcher())
+                {
                     int numberOfLittleCircle = RandomValues.RandInt(2, 5);
                     for (int i = 0; i < numberOfLittleCircle; i++)
                     {
@@ -150,7 +150,8 @@ namespace Syravo.Backdrop
                     }
                 }
 
-                SaveWallpaper(surface.Snapshot().Encode(), SaveName);
+                using var snapshot = surface.Snapshot();
+                SaveWallpaper(snapshot.Encode(), SaveName);
             }
         }
 
@@ -171,16 +172,16 @@ namespace Syravo.Backdrop
 
             myCanvas.Save();
 
-            var cliprct = new SKRegion();
+            using var cliprct = new SKRegion();
             cliprct.SetRect(new SKRectI(0, 0, Width, (int)horizonY));
             myCanvas.ClipRegion(cliprct, SKClipOperation.Intersect);
             SKColor chooserColor = new SKColor(RandomValues.RndByte(),
                RandomValues.RndByte(),
                 RandomValues.RndByte(), alphaChannel);
 
-            byte redChannel = 0;
-            byte greenChannel = 0;
-            byte blueChannel = 0;
+            int redChannel = 0;
+            int greenChannel = 0;
+            int blueChannel = 0;
 
             int colorChoose = RandomValues.RandInt(1, 6);
             switch (colorChoose)
@@ -209,7 +210,7 @@ namespace Syravo.Backdrop
             {
                 SKPaint colorPaint = new SKPaint()
                 {
-                    Color = new SKColor((byte)(chooserColor.Red - redChannel), (byte)(chooserColor.Green - greenChannel), (byte)(chooserColor.Blue - blueChannel)),
+                    Color = new SKColor((byte)Math.Max(0, chooserColor.Red - redChannel), (byte)Math.Max(0, chooserColor.Green - greenChannel), (byte)Math.Max(0, chooserColor.Blue - blueChannel)),
                     IsAntialias = true,
                     IsStroke = false,
                 };
@@ -230,7 +231,7 @@ namespace Syravo.Backdrop
             midpoint = Width / 2;
             circleRad = startCirlceRad;
             myCanvas.Translate(0, horizonY);
-            var cliprect = new SKRegion();
+            using var cliprect = new SKRegion();
             cliprect.SetRect(new SKRectI(0, (int)horizonY, Width, Height));
             myCanvas.ClipRegion(cliprect, SKClipOperation.Intersect);
             int midCounter = numberOfCircles - 1;
@@ -258,7 +259,7 @@ namespace Syravo.Backdrop
 
             float startCirlceRad = circleRad;
             myCanvas.Save();
-            var cliprct = new SKRegion();
+            using var cliprct = new SKRegion();
             cliprct.SetRect(new SKRectI(0, 0, Width, (int)horizonY));
             myCanvas.ClipRegion(cliprct, SKClipOperation.Intersect);
             for (int i = 0; i < numberOfCircles; i++)
@@ -286,7 +287,7 @@ namespace Syravo.Backdrop
             midpoint = Width / 2;
             circleRad = startCirlceRad;
             myCanvas.Translate(0, horizonY);
-            var cliprect = new SKRegion();
+            using var cliprect = new SKRegion();
             cliprect.SetRect(new SKRectI(0, (int)horizonY, Width, Height));
             myCanvas.ClipRegion(cliprect, SKClipOperation.Intersect);
             int midCounter = numberOfCircles - 1;
@@ -311,9 +312,9 @@ namespace Syravo.Backdrop
 
             float startCirlceRad = circleRad;
 
-            byte redChannel = 0;
-            byte greenChannel = 0;
-            byte blueChannel = 0;
+            int redChannel = 0;
+            int greenChannel = 0;
+            int blueChannel = 0;
 
             int colorChoose = RandomValues.RandInt(1, 6);
             switch (colorChoose)
@@ -363,9 +364,9 @@ namespace Syravo.Backdrop
 
                     colorPaint = new SKPaint()
                     {
-                        Color = new SKColor((byte)(chooserColor.Red - redChannel),
-                        (byte)(chooserColor.Green - greenChannel),
-                        (byte)(chooserColor.Blue - blueChannel), alphaChannel),
+                        Color = new SKColor((byte)Math.Max(0, chooserColor.Red - redChannel),
+                        (byte)Math.Max(0, chooserColor.Green - greenChannel),
+                        (byte)Math.Max(0, chooserColor.Blue - blueChannel), alphaChannel),
                         IsAntialias = true,
                         IsStroke = false,
 
@@ -388,9 +389,9 @@ namespace Syravo.Backdrop
             int decreaseValue = (int)circleRad / numberOfCircles;
             int midpoint = Width / 2;
 
-            byte redChannel = 0;
-            byte greenChannel = 0;
-            byte blueChannel = 0;
+            int redChannel = 0;
+            int greenChannel = 0;
+            int blueChannel = 0;
 
             int colorChoose = RandomValues.RandInt(1, 6);
             switch (colorChoose)
@@ -439,9 +440,9 @@ namespace Syravo.Backdrop
 
                     colorPaint = new SKPaint()
                     {
-                        Color = new SKColor((byte)(chooserColor.Red - redChannel),
-                        (byte)(chooserColor.Green - greenChannel),
-                        (byte)(chooserColor.Blue - blueChannel), alphaChannel),
+                        Color = new SKColor((byte)Math.Max(0, chooserColor.Red - redChannel),
+                        (byte)Math.Max(0, chooserColor.Green - greenChannel),
+                        (byte)Math.Max(0, chooserColor.Blue - blueChannel), alphaChannel),
                         IsAntialias = true,
                         IsStroke = false,
 
@@ -486,9 +487,9 @@ namespace Syravo.Backdrop
         {
             int numberOfCircles = Switcher() ? 4 : 8;
             int decreaseValue = (int)circleRad / numberOfCircles;
-            byte redChannel = 0;
-            byte greenChannel = 0;
-            byte blueChannel = 0;
+            int redChannel = 0;
+            int greenChannel = 0;
+            int blueChannel = 0;
 
             int colorChoose = RandomValues.RandInt(1, 6);
             switch (colorChoose)
@@ -533,9 +534,9 @@ namespace Syravo.Backdrop
                     SKColor chooserColor = PaintTwo.Color;
                     colorPaint = new SKPaint()
                     {
-                        Color = new SKColor((byte)(chooserColor.Red - redChannel),
-                        (byte)(chooserColor.Green - greenChannel),
-                        (byte)(chooserColor.Blue - blueChannel)),
+                        Color = new SKColor((byte)Math.Max(0, chooserColor.Red - redChannel),
+                        (byte)Math.Max(0, chooserColor.Green - greenChannel),
+                        (byte)Math.Max(0, chooserColor.Blue - blueChannel)),
                         IsAntialias = true,
                         IsStroke = false,
                     };

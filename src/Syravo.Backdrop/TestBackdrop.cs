@@ -64,7 +64,8 @@ namespace Syravo.Backdrop
 					SetUnusedColors(unusedColors);
 				}
 
-				SKData data = surface.Snapshot().Encode();
+				using var snapshot = surface.Snapshot();
+				SKData data = snapshot.Encode();
 
 				SaveWallpaper(data, SaveName);
 			}
@@ -86,7 +87,7 @@ namespace Syravo.Backdrop
 
 				canvas.Clear(PaintOne.Color);
 
-				var paint = new SKPaint();
+				using var paint = new SKPaint();
 
 				void drawCircles(int min, int max, int count)
 				{
@@ -145,7 +146,8 @@ namespace Syravo.Backdrop
 					upperBound = (int)(upperBound - upperBound * 0.3);
 				}
 
-				SKData data = surface.Snapshot().Encode();
+				using var snapshot = surface.Snapshot();
+				SKData data = snapshot.Encode();
 
 				SaveWallpaper(data, SaveName);
 			}
